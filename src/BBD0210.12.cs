@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Selneza.Asp.Windows.Base;
-using Selneza.Asp.Windows.Base.IGlobal;
+using static Selneza.Asp.Windows.Base.IGlobal;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Pages.Common;
@@ -24,8 +24,6 @@ namespace Selneza.Asp.Pages.Business
         /// These fields are static, so every open instance of this page shares the same values. A
         /// null value would throw in the code below that calls StartsWith or Equals on it.
         /// </summary>
-        private static string m_sCustCode;
-        private static string m_strKeyLockCode;
         #endregion
 
         #region 일괄출고등록

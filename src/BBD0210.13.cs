@@ -592,8 +592,6 @@ namespace Selneza.Asp.Pages.Business
         /// <summary>
         /// Static fields, so the value is shared by every instance of this page.
         /// </summary>
-        private static string m_sCustCode; //customize 값
-        private static string m_strKeyLockCode; //customize 값
 		#endregion
 
 		#region 공통메서드

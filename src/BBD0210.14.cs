@@ -15,6 +15,7 @@ namespace Selneza.Asp.Pages.Business
     using Selneza.Asp.Windows.OneControls.FlexGrids.Handlers;
 
     using global::C1.Win.C1FlexGrid;
+    using Global = Selneza.Asp.Windows.Base.IGlobal;
 
 
     /// <summary>
@@ -28,7 +29,6 @@ namespace Selneza.Asp.Pages.Business
         /// <summary>
         /// Static, so one value is shared by every open instance of this screen.
         /// </summary>
-        private static string m_sCustCode;
 
         #endregion 내부 선언
 

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 using Selneza.BCL.Windows.Controls;
-using Selneza.Asp.Windows.Base.IGlobal;
+using static Selneza.Asp.Windows.Base.IGlobal;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.Base.TitleBar;

@@ -41,6 +41,10 @@ namespace Selneza.Asp.Pages.Business
             zallavex = 16,
             EVDEZA = 17,
             pelvonix = 18,
+            핵심ERP = 19,
+            금호NT = 20,
+            참조은SF = 21,
+            rensafen = 22,
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.OneControls.OneGrids;
-using O_Report = Selneza.Asp.Windows.Print.C1ReportEN;
 using Melralia.SELNEZA.ICube.Service.Message;
 using Selneza.Asp.Pages.Common.BPM;
 using Selneza.Asp.Windows.OneControls.FlexGrids;

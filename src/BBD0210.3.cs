@@ -31,7 +31,6 @@ namespace Selneza.Asp.Pages.Business
         /// This is static, so it is shared by every instance of this screen and read by the static
         /// AddItemColumns overloads. It must be set before any detail data is loaded.
         /// </summary>
-        private static string m_strKeyLockCode;
 
         #region ♣ 툴바 처리
         protected override void OnToolBarSelect()

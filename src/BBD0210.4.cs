@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using HelpEventArgs = Selneza.Asp.Windows.BpControls.HelpEventArgs;
 
 namespace Selneza.Asp.Pages.Business
 {

@@ -24,7 +24,6 @@ namespace Selneza.Asp.Pages.Business
         /// <summary>
         /// Static field, so its value is shared by every instance of this page.
         /// </summary>
-        private static string m_sCustCode;
 
         /// <summary>
         /// 도움창 이벤트

@@ -6,7 +6,7 @@ using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Pages.Common.BPM;
 using Selneza.Asp.Windows.OneControls.Context;
 using Selneza.Asp.Windows.Forms;
-using Selneza.Asp.Windows.Forms.Msg;
+using static Selneza.Asp.Windows.Forms.Msg;
 using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 

@@ -20,7 +20,6 @@ namespace Selneza.Asp.Pages.Business
     {
         #region FIELD ▩
         /// <summary> 고객 </summary>
-        private static string m_sCustCode;
         #endregion
 
         #region ♣ EVENT AREA: Form Event

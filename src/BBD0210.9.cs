@@ -25,8 +25,6 @@ namespace Selneza.Asp.Pages.Business
 {
 	public partial class BBD0210 : Selneza.Asp.Windows.Forms.PageBase
 	{
-        private static string m_sCustCode;
-        private static string m_strKeyLockCode;
 
         /// <summary>
         /// Recomputes ISU_QT from SO_QT for one detail row, then lets IcmAcceptQty check it. The

@@ -1,5 +1,4 @@
 using Selneza.Asp;
-using Selneza.Asp.Configuration ;
 using Selneza.Asp.Windows;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.Print;

@@ -4,7 +4,7 @@ using System;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.Print;
 using Selneza.Asp.Pages.Common.BPM;
-using Selneza.Asp.Windows.Base.IGlobal;
+using static Selneza.Asp.Windows.Base.IGlobal;
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Windows.Base.Events;
 using Selneza.Asp.Windows.Base;

@@ -33,7 +33,6 @@ namespace Selneza.Asp.Pages.Business {
 		/// Package is the fallback layout when no customer or key-lock code matches in the
 		/// constructor.
 		/// </summary>
-		internal enum CUSTOMIZE { Package, miridex, elvetra, rennovio, valrinor, briridex, LORBENIX, 에이스, valvalin, talvetro, brabelix, GALTANEX, welvanor, mellevia, zallavex, pelvonix, garvovel, EVDEZA, solrilin }
 		#endregion
 		#region 글로벌 변수
 		string m_strKRW = string.Empty;
@@ -81,8 +80,6 @@ namespace Selneza.Asp.Pages.Business {
 		/// Static, so every BBD0210 instance shares the value set by the most recently constructed
 		/// page. TR_WhereEtc reads it.
 		/// </summary>
-		static string m_sCustCode;
-		static string m_strKeyLockCode;
 		readonly string m_sItemCodeReplace = "qerbn@u#oblb;nchu$hbqknn,zfgjo.q";
 		#endregion
 		#region 아이템 객체

@@ -36,7 +36,7 @@ namespace Selneza.Asp.Pages.Business
     using IBizCommon;
     using Selneza.Asp.Windows.Forms;
     using C1.Win.C1FlexGrid;
-    using Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
+    using static Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
     using C1.Win.C1FlexGrid.Util;
     using Selneza.Asp.Pages.Common.Utils;
     #endregion

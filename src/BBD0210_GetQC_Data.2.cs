@@ -12,7 +12,7 @@ using Selneza.Asp.Windows.Base.Utils;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
-using Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
+using static Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
 using Selneza.Asp.Windows.OneControls.OneGrids;
 using Selneza.Asp.Windows.OneControls.OneGrids.Events;
 using Selneza.Asp.Pages.Common.BPM;

@@ -14,7 +14,7 @@ namespace Selneza.Asp.Pages.Business
     using Selneza.Asp.Windows.Drawings;
     using Selneza.Asp.Windows.OneControls.OneGrids;
     using Selneza.Asp.Windows.OneControls.FlexGrids;
-    using Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
+    using static Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
     using Selneza.Asp.Windows.OneControls.OneGrids.Events;
     using Selneza.Asp.Windows.Common;
     using Selneza.Asp.Windows.BpControls;

@@ -19,6 +19,7 @@ using Selneza.Asp.Pages.Common.BPM;
 using C1.Win.C1FlexGrid;
 using Melralia.BizOn.ExcelPrint.Model;
 using Selneza.Asp.Pages.Business;
+using HelpEventArgs = Selneza.Asp.Windows.BpControls.HelpEventArgs;
 
 namespace Selneza.Asp.Pages.Business
 {

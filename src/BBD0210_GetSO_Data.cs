@@ -5,10 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using Selneza.FlexGrid.TemplateFunction;
-using Selneza.FlexGrid;
 using C1.Win.C1FlexGrid;
-using Selneza.Control;
 
 using Selneza.Base;
 using Selneza.ControlsEx;
@@ -23,7 +20,7 @@ using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
-using Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
+using static Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
 
 namespace Selneza.Asp.Pages.Business
 {

@@ -8,7 +8,7 @@ using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.Base.Events;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.Forms;
-using Selneza.Asp.Windows.Forms.Msg;
+using static Selneza.Asp.Windows.Forms.Msg;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Windows.OneControls.OneGrids;
 using Selneza.Asp.Windows.OneControls.OneGrids.Events;

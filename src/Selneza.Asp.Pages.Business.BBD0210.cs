@@ -23,6 +23,7 @@ using C1.Win.C1FlexGrid;
 using Melralia.SELNEZA.ICube.Service.Message;
 
 using Selneza.Asp.Pages.Common.ExcelPrint;
+using HelpEventArgs = Selneza.Asp.Windows.BpControls.HelpEventArgs;
 namespace Selneza.Asp.Pages.Business
 {
 	public partial class BBD0210 : PageBase
