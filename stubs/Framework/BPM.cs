@@ -5,16 +5,16 @@ using System.Data;
 
 namespace Selneza.Asp.Pages.Common.BPM
 {
-    public class BPM_Functions { }
+    public class BPM_Functions
+    {
+        /// <summary>Runs a DML procedure in one transaction; its OUT values come back in order.</summary>
+        public static string[] InvokeTransaction(string name, params object[] args) { return (string[])Melralia.SELNEZA.ICube.Service.ICubeService.Invoke(name, args); }
+    }
     public class BPM_Calc { }
     public class EachUnitPriceByEmpCodeHelper { }
     public class PageControledByEmpCodeHelper { }
     public class BPM_ApplyGrid { }
     public class BPM_ApplyGrids { }
-}
-namespace Selneza.Asp.Pages.Common
-{
-    public static class LangUtil { }
 }
 namespace Selneza.BCL.Util.ICube
 {

@@ -43,7 +43,11 @@ namespace Selneza.Asp.Windows.Base
     {
         public static class GlobalConfig { }
         public static class InfoConfig { }
-        public static class IMFrame { }
+        public static class IMFrame
+        {
+            /// <summary>Runs a stored procedure on the ICube stand-in (see Melralia.SELNEZA.ICube.Service.ICubeService).</summary>
+            public static object Invoke(string name, params object[] args) { return Melralia.SELNEZA.ICube.Service.ICubeService.Invoke(name, args); }
+        }
         public static class InfoUser { }
         public static class InfoCompany { }
     }
@@ -56,4 +60,8 @@ namespace Selneza.Asp.Windows.Forms
 namespace Selneza.Asp.Windows.Forms
 {
     public class Msg { public enum IconType { Warning, Information, Exclamation, ERROR, Error, FAIL, INFO, INFORMATION, Info, QUESTION, Question, Stop, WarningIcon, DelQuestion, 경고 } }
+}
+namespace Selneza.Asp.Pages.Common
+{
+    public static class LangUtil { }
 }
