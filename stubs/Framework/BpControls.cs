@@ -1,6 +1,7 @@
 // Stand-in for the ERP framework's business input controls (Selneza.Asp.Windows.BpControls): labelled
 // text, code-help, combo, date and currency boxes (L_*), and the code help definitions (CODEHELP_DEF).
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Selneza.Asp.Windows.BpControls
@@ -18,6 +19,12 @@ namespace Selneza.Asp.Windows.BpControls
     public class L_Date_Date : L_Base { }
     public class L_Date_DateJp : L_Base { }
     public class HelpEventArgs : EventArgs { }
+    /// <summary>The code help list behind a CODEHELP_DEF: used by the L_* controls and by FlexGrid columns.</summary>
+    public static class CodeHelpLookup
+    {
+        /// <summary>Shows the rows behind helpId filtered by the typed text and the where clause; the chosen row, or null on cancel.</summary>
+        public static DataRow Show(IWin32Window owner, CODEHELP_DEF helpId, string text, string whereClause) { return null; }
+    }
     public delegate void HelpButtonClickEventHandler(object sender, HelpEventArgs e);
     public delegate void HelpOkEventHandler(object sender, HelpEventArgs e);
 }
