@@ -305,12 +305,12 @@ namespace Selneza.Asp.Pages.Business
                     #endregion
 
                     #region 고객 커스터마이징
-                    // m_bJalranoAdd suppresses exactly one dropdown opening and is reset when it
+                    // m_bChrisAdd suppresses exactly one dropdown opening and is reset when it
                     // does.
-                    if (customize == CUSTOMIZE.welvanor && sender.Equals(_flexTab1_H) && e.ColumnName.Equals("SO_FG") && m_bJalranoAdd)
+                    if (customize == CUSTOMIZE.welvanor && sender.Equals(_flexTab1_H) && e.ColumnName.Equals("SO_FG") && m_bChrisAdd)
                     {
                         e.Cancel = true;
-                        m_bJalranoAdd = false;
+                        m_bChrisAdd = false;
                         return;
                     }
                     #endregion
