@@ -17,6 +17,7 @@ using Selneza.Asp.Windows.OneControls.OneGrids;
 using Selneza.Asp.Windows.OneControls.OneGrids.Events;
 using Selneza.Asp.Pages.Common.BPM;
 using Selneza.Asp.Pages.Common;
+using Selneza.BCL.Windows.Controls;
 
 namespace Selneza.Asp.Pages.Business
 {
