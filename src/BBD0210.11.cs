@@ -10,6 +10,7 @@ using Selneza.Asp.Windows.Forms;
 using static Selneza.Asp.Windows.Forms.Msg;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.BCL.Util.Common;
+using FlexGrids = Selneza.Asp.Windows.OneControls.FlexGrids;
 #endregion
 
 namespace Selneza.Asp.Pages.Business

@@ -549,7 +549,7 @@ namespace Selneza.Asp.Pages.Business
 
 				// Each customizing step that returns true has done its own calculation, so
 				// processing ends before the generic Calc.
-				if(SetCeshinDanga(dtRow,true))
+				if(SetPelvinorDanga(dtRow,true))
 					return;
 
 				FnSetCountDanga(dtRow);

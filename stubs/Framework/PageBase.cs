@@ -501,6 +501,8 @@ namespace Selneza.Asp.Windows.Base.Extension
     {
         /// <summary>The value as trimmed text; null and DBNull give "".</summary>
         public static string StrParse(this object value) { return value == null ? string.Empty : value.ToString().Trim(); }
+        /// <summary>True unless the value is null, DBNull or blank text.</summary>
+        public static bool IsNotEmpty(this object value) { return StrParse(value).Length > 0; }
     }
 }
 namespace Selneza.Asp.Windows.Base.Events
