@@ -10,8 +10,6 @@ using Selneza.Asp.Pages.Common;
 using C1.Win.C1FlexGrid;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Pages.Common.ExcelPrint;
-using SMS;
-using Selneza.Asp.Windows.ExcelPrint;
 
 
 namespace Selneza.Asp.Pages.Business

@@ -12,7 +12,6 @@ namespace Selneza.Asp.Pages.Business
     using Selneza.Asp.Windows.BpControls;
     using Selneza.Asp.Windows.Forms;
     using Selneza.Asp.Windows.OneControls.FlexGrids;
-    using Selneza.Asp.Windows.OneControls.FlexGrids.Handlers;
 
     using global::C1.Win.C1FlexGrid;
     using Global = Selneza.Asp.Windows.Base.IGlobal;

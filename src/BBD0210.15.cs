@@ -4,7 +4,6 @@ using System.Data;
 
 
 using Selneza.Asp.Windows.Base;
-using Selneza.Asp.Windows.Util;
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Pages.Common.ExcelPrint;
 using Selneza.Asp.Windows.Forms;
@@ -12,7 +11,6 @@ using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.OneControls.Binding;
 using Selneza.Asp.Windows.OneControls.OneGrids;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
-using Selneza.Asp.Windows.OneControls.FlexControlCollections;
 using Selneza.Asp.Windows.BpControls;
 
 namespace Selneza.Asp.Pages.Business

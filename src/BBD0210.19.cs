@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.FaxSms;
-using Melralia.SELNEZA.ICube.Service.Message;
 
 using System.Resources;
 

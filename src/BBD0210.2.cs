@@ -8,7 +8,6 @@ using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.OneControls.OneGrids;
-using Melralia.SELNEZA.ICube.Service.Message;
 using Selneza.Asp.Pages.Common.BPM;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Pages.Common.ExcelPrint;

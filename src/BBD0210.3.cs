@@ -8,9 +8,7 @@ using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.Print;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Windows.OneControls.OneGrids;
-using Selneza.Asp.Windows.OneControls.TabbedPageControl;
 using Selneza.Asp.Pages.Common.BPM;
-using Melralia.SELNEZA.ICube.Service.Message;
 using Melralia.SELNEZA.ICube.Service;
 
 using C1.Win.C1FlexGrid;
@@ -19,7 +17,6 @@ using Selneza.BCL.Util;
 using Selneza.BCL.Windows.Controls;
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Pages.Common.ExcelPrint;
-using BBD3110.bbd0210;
 using System.Resources;
 
 

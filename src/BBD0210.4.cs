@@ -1,4 +1,3 @@
-using _BBD3110;
 using C1.Win.C1FlexGrid;
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Pages.Common.BPM;
@@ -9,11 +8,6 @@ using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Windows.SMS;
 using Selneza.BCL.Windows.Controls;
-using Selneza.BCL.Windows.Controls.Commons;
-using Selneza.Print;
-using Selneza.Print.Base.Enums;
-using Melralia.SELNEZA.ICube.Service.Message;
-using g_lng;
 using System;
 using System.Collections.Generic;
 using System.Data;

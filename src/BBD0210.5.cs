@@ -10,7 +10,6 @@ using C1.Win.C1FlexGrid;
 using System.Data;
 using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Pages.Common.BPM;
-using Melralia.SELNEZA.ICube.Service.Message;
 
 namespace Selneza.Asp.Pages.Business
 {

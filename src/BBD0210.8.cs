@@ -9,10 +9,8 @@ using Selneza.Asp.Windows.OneControls.FlexGrids.Events;
 using Selneza.Asp.Windows.OneControls.OneGrids;
 using Selneza.Asp.Pages.Common.BPM;
 using Selneza.Asp.Pages.Common;
-using Selneza.Asp.Pages.Common.Ado;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.BpControls;
-using Selneza.Asp.Windows.BpControls.Enum;
 using C1.Win.C1FlexGrid;
 
 #endregion

@@ -11,7 +11,6 @@ using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 
-using Melralia.SELNEZA.ICube.Service.Message;
 
 using Selneza.BCL.Util;
 using Selneza.BCL.Util.ICube;

@@ -9,7 +9,6 @@ using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Windows.Base.Events;
 using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
-using Melralia.SELNEZA.ICube.Service.Message;
 
 namespace Selneza.Asp.Pages.Business
 {

@@ -1,28 +1,21 @@
 namespace Selneza.Asp.Pages.Business {
 	using Selneza.Asp.Windows.Base.TitleBar;
-	using C1.Win.C1FlexGrid.Util;
 	using Selneza.Asp.Windows.Forms;
 	using Selneza.Asp.Windows.OneControls;
 	using Selneza.Asp.Windows.BpControls;
 	using Selneza.BCL.Util;
-	using Selneza.BCL.Util.General;
 	using Selneza.BCL.Util.ICube;
 	using Selneza.Asp.Pages.Common;
 	using Selneza.Asp.Pages.Common.BPM;
 	using Selneza.Asp.Windows.Print;
 	using Selneza.Asp.Windows.Base;
-	using Melralia.SELNEZA.ICube.Service.Message;
 	using C1.Win.C1FlexGrid;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Data;
 	using System.Windows.Forms;
-	using Selneza.Asp.Pages.Common.BPM.IcmExcelReader;
-	using Selneza.Asp.Pages.Common.BPM.IcmUpload;
 	using Selneza.Asp.Pages.Common.ExcelPrint;
-	using Selneza.Asp.Windows.CmFormPg;
-	using IS.Print;
 	using Selneza.Asp.Windows.SMS;
 	using Selneza.Asp.Windows.FaxSms;
 

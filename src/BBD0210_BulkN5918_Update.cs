@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.Base.Events;
-using Selneza.Asp.Windows.Base.Utils;
 
 using Selneza.Asp.Pages.Common;
 

@@ -5,7 +5,6 @@ using C1.Win.C1FlexGrid;
 using System.Data;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids.Events;
-using Selneza.Asp.Pages.Business.Forms;
 using Selneza.Asp.Windows.Print;
 using Selneza.Asp.Windows.SMS;
 using Selneza.Asp.Windows.Forms;

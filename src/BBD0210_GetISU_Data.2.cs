@@ -12,33 +12,22 @@ namespace Selneza.Asp.Pages.Business
 
     using Selneza.Asp.Windows.Base;
     using Selneza.Asp.Windows.Base.Events;
-    using Selneza.Asp.Windows.UIComponent;
     using Selneza.Asp.Windows.BpControls;
-    using Selneza.Asp.Windows.BP;
-    using Selneza.Asp.Windows.Folding;
-    using Selneza.Asp.Windows.Controls;
 
-    using Selneza.Asp.Windows.OneControls.OneGrids.OneGridItems;
-    using Selneza.Asp.Windows.OneControls.Controls;
     using Selneza.Asp.Windows.OneControls.OneGrids;
     using Selneza.Asp.Windows.OneControls.FlexGrids;
     using Selneza.Asp.Pages.Common.BPM;
     using Selneza.Asp.Windows.OneControls.OneGrids.Events;
 
-    using Selneza.Asp.Windows.JHAT.ReportService;
     using Selneza.Asp.Windows.Print;
-    using Selneza.Asp.Windows.Print.Events;
     using Selneza.Asp.Pages.Common;
     using Selneza.BCL.Util;
     using Selneza.BCL.Windows.Controls;
     using System.Collections.Generic;
 
-    using IBizCommon;
     using Selneza.Asp.Windows.Forms;
     using C1.Win.C1FlexGrid;
     using static Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
-    using C1.Win.C1FlexGrid.Util;
-    using Selneza.Asp.Pages.Common.Utils;
     #endregion
     #endregion
 

@@ -18,7 +18,6 @@ namespace Selneza.Asp.Pages.Business
     using System.Data;
     using C1.Win.C1FlexGrid;
     using System.Linq;
-    using BBD3110;
 
 	public partial class BBD0210_GetISU_Data : PageDialog
 	{

@@ -17,8 +17,6 @@ using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Windows.OneControls.FlexGrids.Events;
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Pages.Common.BPM;
-using Selneza.Asp.Pages.Common.BPM.Flex;
-using Selneza.Asp.Pages.Common.ExcelPrint4;
 using TextAlignEnum = C1.Win.C1FlexGrid.TextAlignEnum;
 
 namespace Selneza.Asp.Pages.Business {

@@ -6,9 +6,7 @@ using C1.Win.C1FlexGrid;
 
 using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.Forms;
-using Selneza.Asp.Windows.DataProcess;
 using Selneza.Asp.Windows.Base.Events;
-using Selneza.Asp.Windows.Base.Utils;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;

@@ -11,12 +11,10 @@ namespace Selneza.Asp.Pages.Business
     using Selneza.Asp.Pages.Common;
     using Selneza.Asp.Pages.Common.BPM;
     using Selneza.Asp.Windows.Forms;
-    using Selneza.Asp.Windows.Drawings;
     using Selneza.Asp.Windows.OneControls.OneGrids;
     using Selneza.Asp.Windows.OneControls.FlexGrids;
     using static Selneza.Asp.Windows.OneControls.FlexGrids.MergeSort;
     using Selneza.Asp.Windows.OneControls.OneGrids.Events;
-    using Selneza.Asp.Windows.Common;
     using Selneza.Asp.Windows.BpControls;
     
     using C1.Win.C1FlexGrid;

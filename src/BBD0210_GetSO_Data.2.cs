@@ -8,7 +8,6 @@ using Selneza.Asp.Pages.Common.BPM;
 
 using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.Base.Interfaces.Main;
-using Selneza.Asp.Windows.Base.MF;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Windows.OneControls.OneGrids.Events;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.Base.Events;
-using Selneza.Asp.Windows.Base.Messages;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.Print;
@@ -12,12 +11,10 @@ using Selneza.Asp.Windows.BpControls;
 
 using Selneza.BCL.Util;
 
-using Melralia.SELNEZA.ICube.Service.Message;
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Pages.Common.BPM;
 
 using C1.Win.C1FlexGrid;
-using Melralia.BizOn.ExcelPrint.Model;
 using Selneza.Asp.Pages.Business;
 using HelpEventArgs = Selneza.Asp.Windows.BpControls.HelpEventArgs;
 

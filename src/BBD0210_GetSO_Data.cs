@@ -7,12 +7,6 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 
-using Selneza.Base;
-using Selneza.ControlsEx;
-using Selneza.MessageManager;
-using Selneza.Config;
-using Selneza.Engine;
-using Selneza.Util;
 
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Pages.Common.BPM;

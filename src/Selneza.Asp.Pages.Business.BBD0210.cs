@@ -7,7 +7,6 @@ using Selneza.Asp.Windows.OneControls.OneGrids;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.Print;
 
-using Selneza.Asp.Pages.Business.BBD3110;
 
 using Selneza.BCL.Util;
 using Selneza.BCL.Util.ICube;
@@ -20,7 +19,6 @@ using System.Data;
 
 using C1.Win.C1FlexGrid;
 
-using Melralia.SELNEZA.ICube.Service.Message;
 
 using Selneza.Asp.Pages.Common.ExcelPrint;
 using HelpEventArgs = Selneza.Asp.Windows.BpControls.HelpEventArgs;
