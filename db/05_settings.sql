@@ -1,5 +1,6 @@
 -- Settings and login the ERP shell hands to the page (read by stubs/Framework/PageBase.cs: IGlobal.Login,
--- InfoConfig.GetSysCfg/GetSdbCfg, InfoPage.Load), with the rows the program reads at start.
+-- InfoConfig.GetSysCfg/GetSdbCfg, InfoPage.Load), with the rows the program reads at start. The business
+-- area, department and employee of the login are rows of MA_DIV, MA_DEPT and MA_EMP (01_master.sql).
 
 -- System configuration per company, module and number; ROUND_FG on decimal-places rows:
 -- 0 round half up (반올림), 1 cut off (절사), 2 round up (절상).
@@ -23,30 +24,6 @@ CREATE TABLE IF NOT EXISTS SDB_CFG (
 CREATE TABLE IF NOT EXISTS COMPANY (
     CO_CD VARCHAR(10)  NOT NULL PRIMARY KEY,
     CO_NM VARCHAR(100) NOT NULL
-);
-
--- Business areas (사업장).
-CREATE TABLE IF NOT EXISTS BIZAREA (
-    CO_CD  VARCHAR(10)  NOT NULL,
-    DIV_CD VARCHAR(10)  NOT NULL,
-    DIV_NM VARCHAR(100) NOT NULL,
-    PRIMARY KEY (CO_CD, DIV_CD)
-);
-
-CREATE TABLE IF NOT EXISTS DEPT (
-    CO_CD   VARCHAR(10)  NOT NULL,
-    DEPT_CD VARCHAR(10)  NOT NULL,
-    DEPT_NM VARCHAR(100) NOT NULL,
-    DIV_CD  VARCHAR(10)  NOT NULL,
-    PRIMARY KEY (CO_CD, DEPT_CD)
-);
-
-CREATE TABLE IF NOT EXISTS EMP (
-    CO_CD   VARCHAR(10)  NOT NULL,
-    EMP_CD  VARCHAR(20)  NOT NULL,
-    EMP_NM  VARCHAR(100) NOT NULL,
-    DEPT_CD VARCHAR(10)  NOT NULL,
-    PRIMARY KEY (CO_CD, EMP_CD)
 );
 
 CREATE TABLE IF NOT EXISTS SYS_USER (
@@ -75,9 +52,9 @@ CREATE TABLE IF NOT EXISTS SYS_USER_PAGE (
 );
 
 INSERT IGNORE INTO COMPANY (CO_CD, CO_NM) VALUES ('1000', '셀네자상사');
-INSERT IGNORE INTO BIZAREA (CO_CD, DIV_CD, DIV_NM) VALUES ('1000', '1000', '본사');
-INSERT IGNORE INTO DEPT (CO_CD, DEPT_CD, DEPT_NM, DIV_CD) VALUES ('1000', '1100', '영업팀', '1000');
-INSERT IGNORE INTO EMP (CO_CD, EMP_CD, EMP_NM, DEPT_CD) VALUES ('1000', '20240001', '홍길동', '1100');
+INSERT IGNORE INTO MA_DIV (DIV_CD, DIV_NM) VALUES ('1000', '본사');
+INSERT IGNORE INTO MA_DEPT (DEPT_CD, DEPT_NM, DIV_CD) VALUES ('1100', '영업팀', '1000');
+INSERT IGNORE INTO MA_EMP (EMP_CD, EMP_NM, DEPT_CD, DIV_CD) VALUES ('20240001', '홍길동', '1100', '1000');
 INSERT IGNORE INTO SYS_USER (CO_CD, USER_ID, USER_NM, EMP_CD) VALUES ('1000', 'admin', '홍길동', '20240001');
 
 INSERT IGNORE INTO SYS_PAGE (PAGE_CD, PAGE_NM) VALUES

@@ -1,38 +1,9 @@
 -- Tables read by the BPM helpers of the framework stand-in (stubs/Framework/BPM.cs, BPM_Help.cs): item master
 -- columns, code lists with VAT rates, closing dates, stock, receipts (individual cost), sales prices, BOM/SET
 -- components, employee price/warehouse control and customer credit; plus the settings rows the helpers read.
--- Reads also MA_WH, MA_LOC, MA_TRADE, MA_SHIP (10_master.sql) and SYS_CFG, SDB_CFG (05_settings.sql).
+-- Reads also MA_WH, MA_LOC, MA_TRADE, MA_SHIP (01_master.sql) and SYS_CFG, SDB_CFG (05_settings.sql).
 
--- Item master (also the code help's); the helpers read the packing, price and size columns as well.
-CREATE TABLE IF NOT EXISTS MA_ITEM (
-    ITEM_CD VARCHAR(30) NOT NULL PRIMARY KEY,
-    ITEM_NM VARCHAR(100) NOT NULL,
-    ITEM_DC VARCHAR(100),
-    UNIT_DC VARCHAR(20),
-    UNITMANG_DC VARCHAR(20),
-    UNITCHNG_NB DECIMAL(19, 6) NOT NULL DEFAULT 1,
-    LOT_FG CHAR(1) NOT NULL DEFAULT '0'
-);
-ALTER TABLE MA_ITEM
-    ADD COLUMN IF NOT EXISTS PACK_PO_QT DECIMAL(19, 6) NOT NULL DEFAULT 0,
-    ADD COLUMN IF NOT EXISTS PACK_PO_RT DECIMAL(19, 6) NOT NULL DEFAULT 0,
-    ADD COLUMN IF NOT EXISTS PACK_SO_QT DECIMAL(19, 6) NOT NULL DEFAULT 0,   -- sales pack size
-    ADD COLUMN IF NOT EXISTS PACK_SO_RT DECIMAL(19, 6) NOT NULL DEFAULT 0,   -- % of a pack that counts as a pack
-    ADD COLUMN IF NOT EXISTS LNSP_UM DECIMAL(19, 6) NOT NULL DEFAULT 0,      -- list price
-    ADD COLUMN IF NOT EXISTS WIDTH_QT DECIMAL(19, 6) NOT NULL DEFAULT 0,
-    ADD COLUMN IF NOT EXISTS WEIGHT_QT DECIMAL(19, 6) NOT NULL DEFAULT 0,
-    ADD COLUMN IF NOT EXISTS WEIGHT_UM VARCHAR(20) NULL,
-    ADD COLUMN IF NOT EXISTS VOLUME_QT DECIMAL(19, 6) NOT NULL DEFAULT 0;
-
--- Common codes (CtrlCode.GetCodeData: CTD_CD / CTD_NM as FLAG_CD / FLAG_NM); VAT_RT is the percent of a VAT_FG_13 code.
-CREATE TABLE IF NOT EXISTS MA_CODE (
-    FIELD_CD VARCHAR(20) NOT NULL,
-    CTD_CD VARCHAR(20) NOT NULL,
-    CTD_NM VARCHAR(100) NOT NULL,
-    PRIMARY KEY (FIELD_CD, CTD_CD)
-);
-ALTER TABLE MA_CODE ADD COLUMN IF NOT EXISTS VAT_RT DECIMAL(9, 4) NULL;
-
+-- Common codes (CtrlCode.GetCodeData: CTD_CD / CTD_NM as FLAG_CD / FLAG_NM) with the VAT rates of VAT_FG_13.
 INSERT IGNORE INTO MA_CODE (FIELD_CD, CTD_CD, CTD_NM, VAT_RT) VALUES
     ('VAT_FG_13', '0', '과세', 10), ('VAT_FG_13', '1', '영세', 0), ('VAT_FG_13', '2', '면세', 0),
     ('UMVAT_FG', '0', '부가세별도', NULL), ('UMVAT_FG', '1', '부가세포함', NULL),

@@ -465,9 +465,9 @@ namespace Selneza.Asp.Windows.Base
         {
             DataTable dt = ICubeService.Select("SELECT c.CO_CD, c.CO_NM, u.USER_ID, u.USER_NM, e.EMP_CD, e.EMP_NM, d.DEPT_CD, d.DEPT_NM, b.DIV_CD, b.DIV_NM"
                 + " FROM SYS_USER u JOIN COMPANY c ON c.CO_CD = u.CO_CD"
-                + " LEFT JOIN EMP e ON e.CO_CD = u.CO_CD AND e.EMP_CD = u.EMP_CD"
-                + " LEFT JOIN DEPT d ON d.CO_CD = e.CO_CD AND d.DEPT_CD = e.DEPT_CD"
-                + " LEFT JOIN BIZAREA b ON b.CO_CD = d.CO_CD AND b.DIV_CD = d.DIV_CD"
+                + " LEFT JOIN MA_EMP e ON e.EMP_CD = u.EMP_CD"
+                + " LEFT JOIN MA_DEPT d ON d.DEPT_CD = e.DEPT_CD"
+                + " LEFT JOIN MA_DIV b ON b.DIV_CD = d.DIV_CD"
                 + " WHERE u.CO_CD = ? AND u.USER_ID = ?", companyCode, userId);
             if (dt.Rows.Count == 0) throw new InvalidOperationException("Unknown login " + companyCode + "/" + userId + ".");
             DataRow r = dt.Rows[0];
