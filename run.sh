@@ -38,9 +38,10 @@ x() { if [[ -n ${DISPLAY:-} ]]; then "$@"; else xvfb-run -a -s "-screen 0 1600x1
 case "${1:-}" in
 test)
     prepare
-    load_db bbd0210_test fresh
+    DB=${DBNAME:-bbd0210_test}
+    load_db "$DB" fresh
     build tests/tests.csproj
-    export BBD0210_DB="Server=localhost;User ID=bbd0210;Password=bbd0210;Database=bbd0210_test;CharacterSet=utf8mb4;AllowUserVariables=true"
+    export BBD0210_DB="Server=localhost;User ID=bbd0210;Password=bbd0210;Database=$DB;CharacterSet=utf8mb4;AllowUserVariables=true"
     export BBD0210_OUTBOX="$ROOT/tests/bin/outbox" MONO_IOMAP=all
     runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
     rc=0
