@@ -30,10 +30,10 @@ namespace Tests
 
         public BBD0210 Page => Shell.Page;
 
-        /// <summary>The control named name anywhere on the page.</summary>
+        /// <summary>The control named name anywhere in the shell window (toolbar or page).</summary>
         public T Find<T>(string name) where T : Control
         {
-            return All(Page).OfType<T>().First(c => c.Name == name);
+            return All(Shell).OfType<T>().First(c => c.Name == name);
         }
 
         static IEnumerable<Control> All(Control root)
