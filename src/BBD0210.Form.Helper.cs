@@ -172,7 +172,9 @@ namespace Selneza.Asp.Pages.Business
 										"MOV_REQ_NB",	//20190815 회의결과 반영 REQ_NB에서 MOV_REQ_NB로 변경
 										"MOV_REQ_SQ",
                                         "REQ_NB",
-										"REQ_SQ"
+										"REQ_SQ",
+										"QC_NB",
+										"QC_SQ"
 				};
 
 				string cust_dt_max = string.Empty;
