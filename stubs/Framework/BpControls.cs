@@ -17,7 +17,7 @@ using Bcl = Selneza.BCL.Windows.Controls;
 namespace Selneza.Asp.Windows.BpControls
 {
     /// <summary>A caption label followed by the control's parts (AControl, button, BControl/CControl) in a row.</summary>
-    public class L_Base : UserControl, ISupportInitialize
+    public class L_Base : UserControl, ISupportInitialize, Selneza.Asp.Windows.OneControls.Binding.IBindingControl
     {
         bool visibleLabel = true;
 
@@ -88,7 +88,25 @@ namespace Selneza.Asp.Windows.BpControls
             }
         }
 
-        protected void OnValueChanged() { ValueChanged?.Invoke(this, EventArgs.Empty); }
+        protected void OnValueChanged()
+        {
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+            BindingValueCommitted?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The user committed a value: a OneGrid writes Values into its bound row's BindingColumnName fields.</summary>
+        public event EventHandler BindingValueCommitted;
+
+        public object GetBindingValue(int index) { string[] v = Values; return index < v.Length ? v[index] : null; }
+
+        /// <summary>Shows a bound field (a number without trailing zeros) without raising ValueChanged.</summary>
+        public void SetBindingValue(int index, object value)
+        {
+            string[] v = Values;
+            if (index >= v.Length) return;
+            v[index] = value is decimal d ? d.ToString("0.############", CultureInfo.InvariantCulture) : Convert.ToString(value, CultureInfo.InvariantCulture);
+            Values = v;
+        }
 
         /// <summary>The source a help button (or F2) reports: the LOT helps are listed by the page's own LOT helper.</summary>
         protected CodeHelpEnum ButtonSource => CodeHelpLookup.IsLot(HelpID) ? CodeHelpEnum.LotHelp : CodeHelpEnum.UsedTextBox;

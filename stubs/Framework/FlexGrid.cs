@@ -316,10 +316,11 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
 
         private void Attach(DataTable table)
         {
-            if (Table != null) Table.ColumnChanging -= Table_ColumnChanging;
+            if (Table != null) { Table.ColumnChanging -= Table_ColumnChanging; Table.ColumnChanged -= Table_ColumnChanged; }
             _info.Clear();
             BindTable(table);
             table.ColumnChanging += Table_ColumnChanging;
+            table.ColumnChanged += Table_ColumnChanged;
         }
 
         /// <summary>Binds dt: its rows become the grid's rows (CHECKED); grid columns it lacks are added to it.</summary>
@@ -394,6 +395,12 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             if (Same(e.Row[e.Column], e.ProposedValue)) return;
             if (ri.State == CHECK_STATE.None) ri.State = CHECK_STATE.INSERT;
             else if (ri.State == CHECK_STATE.CHECKED) ri.State = CHECK_STATE.UPDATE;
+        }
+
+        // A value written into the cursor row shows in the bound OneGrids at once.
+        private void Table_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            if (!_loading && _binding.Length > 0 && e.Row == RowAt(Row)) PushBinding();
         }
 
         private static bool Same(object a, object b)

@@ -281,6 +281,10 @@ namespace Selneza.Asp.Windows.OneControls.OneGrids
     /// <summary>One row of a OneGrid holding its input controls.</summary>
     public class OneGridItem : Panel
     {
+        /// <summary>The OneGrid stacks its items: an item keeps its height (anchored at the bottom too, it was squeezed
+        /// to nothing while the panel was laid out smaller).</summary>
+        public new AnchorStyles Anchor { get { return base.Anchor; } set { base.Anchor = value & ~AnchorStyles.Bottom; } }
+
         public SizeMode SizeMode { get; set; }
         public ItemSizeMode ItemSizeMode { get; set; }
     }
