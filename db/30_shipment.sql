@@ -79,7 +79,7 @@ CREATE TABLE IF NOT EXISTS ISU_D (
     BISUG_AM DECIMAL(19, 6) NULL,
     BISUV_AM DECIMAL(19, 6) NULL,
     BISUH_AM DECIMAL(19, 6) NULL,
-    COUNT_RT1 VARCHAR(20) NULL,
+    COUNT_RT1 DECIMAL(19, 6) NULL,
     VAT_UM DECIMAL(19, 6) NULL,
     RCV_NB1 VARCHAR(20) NULL,
     RCV_SQ1 INT NULL,
@@ -139,3 +139,363 @@ CREATE TABLE IF NOT EXISTS ISU_D (
     MODIFY_DT DATETIME NULL,
     PRIMARY KEY (CO_CD, ISU_NB, ISU_SQ)
 );
+
+DELIMITER //
+
+-- Saves one header from the page's header parameter array (_flexH_MakeParam: [1] CO_CD, [2] I/U/D, [3] ISU_NB,
+-- [30] user, [31] IP). A new shipment is numbered 'IS' + its date + a 3-digit sequence of that date (IS20240105001).
+-- Deleting a shipment deletes its lines too. Columns other files add to ISU_H keep their values on update.
+CREATE OR REPLACE PROCEDURE BBD0210_SAVE_H(p_co VARCHAR(10), p_row LONGTEXT, OUT o_isu_nb VARCHAR(20))
+BEGIN
+    DECLARE v_dml CHAR(1) DEFAULT JSON_VALUE(p_row, '$[2]');
+    DECLARE v_dt VARCHAR(8) DEFAULT JSON_VALUE(p_row, '$[5]');
+    DECLARE v_uid VARCHAR(20) DEFAULT JSON_VALUE(p_row, '$[30]');
+    DECLARE v_uip VARCHAR(40) DEFAULT JSON_VALUE(p_row, '$[31]');
+    SET o_isu_nb = NULLIF(JSON_VALUE(p_row, '$[3]'), '');
+    IF v_dml = 'D' THEN
+        DELETE FROM ISU_D WHERE CO_CD = p_co AND ISU_NB = o_isu_nb;
+        DELETE FROM ISU_H WHERE CO_CD = p_co AND ISU_NB = o_isu_nb;
+    ELSE
+        IF v_dml = 'I' THEN
+            SELECT CONCAT('IS', v_dt, LPAD(COALESCE(MAX(CAST(SUBSTRING(ISU_NB, 11) AS UNSIGNED)), 0) + 1, 3, '0')) INTO o_isu_nb
+              FROM ISU_H WHERE CO_CD = p_co AND ISU_NB LIKE CONCAT('IS', v_dt, '___') FOR UPDATE;
+        END IF;
+        INSERT INTO ISU_H (CO_CD, ISU_NB,
+            TR_CD, ISU_DT, WH_CD, LC_CD, SO_FG, EXCH_CD, EXCH_RT, LC_YN, EMP_CD, DEPT_CD, DISCNT_RT, DIV_CD,
+            MGMT_CD, PJT_CD, VAT_FG, REMARK_DC, MAP_FG, DUMMY1, DUMMY2, DUMMY3, SHIP_CD, PLN_CD, DISCNT_YN, SHIP_FG,
+            PROC_FG, UMVAT_FG, CUST_DT, CUST_DC, USER_DEF_EXCH_CD, USER_DEF_EXCH_RT, YUSIN_FG, CARGE_AM,
+            INSERT_ID, INSERT_IP, INSERT_DT)
+        SELECT p_co, o_isu_nb, j.*, v_uid, v_uip, NOW() FROM JSON_TABLE(p_row, '$' COLUMNS (
+            TR_CD VARCHAR(20) PATH '$[4]', ISU_DT VARCHAR(8) PATH '$[5]', WH_CD VARCHAR(20) PATH '$[6]',
+            LC_CD VARCHAR(20) PATH '$[7]', SO_FG VARCHAR(20) PATH '$[8]', EXCH_CD VARCHAR(20) PATH '$[9]',
+            EXCH_RT DECIMAL(19,6) PATH '$[10]', LC_YN VARCHAR(20) PATH '$[11]', EMP_CD VARCHAR(20) PATH '$[12]',
+            DEPT_CD VARCHAR(20) PATH '$[13]', DISCNT_RT DECIMAL(19,6) PATH '$[14]', DIV_CD VARCHAR(20) PATH '$[15]',
+            MGMT_CD VARCHAR(20) PATH '$[16]', PJT_CD VARCHAR(20) PATH '$[17]', VAT_FG VARCHAR(20) PATH '$[18]',
+            REMARK_DC VARCHAR(200) PATH '$[19]', MAP_FG VARCHAR(20) PATH '$[20]', DUMMY1 VARCHAR(200) PATH '$[21]',
+            DUMMY2 VARCHAR(200) PATH '$[22]', DUMMY3 VARCHAR(200) PATH '$[23]', SHIP_CD VARCHAR(20) PATH '$[24]',
+            PLN_CD VARCHAR(20) PATH '$[25]', DISCNT_YN VARCHAR(20) PATH '$[26]', SHIP_FG VARCHAR(20) PATH '$[27]',
+            PROC_FG VARCHAR(20) PATH '$[28]', UMVAT_FG VARCHAR(20) PATH '$[29]', CUST_DT VARCHAR(8) PATH '$[33]',
+            CUST_DC VARCHAR(200) PATH '$[34]', USER_DEF_EXCH_CD VARCHAR(20) PATH '$[35]',
+            USER_DEF_EXCH_RT DECIMAL(19,6) PATH '$[36]', YUSIN_FG VARCHAR(20) PATH '$[37]',
+            CARGE_AM DECIMAL(19,6) PATH '$[38]')) j
+        ON DUPLICATE KEY UPDATE
+            TR_CD = VALUES(TR_CD), ISU_DT = VALUES(ISU_DT), WH_CD = VALUES(WH_CD), LC_CD = VALUES(LC_CD),
+            SO_FG = VALUES(SO_FG), EXCH_CD = VALUES(EXCH_CD), EXCH_RT = VALUES(EXCH_RT), LC_YN = VALUES(LC_YN),
+            EMP_CD = VALUES(EMP_CD), DEPT_CD = VALUES(DEPT_CD), DISCNT_RT = VALUES(DISCNT_RT),
+            DIV_CD = VALUES(DIV_CD), MGMT_CD = VALUES(MGMT_CD), PJT_CD = VALUES(PJT_CD), VAT_FG = VALUES(VAT_FG),
+            REMARK_DC = VALUES(REMARK_DC), MAP_FG = VALUES(MAP_FG), DUMMY1 = VALUES(DUMMY1),
+            DUMMY2 = VALUES(DUMMY2), DUMMY3 = VALUES(DUMMY3), SHIP_CD = VALUES(SHIP_CD), PLN_CD = VALUES(PLN_CD),
+            DISCNT_YN = VALUES(DISCNT_YN), SHIP_FG = VALUES(SHIP_FG), PROC_FG = VALUES(PROC_FG),
+            UMVAT_FG = VALUES(UMVAT_FG), CUST_DT = VALUES(CUST_DT), CUST_DC = VALUES(CUST_DC),
+            USER_DEF_EXCH_CD = VALUES(USER_DEF_EXCH_CD), USER_DEF_EXCH_RT = VALUES(USER_DEF_EXCH_RT),
+            YUSIN_FG = VALUES(YUSIN_FG), CARGE_AM = VALUES(CARGE_AM),
+            MODIFY_ID = v_uid, MODIFY_IP = v_uip, MODIFY_DT = NOW();
+    END IF;
+END //
+
+-- Saves one line from the page's line parameter array (_flexD_MakeParam: [1] CO_CD, [2] I/U/D, [3] ISU_NB,
+-- [4] ISU_SQ, [60] user, [61] IP) under shipment p_isu_nb (else the array's ISU_NB); a new line gets the next ISU_SQ.
+CREATE OR REPLACE PROCEDURE BBD0210_SAVE_D(p_co VARCHAR(10), p_isu_nb VARCHAR(20), p_row LONGTEXT, OUT o_isu_sq INT)
+BEGIN
+    DECLARE v_dml CHAR(1) DEFAULT JSON_VALUE(p_row, '$[2]');
+    DECLARE v_nb VARCHAR(20) DEFAULT COALESCE(NULLIF(p_isu_nb, ''), NULLIF(JSON_VALUE(p_row, '$[3]'), ''));
+    DECLARE v_uid VARCHAR(20) DEFAULT JSON_VALUE(p_row, '$[60]');
+    DECLARE v_uip VARCHAR(40) DEFAULT JSON_VALUE(p_row, '$[61]');
+    SET o_isu_sq = NULLIF(JSON_VALUE(p_row, '$[4]'), '');
+    IF v_nb IS NULL THEN
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = '출고번호가 없는 품목은 저장할 수 없습니다. 출고를 먼저 저장하십시오.';
+    END IF;
+    IF v_dml = 'D' THEN
+        DELETE FROM ISU_D WHERE CO_CD = p_co AND ISU_NB = v_nb AND ISU_SQ = o_isu_sq;
+    ELSE
+        IF v_dml = 'I' THEN
+            SELECT COALESCE(MAX(ISU_SQ), 0) + 1 INTO o_isu_sq FROM ISU_D WHERE CO_CD = p_co AND ISU_NB = v_nb FOR UPDATE;
+        END IF;
+        INSERT INTO ISU_D (CO_CD, ISU_NB, ISU_SQ,
+            ITEM_CD, SO_QT, ISU_QT, ISU_UM, ISUG_AM, ISUV_AM, ISUH_AM, EXCH_CD, EXCH_RT, EXCH_UM, EXCH_AM, LOT_NB,
+            SO_NB, SO_SQ, REQ_NB, REQ_SQ, USE_YN, EXPIRE_YN, DUMMY1, DUMMY2, DUMMY3, OPTION_STR, TOOL_STR, SPEC_DC,
+            UM_FG, LC_CD, CONF_NB3, BISU_UM, BISUG_AM, BISUV_AM, BISUH_AM, COUNT_RT1, VAT_UM, RCV_NB1, RCV_SQ1,
+            REMARK_DC, BAR_DT, BAR_SQ, QC_NB, QC_SQ, ISUREQ_NB, ISUREQ_SQ, DUE_DT, RENT_QT, RENT_UM, RENT_AM,
+            VAT_AM, HAP_AM, RETURN_DT, MGM_NB, ITEMSET_CD, ISU_NB_ORG, ISU_SQ_ORG, MGMT_CD, PJT_CD, TMP_QT,
+            USE_DEPT_CD, ISU_RT, CUST_FG, BVAT_UM, BUNDLE_QT, PIECE_QT, CONVERSION_FACTOR, SET_ADJUST_NB, WEIGHT_QT,
+            WEIGHT_UM, ISU_VOLUME_QT, EXPIRATION_DT, INI_APPLY_RCV_NB, INI_APPLY_RCV_SQ, INI_APPLY_RCV_FG,
+            ICM_RCV_UM, ICM_RCV_AM, UMUNIT_FG, CUST_UM, USER_DEF_EXCH_UM, USER_DEF_EXCH_AM, USER_DEF_EXCHV_AM,
+            USER_DEF_EXCHH_AM, LD_USER_DEF_DC1, LD_USER_DEF_DC2, LD_USER_DEF_DC3, RATE_RT,
+            INSERT_ID, INSERT_IP, INSERT_DT)
+        SELECT p_co, v_nb, o_isu_sq, j.*, v_uid, v_uip, NOW() FROM JSON_TABLE(p_row, '$' COLUMNS (
+            ITEM_CD VARCHAR(20) PATH '$[5]', SO_QT DECIMAL(19,6) PATH '$[6]', ISU_QT DECIMAL(19,6) PATH '$[7]',
+            ISU_UM DECIMAL(19,6) PATH '$[8]', ISUG_AM DECIMAL(19,6) PATH '$[9]', ISUV_AM DECIMAL(19,6) PATH '$[10]',
+            ISUH_AM DECIMAL(19,6) PATH '$[11]', EXCH_CD VARCHAR(20) PATH '$[12]',
+            EXCH_RT DECIMAL(19,6) PATH '$[13]', EXCH_UM DECIMAL(19,6) PATH '$[14]',
+            EXCH_AM DECIMAL(19,6) PATH '$[15]', LOT_NB VARCHAR(20) PATH '$[16]', SO_NB VARCHAR(20) PATH '$[17]',
+            SO_SQ INT PATH '$[18]', REQ_NB VARCHAR(20) PATH '$[19]', REQ_SQ INT PATH '$[20]',
+            USE_YN VARCHAR(20) PATH '$[21]', EXPIRE_YN VARCHAR(20) PATH '$[22]', DUMMY1 VARCHAR(200) PATH '$[23]',
+            DUMMY2 VARCHAR(200) PATH '$[24]', DUMMY3 VARCHAR(200) PATH '$[25]',
+            OPTION_STR VARCHAR(200) PATH '$[26]', TOOL_STR VARCHAR(200) PATH '$[27]',
+            SPEC_DC VARCHAR(200) PATH '$[28]', UM_FG VARCHAR(20) PATH '$[29]', LC_CD VARCHAR(20) PATH '$[30]',
+            CONF_NB3 VARCHAR(20) PATH '$[31]', BISU_UM DECIMAL(19,6) PATH '$[32]',
+            BISUG_AM DECIMAL(19,6) PATH '$[33]', BISUV_AM DECIMAL(19,6) PATH '$[34]',
+            BISUH_AM DECIMAL(19,6) PATH '$[35]', COUNT_RT1 DECIMAL(19,6) PATH '$[36]',
+            VAT_UM DECIMAL(19,6) PATH '$[37]', RCV_NB1 VARCHAR(20) PATH '$[38]', RCV_SQ1 INT PATH '$[39]',
+            REMARK_DC VARCHAR(200) PATH '$[40]', BAR_DT VARCHAR(8) PATH '$[41]', BAR_SQ VARCHAR(20) PATH '$[42]',
+            QC_NB VARCHAR(20) PATH '$[43]', QC_SQ INT PATH '$[44]', ISUREQ_NB VARCHAR(20) PATH '$[45]',
+            ISUREQ_SQ INT PATH '$[46]', DUE_DT VARCHAR(8) PATH '$[47]', RENT_QT DECIMAL(19,6) PATH '$[48]',
+            RENT_UM DECIMAL(19,6) PATH '$[49]', RENT_AM DECIMAL(19,6) PATH '$[50]',
+            VAT_AM DECIMAL(19,6) PATH '$[51]', HAP_AM DECIMAL(19,6) PATH '$[52]', RETURN_DT VARCHAR(8) PATH '$[53]',
+            MGM_NB VARCHAR(20) PATH '$[54]', ITEMSET_CD VARCHAR(20) PATH '$[55]',
+            ISU_NB_ORG VARCHAR(20) PATH '$[56]', ISU_SQ_ORG INT PATH '$[57]', MGMT_CD VARCHAR(20) PATH '$[58]',
+            PJT_CD VARCHAR(20) PATH '$[59]', TMP_QT DECIMAL(19,6) PATH '$[63]',
+            USE_DEPT_CD VARCHAR(20) PATH '$[64]', ISU_RT DECIMAL(19,6) PATH '$[65]',
+            CUST_FG VARCHAR(20) PATH '$[66]', BVAT_UM DECIMAL(19,6) PATH '$[67]',
+            BUNDLE_QT DECIMAL(19,6) PATH '$[68]', PIECE_QT DECIMAL(19,6) PATH '$[69]',
+            CONVERSION_FACTOR DECIMAL(19,6) PATH '$[70]', SET_ADJUST_NB VARCHAR(20) PATH '$[71]',
+            WEIGHT_QT DECIMAL(19,6) PATH '$[72]', WEIGHT_UM DECIMAL(19,6) PATH '$[73]',
+            ISU_VOLUME_QT DECIMAL(19,6) PATH '$[74]', EXPIRATION_DT VARCHAR(8) PATH '$[75]',
+            INI_APPLY_RCV_NB VARCHAR(20) PATH '$[76]', INI_APPLY_RCV_SQ INT PATH '$[77]',
+            INI_APPLY_RCV_FG VARCHAR(20) PATH '$[78]', ICM_RCV_UM DECIMAL(19,6) PATH '$[79]',
+            ICM_RCV_AM DECIMAL(19,6) PATH '$[80]', UMUNIT_FG VARCHAR(20) PATH '$[81]',
+            CUST_UM DECIMAL(19,6) PATH '$[82]', USER_DEF_EXCH_UM DECIMAL(19,6) PATH '$[83]',
+            USER_DEF_EXCH_AM DECIMAL(19,6) PATH '$[84]', USER_DEF_EXCHV_AM DECIMAL(19,6) PATH '$[85]',
+            USER_DEF_EXCHH_AM DECIMAL(19,6) PATH '$[86]', LD_USER_DEF_DC1 VARCHAR(200) PATH '$[87]',
+            LD_USER_DEF_DC2 VARCHAR(200) PATH '$[88]', LD_USER_DEF_DC3 VARCHAR(200) PATH '$[89]',
+            RATE_RT DECIMAL(19,6) PATH '$[90]')) j
+        ON DUPLICATE KEY UPDATE
+            ITEM_CD = VALUES(ITEM_CD), SO_QT = VALUES(SO_QT), ISU_QT = VALUES(ISU_QT), ISU_UM = VALUES(ISU_UM),
+            ISUG_AM = VALUES(ISUG_AM), ISUV_AM = VALUES(ISUV_AM), ISUH_AM = VALUES(ISUH_AM),
+            EXCH_CD = VALUES(EXCH_CD), EXCH_RT = VALUES(EXCH_RT), EXCH_UM = VALUES(EXCH_UM),
+            EXCH_AM = VALUES(EXCH_AM), LOT_NB = VALUES(LOT_NB), SO_NB = VALUES(SO_NB), SO_SQ = VALUES(SO_SQ),
+            REQ_NB = VALUES(REQ_NB), REQ_SQ = VALUES(REQ_SQ), USE_YN = VALUES(USE_YN),
+            EXPIRE_YN = VALUES(EXPIRE_YN), DUMMY1 = VALUES(DUMMY1), DUMMY2 = VALUES(DUMMY2),
+            DUMMY3 = VALUES(DUMMY3), OPTION_STR = VALUES(OPTION_STR), TOOL_STR = VALUES(TOOL_STR),
+            SPEC_DC = VALUES(SPEC_DC), UM_FG = VALUES(UM_FG), LC_CD = VALUES(LC_CD), CONF_NB3 = VALUES(CONF_NB3),
+            BISU_UM = VALUES(BISU_UM), BISUG_AM = VALUES(BISUG_AM), BISUV_AM = VALUES(BISUV_AM),
+            BISUH_AM = VALUES(BISUH_AM), COUNT_RT1 = VALUES(COUNT_RT1), VAT_UM = VALUES(VAT_UM),
+            RCV_NB1 = VALUES(RCV_NB1), RCV_SQ1 = VALUES(RCV_SQ1), REMARK_DC = VALUES(REMARK_DC),
+            BAR_DT = VALUES(BAR_DT), BAR_SQ = VALUES(BAR_SQ), QC_NB = VALUES(QC_NB), QC_SQ = VALUES(QC_SQ),
+            ISUREQ_NB = VALUES(ISUREQ_NB), ISUREQ_SQ = VALUES(ISUREQ_SQ), DUE_DT = VALUES(DUE_DT),
+            RENT_QT = VALUES(RENT_QT), RENT_UM = VALUES(RENT_UM), RENT_AM = VALUES(RENT_AM),
+            VAT_AM = VALUES(VAT_AM), HAP_AM = VALUES(HAP_AM), RETURN_DT = VALUES(RETURN_DT),
+            MGM_NB = VALUES(MGM_NB), ITEMSET_CD = VALUES(ITEMSET_CD), ISU_NB_ORG = VALUES(ISU_NB_ORG),
+            ISU_SQ_ORG = VALUES(ISU_SQ_ORG), MGMT_CD = VALUES(MGMT_CD), PJT_CD = VALUES(PJT_CD),
+            TMP_QT = VALUES(TMP_QT), USE_DEPT_CD = VALUES(USE_DEPT_CD), ISU_RT = VALUES(ISU_RT),
+            CUST_FG = VALUES(CUST_FG), BVAT_UM = VALUES(BVAT_UM), BUNDLE_QT = VALUES(BUNDLE_QT),
+            PIECE_QT = VALUES(PIECE_QT), CONVERSION_FACTOR = VALUES(CONVERSION_FACTOR),
+            SET_ADJUST_NB = VALUES(SET_ADJUST_NB), WEIGHT_QT = VALUES(WEIGHT_QT), WEIGHT_UM = VALUES(WEIGHT_UM),
+            ISU_VOLUME_QT = VALUES(ISU_VOLUME_QT), EXPIRATION_DT = VALUES(EXPIRATION_DT),
+            INI_APPLY_RCV_NB = VALUES(INI_APPLY_RCV_NB), INI_APPLY_RCV_SQ = VALUES(INI_APPLY_RCV_SQ),
+            INI_APPLY_RCV_FG = VALUES(INI_APPLY_RCV_FG), ICM_RCV_UM = VALUES(ICM_RCV_UM),
+            ICM_RCV_AM = VALUES(ICM_RCV_AM), UMUNIT_FG = VALUES(UMUNIT_FG), CUST_UM = VALUES(CUST_UM),
+            USER_DEF_EXCH_UM = VALUES(USER_DEF_EXCH_UM), USER_DEF_EXCH_AM = VALUES(USER_DEF_EXCH_AM),
+            USER_DEF_EXCHV_AM = VALUES(USER_DEF_EXCHV_AM), USER_DEF_EXCHH_AM = VALUES(USER_DEF_EXCHH_AM),
+            LD_USER_DEF_DC1 = VALUES(LD_USER_DEF_DC1), LD_USER_DEF_DC2 = VALUES(LD_USER_DEF_DC2),
+            LD_USER_DEF_DC3 = VALUES(LD_USER_DEF_DC3), RATE_RT = VALUES(RATE_RT),
+            MODIFY_ID = v_uid, MODIFY_IP = v_uip, MODIFY_DT = NOW();
+    END IF;
+END //
+
+-- Grid row handler of the header (BBD0210.10.cs _flexH_DBHandler): I/U/D one header; OUT the ISU_NB and the time.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_DML_H(
+    p_lang VARCHAR(10), p_CO_CD VARCHAR(10), p_dml CHAR(1), p_ISU_NB VARCHAR(20), p_TR_CD VARCHAR(20),
+    p_ISU_DT VARCHAR(8), p_WH_CD VARCHAR(20), p_LC_CD VARCHAR(20), p_SO_FG VARCHAR(20), p_EXCH_CD VARCHAR(20),
+    p_EXCH_RT DECIMAL(19,6), p_LC_YN VARCHAR(20), p_EMP_CD VARCHAR(20), p_DEPT_CD VARCHAR(20),
+    p_DISCNT_RT DECIMAL(19,6), p_DIV_CD VARCHAR(20), p_MGMT_CD VARCHAR(20), p_PJT_CD VARCHAR(20),
+    p_VAT_FG VARCHAR(20), p_REMARK_DC VARCHAR(200), p_MAP_FG VARCHAR(20), p_DUMMY1 VARCHAR(200),
+    p_DUMMY2 VARCHAR(200), p_DUMMY3 VARCHAR(200), p_SHIP_CD VARCHAR(20), p_PLN_CD VARCHAR(20),
+    p_DISCNT_YN VARCHAR(20), p_SHIP_FG VARCHAR(20), p_PROC_FG VARCHAR(20), p_UMVAT_FG VARCHAR(20),
+    p_user_id VARCHAR(20), p_user_ip VARCHAR(40), p_32 VARCHAR(40), p_CUST_DT VARCHAR(8),
+    p_CUST_DC VARCHAR(200), p_USER_DEF_EXCH_CD VARCHAR(20), p_USER_DEF_EXCH_RT DECIMAL(19,6),
+    p_YUSIN_FG VARCHAR(20), p_CARGE_AM DECIMAL(19,6),
+    OUT o_isu_nb VARCHAR(20), OUT o_dt VARCHAR(19))
+BEGIN
+    CALL BBD0210_SAVE_H(p_CO_CD, JSON_ARRAY(
+        p_lang, p_CO_CD, p_dml, p_ISU_NB, p_TR_CD, p_ISU_DT, p_WH_CD, p_LC_CD, p_SO_FG, p_EXCH_CD, p_EXCH_RT,
+        p_LC_YN, p_EMP_CD, p_DEPT_CD, p_DISCNT_RT, p_DIV_CD, p_MGMT_CD, p_PJT_CD, p_VAT_FG, p_REMARK_DC,
+        p_MAP_FG, p_DUMMY1, p_DUMMY2, p_DUMMY3, p_SHIP_CD, p_PLN_CD, p_DISCNT_YN, p_SHIP_FG, p_PROC_FG,
+        p_UMVAT_FG, p_user_id, p_user_ip, p_32, p_CUST_DT, p_CUST_DC, p_USER_DEF_EXCH_CD, p_USER_DEF_EXCH_RT,
+        p_YUSIN_FG, p_CARGE_AM), o_isu_nb);
+    SET o_dt = DATE_FORMAT(NOW(), '%Y-%m-%d %H:%i:%s');
+END //
+
+-- Grid row handler of the lines (_flexD_DBHandler): I/U/D one line; OUT the ISU_SQ and the time.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_DML_D(
+    p_lang VARCHAR(10), p_CO_CD VARCHAR(10), p_dml CHAR(1), p_ISU_NB VARCHAR(20), p_ISU_SQ INT,
+    p_ITEM_CD VARCHAR(20), p_SO_QT DECIMAL(19,6), p_ISU_QT DECIMAL(19,6), p_ISU_UM DECIMAL(19,6),
+    p_ISUG_AM DECIMAL(19,6), p_ISUV_AM DECIMAL(19,6), p_ISUH_AM DECIMAL(19,6), p_EXCH_CD VARCHAR(20),
+    p_EXCH_RT DECIMAL(19,6), p_EXCH_UM DECIMAL(19,6), p_EXCH_AM DECIMAL(19,6), p_LOT_NB VARCHAR(20),
+    p_SO_NB VARCHAR(20), p_SO_SQ INT, p_REQ_NB VARCHAR(20), p_REQ_SQ INT, p_USE_YN VARCHAR(20),
+    p_EXPIRE_YN VARCHAR(20), p_DUMMY1 VARCHAR(200), p_DUMMY2 VARCHAR(200), p_DUMMY3 VARCHAR(200),
+    p_OPTION_STR VARCHAR(200), p_TOOL_STR VARCHAR(200), p_SPEC_DC VARCHAR(200), p_UM_FG VARCHAR(20),
+    p_LC_CD VARCHAR(20), p_CONF_NB3 VARCHAR(20), p_BISU_UM DECIMAL(19,6), p_BISUG_AM DECIMAL(19,6),
+    p_BISUV_AM DECIMAL(19,6), p_BISUH_AM DECIMAL(19,6), p_COUNT_RT1 DECIMAL(19,6), p_VAT_UM DECIMAL(19,6),
+    p_RCV_NB1 VARCHAR(20), p_RCV_SQ1 INT, p_REMARK_DC VARCHAR(200), p_BAR_DT VARCHAR(8), p_BAR_SQ VARCHAR(20),
+    p_QC_NB VARCHAR(20), p_QC_SQ INT, p_ISUREQ_NB VARCHAR(20), p_ISUREQ_SQ INT, p_DUE_DT VARCHAR(8),
+    p_RENT_QT DECIMAL(19,6), p_RENT_UM DECIMAL(19,6), p_RENT_AM DECIMAL(19,6), p_VAT_AM DECIMAL(19,6),
+    p_HAP_AM DECIMAL(19,6), p_RETURN_DT VARCHAR(8), p_MGM_NB VARCHAR(20), p_ITEMSET_CD VARCHAR(20),
+    p_ISU_NB_ORG VARCHAR(20), p_ISU_SQ_ORG INT, p_MGMT_CD VARCHAR(20), p_PJT_CD VARCHAR(20),
+    p_user_id VARCHAR(20), p_user_ip VARCHAR(40), p_62 VARCHAR(40), p_TMP_QT DECIMAL(19,6),
+    p_USE_DEPT_CD VARCHAR(20), p_ISU_RT DECIMAL(19,6), p_CUST_FG VARCHAR(20), p_BVAT_UM DECIMAL(19,6),
+    p_BUNDLE_QT DECIMAL(19,6), p_PIECE_QT DECIMAL(19,6), p_CONVERSION_FACTOR DECIMAL(19,6),
+    p_SET_ADJUST_NB VARCHAR(20), p_WEIGHT_QT DECIMAL(19,6), p_WEIGHT_UM DECIMAL(19,6),
+    p_ISU_VOLUME_QT DECIMAL(19,6), p_EXPIRATION_DT VARCHAR(8), p_INI_APPLY_RCV_NB VARCHAR(20),
+    p_INI_APPLY_RCV_SQ INT, p_INI_APPLY_RCV_FG VARCHAR(20), p_ICM_RCV_UM DECIMAL(19,6),
+    p_ICM_RCV_AM DECIMAL(19,6), p_UMUNIT_FG VARCHAR(20), p_CUST_UM DECIMAL(19,6),
+    p_USER_DEF_EXCH_UM DECIMAL(19,6), p_USER_DEF_EXCH_AM DECIMAL(19,6), p_USER_DEF_EXCHV_AM DECIMAL(19,6),
+    p_USER_DEF_EXCHH_AM DECIMAL(19,6), p_LD_USER_DEF_DC1 VARCHAR(200), p_LD_USER_DEF_DC2 VARCHAR(200),
+    p_LD_USER_DEF_DC3 VARCHAR(200), p_RATE_RT DECIMAL(19,6),
+    OUT o_isu_sq INT, OUT o_dt VARCHAR(19))
+BEGIN
+    CALL BBD0210_SAVE_D(p_CO_CD, p_ISU_NB, JSON_ARRAY(
+        p_lang, p_CO_CD, p_dml, p_ISU_NB, p_ISU_SQ, p_ITEM_CD, p_SO_QT, p_ISU_QT, p_ISU_UM, p_ISUG_AM,
+        p_ISUV_AM, p_ISUH_AM, p_EXCH_CD, p_EXCH_RT, p_EXCH_UM, p_EXCH_AM, p_LOT_NB, p_SO_NB, p_SO_SQ, p_REQ_NB,
+        p_REQ_SQ, p_USE_YN, p_EXPIRE_YN, p_DUMMY1, p_DUMMY2, p_DUMMY3, p_OPTION_STR, p_TOOL_STR, p_SPEC_DC,
+        p_UM_FG, p_LC_CD, p_CONF_NB3, p_BISU_UM, p_BISUG_AM, p_BISUV_AM, p_BISUH_AM, p_COUNT_RT1, p_VAT_UM,
+        p_RCV_NB1, p_RCV_SQ1, p_REMARK_DC, p_BAR_DT, p_BAR_SQ, p_QC_NB, p_QC_SQ, p_ISUREQ_NB, p_ISUREQ_SQ,
+        p_DUE_DT, p_RENT_QT, p_RENT_UM, p_RENT_AM, p_VAT_AM, p_HAP_AM, p_RETURN_DT, p_MGM_NB, p_ITEMSET_CD,
+        p_ISU_NB_ORG, p_ISU_SQ_ORG, p_MGMT_CD, p_PJT_CD, p_user_id, p_user_ip, p_62, p_TMP_QT, p_USE_DEPT_CD,
+        p_ISU_RT, p_CUST_FG, p_BVAT_UM, p_BUNDLE_QT, p_PIECE_QT, p_CONVERSION_FACTOR, p_SET_ADJUST_NB,
+        p_WEIGHT_QT, p_WEIGHT_UM, p_ISU_VOLUME_QT, p_EXPIRATION_DT, p_INI_APPLY_RCV_NB, p_INI_APPLY_RCV_SQ,
+        p_INI_APPLY_RCV_FG, p_ICM_RCV_UM, p_ICM_RCV_AM, p_UMUNIT_FG, p_CUST_UM, p_USER_DEF_EXCH_UM,
+        p_USER_DEF_EXCH_AM, p_USER_DEF_EXCHV_AM, p_USER_DEF_EXCHH_AM, p_LD_USER_DEF_DC1, p_LD_USER_DEF_DC2,
+        p_LD_USER_DEF_DC3, p_RATE_RT), o_isu_sq);
+    SET o_dt = DATE_FORMAT(NOW(), '%Y-%m-%d %H:%i:%s');
+END //
+
+-- Save of one shipment on leaving its row (BBD0210.11.cs BulkInsertUpdateDataInner): the header array (saved when
+-- its [2] is I or U, else p_isu_nb is the shipment) and the changed lines ([{"object": [line array]}]), in one
+-- transaction. OUT: the ISU_NB, the time, and the new ISU_SQs of the inserted lines in order (a JSON array).
+CREATE OR REPLACE PROCEDURE USP_BBD0210_BULK_INSERT_UPDATE(p_lang VARCHAR(10), p_co VARCHAR(10), p_isu_nb VARCHAR(20),
+    p_head LONGTEXT, p_lines LONGTEXT, OUT o_isu_nb VARCHAR(20), OUT o_dt VARCHAR(19), OUT o_isu_sqs LONGTEXT)
+BEGIN
+    DECLARE i INT DEFAULT 0;
+    DECLARE v_sq INT;
+    DECLARE v_line LONGTEXT;
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+    SET o_isu_nb = NULLIF(p_isu_nb, ''), o_isu_sqs = '[]';
+    START TRANSACTION;
+    IF JSON_VALUE(p_head, '$[2]') IN ('I', 'U') THEN
+        CALL BBD0210_SAVE_H(p_co, p_head, o_isu_nb);
+    END IF;
+    WHILE i < IFNULL(JSON_LENGTH(p_lines), 0) DO
+        SET v_line = JSON_EXTRACT(p_lines, CONCAT('$[', i, '].object'));
+        CALL BBD0210_SAVE_D(p_co, o_isu_nb, v_line, v_sq);
+        IF JSON_VALUE(v_line, '$[2]') = 'I' THEN
+            SET o_isu_sqs = JSON_ARRAY_APPEND(o_isu_sqs, '$', v_sq);
+        END IF;
+        SET i = i + 1;
+    END WHILE;
+    COMMIT;
+    SET o_dt = DATE_FORMAT(NOW(), '%Y-%m-%d %H:%i:%s');
+END //
+
+-- Search (BBD0210.3.cs SelectHeader): the shipments of a tab (MAP_FG) in the conditions, with the names the header
+-- grid shows. Empty conditions do not filter; department / employee come null below grant 3 / 4. PLN_FG (item's /
+-- customer's / shipment's person) is read as the shipment's PLN_CD, the one person kept. ITEM_FG picks item code /
+-- name / spec for ITEM_LIKE, ETC_FG shipment number / header remark / line remark for ETC_LIKE. The customer's
+-- group and default price kind (TRGRP_CD, DEF_UM_FG) come empty: the customer help fills them on a change.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_SELECT_H(p_lang VARCHAR(10), p_co VARCHAR(10), p_map_fg VARCHAR(20),
+    p_div VARCHAR(20), p_dept VARCHAR(20), p_emp VARCHAR(20), p_dt_fr VARCHAR(8), p_dt_to VARCHAR(8), p_wh VARCHAR(20),
+    p_tr VARCHAR(20), p_pln_fg VARCHAR(20), p_pln VARCHAR(20), p_mgmt VARCHAR(20), p_pjt VARCHAR(20),
+    p_item_fg VARCHAR(20), p_item_like VARCHAR(100), p_etc_fg VARCHAR(20), p_etc_like VARCHAR(200))
+BEGIN
+    SELECT 0 AS S, h.*, t.TR_NM AS ATTR_NM, s.SHIP_NM, p.PLN_NM, sf.CTD_NM AS SHIP_FG_NM, am.CTD_NM AS AREA_NM,
+           dv.DIV_NM, dp.DEPT_NM, e.EMP_NM, mg.MGMT_NM, pj.PJT_NM, w.WH_NM, 0 AS PRT_NB, 0 AS SETITEM_PROCESS_CT,
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC1_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC2_NM,
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC3_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC4_NM,
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC5_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC6_NM,
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC7_NM, CAST(NULL AS CHAR(20)) AS TRGRP_CD,
+           CAST(NULL AS CHAR(20)) AS DEF_UM_FG, CAST(NULL AS CHAR(100)) AS DEF_UM_FG_NM, CAST(NULL AS DECIMAL(19, 6)) AS WQ_UM
+      FROM ISU_H h
+      LEFT JOIN MA_TRADE t ON t.TR_CD = h.TR_CD
+      LEFT JOIN MA_SHIP s ON s.TR_CD = h.TR_CD AND s.SHIP_CD = h.SHIP_CD
+      LEFT JOIN MA_PLN p ON p.PLN_CD = h.PLN_CD
+      LEFT JOIN MA_CODE sf ON sf.FIELD_CD = 'TS' AND sf.CTD_CD = h.SHIP_FG
+      LEFT JOIN MA_CODE am ON am.FIELD_CD = 'AM' AND am.CTD_CD = h.DUMMY1
+      LEFT JOIN MA_DIV dv ON dv.DIV_CD = h.DIV_CD
+      LEFT JOIN MA_DEPT dp ON dp.DEPT_CD = h.DEPT_CD
+      LEFT JOIN MA_EMP e ON e.EMP_CD = h.EMP_CD
+      LEFT JOIN MA_MGMT mg ON mg.MGMT_CD = h.MGMT_CD
+      LEFT JOIN MA_PJT pj ON pj.PJT_CD = h.PJT_CD
+      LEFT JOIN MA_WH w ON w.WH_CD = h.WH_CD
+     WHERE h.CO_CD = p_co AND h.MAP_FG = p_map_fg AND h.DIV_CD = p_div
+       AND IFNULL(p_dept, '') IN ('', h.DEPT_CD) AND IFNULL(p_emp, '') IN ('', h.EMP_CD)
+       AND h.ISU_DT BETWEEN p_dt_fr AND p_dt_to
+       AND IFNULL(p_wh, '') IN ('', h.WH_CD) AND IFNULL(p_tr, '') IN ('', h.TR_CD) AND IFNULL(p_pln, '') IN ('', h.PLN_CD)
+       AND (IFNULL(p_mgmt, '') IN ('', h.MGMT_CD)
+            OR EXISTS (SELECT 1 FROM ISU_D d WHERE d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB AND d.MGMT_CD = p_mgmt))
+       AND (IFNULL(p_pjt, '') IN ('', h.PJT_CD)
+            OR EXISTS (SELECT 1 FROM ISU_D d WHERE d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB AND d.PJT_CD = p_pjt))
+       AND (IFNULL(p_item_like, '') = '' OR EXISTS (
+            SELECT 1 FROM ISU_D d LEFT JOIN MA_ITEM i ON i.ITEM_CD = d.ITEM_CD
+             WHERE d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB
+               AND CASE p_item_fg WHEN '1' THEN i.ITEM_NM WHEN '2' THEN i.ITEM_DC ELSE d.ITEM_CD END LIKE CONCAT('%', p_item_like, '%')))
+       AND (IFNULL(p_etc_like, '') = ''
+            OR (p_etc_fg = '1' AND h.REMARK_DC LIKE CONCAT('%', p_etc_like, '%'))
+            OR (p_etc_fg = '2' AND EXISTS (SELECT 1 FROM ISU_D d WHERE d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB
+                                              AND d.REMARK_DC LIKE CONCAT('%', p_etc_like, '%')))
+            OR (IFNULL(p_etc_fg, '0') NOT IN ('1', '2') AND h.ISU_NB LIKE CONCAT('%', p_etc_like, '%')))
+     ORDER BY h.ISU_DT, h.ISU_NB;
+END //
+
+-- Lines of one shipment (BBD0210.3.cs SelectDetail; none for a null ISU_NB) with the item's master values, the
+-- names the line grid and the line panel show, and the grid's customer columns that have no table (empty).
+-- DSP_UM is the unit price as the header's UMVAT_FG shows it (VAT included: VAT_UM).
+CREATE OR REPLACE PROCEDURE USP_BBD0210_SELECT_D(p_lang VARCHAR(10), p_co VARCHAR(10), p_isu_nb VARCHAR(20))
+BEGIN
+    SELECT 0 AS S, d.*, i.ITEM_NM, i.ITEM_DC, i.UNIT_DC, i.UNITMANG_DC, i.UNITCHNG_NB, i.LOT_FG,
+           i.PACK_PO_QT, i.PACK_PO_RT, i.PACK_SO_QT, i.PACK_SO_RT,
+           IF(h.UMVAT_FG = '1', d.VAT_UM, d.ISU_UM) AS DSP_UM, l.LC_NM, pj.PJT_NM, mg.MGMT_NM,
+           st.ITEM_NM AS ITEMSET_NM, um.CTD_NM AS UM_NM, ud.DEPT_NM AS USE_DEPT_NM, sp.CTD_NM AS SPEC_DC_NM,
+           i.WEIGHT_UM AS SITEM_WEIGHT_UM, i.WEIGHT_QT AS SITEM_WEIGHT_QT, d.SO_QT * i.WEIGHT_QT AS SO_WEIGHT_QT,
+           i.WIDTH_QT AS SITEM_WIDTH_QT, i.VOLUME_QT AS SITEM_VOLUME_QT, d.DUMMY1 AS SIPPY_DUMMY1,
+           CAST(NULL AS CHAR(20)) AS BEFORE_PJT_CD, CAST(NULL AS CHAR(20)) AS EXISU_NB, CAST(NULL AS SIGNED) AS EXISU_SQ,
+           CAST(NULL AS DECIMAL(19, 6)) AS DM_THICK, CAST(NULL AS DECIMAL(19, 6)) AS DM_WIDTH,
+           CAST(NULL AS DECIMAL(19, 6)) AS DM_LENGTH, CAST(NULL AS DECIMAL(19, 6)) AS CUST_UM1,
+           CAST(NULL AS DECIMAL(19, 6)) AS CUST0130_AM, CAST(NULL AS DECIMAL(19, 6)) AS DISCNT_UM,
+           CAST(NULL AS DECIMAL(19, 6)) AS DISCNT_AM, CAST(NULL AS DECIMAL(19, 6)) AS ORG_ICM_RCV_UM,
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC2_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC3_NM,
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC4_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC5_NM,
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC6_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC7_NM,
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC8_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC9_NM,
+           CAST(NULL AS CHAR(100)) AS SCH_NM, CAST(NULL AS CHAR(100)) AS EDU_NM, CAST(NULL AS CHAR(100)) AS ZL_PLAN_NM
+      FROM ISU_D d
+      JOIN ISU_H h ON h.CO_CD = d.CO_CD AND h.ISU_NB = d.ISU_NB
+      LEFT JOIN MA_ITEM i ON i.ITEM_CD = d.ITEM_CD
+      LEFT JOIN MA_ITEM st ON st.ITEM_CD = d.ITEMSET_CD
+      LEFT JOIN MA_LOC l ON l.BASELOC_CD = h.WH_CD AND l.LC_CD = d.LC_CD
+      LEFT JOIN MA_PJT pj ON pj.PJT_CD = d.PJT_CD
+      LEFT JOIN MA_MGMT mg ON mg.MGMT_CD = d.MGMT_CD
+      LEFT JOIN MA_CODE um ON um.FIELD_CD = 'UM_FG' AND um.CTD_CD = d.UM_FG
+      LEFT JOIN MA_CODE sp ON sp.FIELD_CD = 'ZH' AND sp.CTD_CD = d.SPEC_DC
+      LEFT JOIN MA_DEPT ud ON ud.DEPT_CD = d.USE_DEPT_CD
+     WHERE d.CO_CD = p_co AND d.ISU_NB = p_isu_nb
+     ORDER BY d.ISU_SQ;
+END //
+
+-- LOT help (src/BBD0210_LotHelper.cs): the LOT stock of an item at a warehouse location up to the shipment date
+-- (BPM_INV_IO), the earliest receipt first; stock kind '1' lists only LOTs with stock. Shipments write no stock
+-- rows, so the shipment's own number and line do not change the list.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_LOT_HELP_SELECT(p_co VARCHAR(10), p_div VARCHAR(20), p_isu_dt VARCHAR(8),
+    p_item VARCHAR(30), p_wh VARCHAR(20), p_lc VARCHAR(20), p_stock_fg VARCHAR(1), p_isu_nb VARCHAR(20), p_isu_sq INT)
+BEGIN
+    SELECT LOT_NB, SUM(IO_QT) AS INV_QT, MIN(CASE WHEN IO_QT > 0 THEN IO_DT END) AS RCV_DT
+      FROM BPM_INV_IO
+     WHERE DIV_CD = p_div AND WH_CD = p_wh AND LC_CD = p_lc AND ITEM_CD = p_item AND LOT_NB <> '' AND IO_DT <= p_isu_dt
+     GROUP BY LOT_NB
+    HAVING IFNULL(p_stock_fg, '') <> '1' OR SUM(IO_QT) > 0
+     ORDER BY RCV_DT, LOT_NB;
+END //
+
+-- Customer look-up after the customer code help of the header (BBD0210.5.cs): the plain package answer, the customer
+-- and its first delivery place. Job 4's look-ups may replace it with a fuller one (a later file wins).
+CREATE OR REPLACE PROCEDURE USP_BBD0210_STRADE_SELECT(p_lang VARCHAR(10), p_co VARCHAR(10), p_tr VARCHAR(20))
+BEGIN
+    SELECT t.TR_CD, t.TR_NM, t.USE_YN AS STRADE_USE_YN, CAST(NULL AS CHAR(20)) AS TRGRP_CD,
+           CAST(NULL AS CHAR(20)) AS PLN_CD, CAST(NULL AS CHAR(100)) AS PLN_NM, s.SHIP_CD, s.SHIP_NM,
+           CAST(NULL AS CHAR(20)) AS UM_FG, CAST(NULL AS CHAR(100)) AS UM_FG_NM
+      FROM MA_TRADE t
+      LEFT JOIN MA_SHIP s ON s.TR_CD = t.TR_CD
+       AND s.SHIP_CD = (SELECT MIN(x.SHIP_CD) FROM MA_SHIP x WHERE x.TR_CD = t.TR_CD)
+     WHERE t.TR_CD = p_tr;
+END //
+
+DELIMITER ;

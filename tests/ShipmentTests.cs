@@ -1,0 +1,296 @@
+// Jobs 2, 3 and 5 of BBD0210 (search, new shipment, delete) and the rules they rest on, worked through the shell's
+// toolbar, the grids' editing API and the line panel as a user does.
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Selneza.Asp.Windows.BpControls;
+using Selneza.Asp.Windows.OneControls.FlexGrids;
+using Xunit;
+
+namespace Tests
+{
+    public class ShipmentTests
+    {
+        // A warehouse WH with location L01, customer TR, item IT at unit price 1000 from 2020-01-01.
+        static void Masters(string wh, string tr, string item)
+        {
+            Session.Sql("REPLACE INTO MA_WH (WH_CD, WH_NM, DIV_CD, BASELOC_FG) VALUES (?, '출하창고', '1000', '0')", wh);
+            Session.Sql("REPLACE INTO MA_LOC (BASELOC_CD, LC_CD, LC_NM) VALUES (?, 'L01', '출고장')", wh);
+            Session.Sql("REPLACE INTO MA_TRADE (TR_CD, TR_NM) VALUES (?, '대한상사')", tr);
+            Session.Sql("REPLACE INTO MA_ITEM (ITEM_CD, ITEM_NM, ITEM_DC, UNIT_DC, UNITMANG_DC) VALUES (?, '볼트', 'M8', 'EA', 'EA')", item);
+            Session.Sql("REPLACE INTO BPM_SALE_PRICE (ITEM_CD, START_DT, SALE_UM) VALUES (?, '20200101', 1000)", item);
+        }
+
+        // Opens the page on tab 1 with warehouse wh and the dates from..to, and presses 조회.
+        static Session Search(string wh, string from, string to)
+        {
+            var s = new Session();
+            s.Find<TabControl>("_tabMain").SelectedIndex = 0;
+            s.Find<L_Text_Button_Text>("oWH_CD").AControlText = wh;
+            var dt = s.Find<L_Date_DateJp>("oISU_DT");
+            dt.AControlText = from;
+            dt.BControlText = to;
+            s.Shell.SelectButton.PerformClick();
+            return s;
+        }
+
+        static FlexGrid H(Session s) { return s.Find<FlexGrid>("_flexTab1_H"); }
+        static FlexGrid D(Session s) { return s.Find<FlexGrid>("_flexTab1_D"); }
+
+        // Types text into a cell (a value list cell: picks the entry shown as text); false when the grid refused it.
+        static bool Type(FlexGrid g, int row, string col, string text)
+        {
+            g.Select(row, col);
+            Assert.True(g.StartEditing(), col);
+            if (g.Editor is ComboBox cb) cb.SelectedIndex = cb.Items.IndexOf(text);
+            else g.Editor.Text = text;
+            return g.FinishEditing();
+        }
+
+        static void Press(Control c, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
+        }
+
+        // Types a code into a code box of the line panel and presses Enter.
+        static void TypeCode(L_Text box, string code)
+        {
+            box.AControl.Text = code;
+            box.AControl.Modified = true;
+            Press(box.AControl, Keys.Enter);
+        }
+
+        // A new shipment in the blank header row: date, customer, 일반판매 / 일괄 / 과세 and the price kind, a remark, Enter.
+        static int EnterHeader(Session s, string date, string tr, string umvat)
+        {
+            FlexGrid h = H(s);
+            int r = h.Rows.Count - 1;
+            Assert.True(Type(h, r, "ISU_DT", date));
+            Assert.True(Type(h, r, "ATTR_NM", tr));
+            Assert.True(Type(h, r, "SO_FG", "일반판매"));
+            Assert.True(Type(h, r, "PROC_FG", "일괄"));
+            Assert.True(Type(h, r, "VAT_FG", "과세"));
+            Assert.True(Type(h, r, "UMVAT_FG", umvat));
+            ToLines(h, r);
+            return r;
+        }
+
+        // A remark in the header's last column and Enter: a new blank header row, and the first line to enter.
+        static void ToLines(FlexGrid h, int r)
+        {
+            Assert.True(Type(h, r, "REMARK_DC", "테스트"));
+            Press(h, Keys.Enter);
+        }
+
+        [Fact]
+        public void Search_AsksForConditionsThenListsShipmentsAndTheCurrentOnesLines()
+        {
+            Masters("WJ2", "TJ2", "IJ2");
+            Shipment("SJ2-1", "20200210", "WJ2", "TJ2", "IJ2", 2);
+            Shipment("SJ2-2", "20200301", "WJ2", "TJ2", "IJ2", 1);
+            using (var s = Search("", "20200201", "20200229"))
+            {
+                Assert.Equal(new[] { "출고창고는 필수입력입니다." }, s.Messages);
+                s.Find<L_Date_DateJp>("oISU_DT").AControlText = "";
+                s.Shell.SelectButton.PerformClick();
+                Assert.Equal("사업장/부서/사원/출고기간은 필수입력입니다.", s.Messages.Last());
+                s.Find<L_Date_DateJp>("oISU_DT").AControlText = "20200201";
+                s.Find<L_Text_Button_Text>("oWH_CD").AControlText = "WJ2";
+                s.Shell.SelectButton.PerformClick();
+                Assert.Equal(2, s.Messages.Count);
+
+                FlexGrid h = H(s), d = D(s);
+                Assert.Equal(2, h.RowCount);
+                Assert.Equal(h.Rows.Fixed, h.Row);
+                Assert.Equal("SJ2-1", h[h.Rows.Fixed, "ISU_NB"]);
+                Assert.Equal("대한상사", h[h.Rows.Fixed, "ATTR_NM"]);
+                Assert.Equal(CHECK_STATE.None, h.GetCheckState(h.Rows.Count - 1));
+                Assert.Equal(3, d.RowCount);
+                Assert.Equal("볼트", d[d.Rows.Fixed + 1, "ITEM_NM"]);
+                Assert.Equal("출고장", d[d.Rows.Fixed + 1, "LC_NM"]);
+                Assert.Equal(1000m, d[d.Rows.Fixed + 1, "DSP_UM"]);
+                Assert.Equal(2200m, d[d.Rows.Fixed + 1, "ISUH_AM"]);
+                Assert.Equal(CHECK_STATE.None, d.GetCheckState(d.Rows.Count - 1));
+                Assert.Equal("출고장", s.Find<L_Text_Button_Text>("oLC_CD_Tab1").CControlText);
+            }
+        }
+
+        [Fact]
+        public void NewShipment_EnteredAndSavedOnLeavingTheRow()
+        {
+            Masters("WJ3", "TJ3", "IJ3");
+            using (var s = Search("WJ3", "20200101", "20200131"))
+            {
+                FlexGrid h = H(s), d = D(s);
+                int r = EnterHeader(s, "20200103", "TJ3", "부가세별도");
+                Assert.Equal("TJ3", h[r, "TR_CD"]);
+                Assert.Equal("대한상사", h[r, "ATTR_NM"]);
+                Assert.Equal(r + 2, h.Rows.Count);
+                Assert.True(Type(d, d.Rows.Fixed, "ITEM_CD", "IJ3"));
+                Assert.Equal("볼트", d[d.Rows.Fixed, "ITEM_NM"]);
+                TypeCode(s.Find<L_Text_Button_Text>("oLC_CD_Tab1"), "L01");
+                Assert.True(Type(d, d.Rows.Fixed, "SO_QT", "3"));
+                Assert.Equal(3000m, d[d.Rows.Fixed, "ISUG_AM"]);
+                Assert.Equal(300m, d[d.Rows.Fixed, "ISUV_AM"]);
+                Assert.Equal(3300m, d[d.Rows.Fixed, "ISUH_AM"]);
+                Assert.Equal("L01", d[d.Rows.Fixed, "LC_CD"]);
+                Assert.Empty(s.Messages);
+
+                h.Select(r + 1, "ISU_DT");
+                Assert.Empty(s.Messages);
+                string nb = Convert.ToString(h[r, "ISU_NB"]);
+                Assert.StartsWith("IS20200103", nb);
+                Assert.Equal("TJ3", Db("SELECT TR_CD FROM ISU_H WHERE ISU_NB = ?", nb)[0]);
+                h.Select(r, "ISU_DT");
+                Assert.Equal(1, Convert.ToInt32(d[d.Rows.Fixed, "ISU_SQ"]));
+                DataRow line = Db("SELECT * FROM ISU_D WHERE ISU_NB = ?", nb);
+                Assert.Equal("IJ3", line["ITEM_CD"]);
+                Assert.Equal("L01", line["LC_CD"]);
+                Assert.Equal(3300m, line["ISUH_AM"]);
+            }
+        }
+
+        [Fact]
+        public void LeavingAnIncompleteShipment_IsRefusedWithTheFirstMissingField()
+        {
+            Masters("WS3", "TS3", "IS3");
+            Session.Sql("REPLACE INTO MA_ITEM (ITEM_CD, ITEM_NM, LOT_FG) VALUES ('IS3L', '로트품', '1')");
+            Shipment("SS3-1", "20200505", "WS3", "TS3", "IS3", 1);
+            using (var s = Search("WS3", "20200501", "20200531"))
+            {
+                FlexGrid h = H(s), d = D(s);
+                int r = h.Rows.Count - 1;
+                Assert.True(Type(h, r, "ATTR_NM", "TS3"));
+                h.Select(h.Rows.Fixed, "ISU_DT");
+                Assert.Equal(new[] { "출고일자는 필수입력입니다." }, s.Messages);
+                Assert.Equal(r, h.Row);
+                Assert.True(Type(h, r, "ISU_DT", "20200506"));
+                h.Select(h.Rows.Fixed, "ISU_DT");
+                Assert.Equal("출고구분은 필수입력입니다.", s.Messages.Last());
+                Assert.True(Type(h, r, "SO_FG", "일반판매"));
+                Assert.True(Type(h, r, "PROC_FG", "일괄"));
+                Assert.True(Type(h, r, "VAT_FG", "과세"));
+                h.Select(h.Rows.Fixed, "ISU_DT");
+                Assert.Equal("단가구분은 필수입력입니다.", s.Messages.Last());
+                Assert.True(Type(h, r, "UMVAT_FG", "부가세별도"));
+                ToLines(h, r);
+
+                Assert.True(Type(d, d.Rows.Fixed, "ITEM_CD", "IS3L"));
+                Assert.True(Type(d, d.Rows.Fixed, "SO_QT", "2"));
+                h.Select(h.Rows.Fixed, "ISU_DT");
+                Assert.Equal("장소코드는 필수입력입니다.", s.Messages.Last());
+                TypeCode(s.Find<L_Text_Button_Text>("oLC_CD_Tab1"), "L01");
+                h.Select(h.Rows.Fixed, "ISU_DT");
+                Assert.Equal("품목 [IS3L] 항목은 LOT 품목이며,\n수량이 있습니다. LOT 번호를 입력해 주십시오.", s.Messages.Last());
+                Assert.Equal(r, h.Row);
+                Assert.Equal(5, s.Messages.Count);
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM ISU_H WHERE TR_CD = 'TS3' AND ISU_DT = '20200506'"));
+            }
+        }
+
+        [Fact]
+        public void LineAmounts_FollowThePriceKindOfTheShipment()
+        {
+            Masters("WU3", "TU3", "IU3");
+            using (var s = Search("WU3", "20200601", "20200630"))
+            {
+                FlexGrid h = H(s), d = D(s);
+                int r = EnterHeader(s, "20200601", "TU3", "부가세별도");
+                Assert.True(Type(d, d.Rows.Fixed, "ITEM_CD", "IU3"));
+                Assert.Equal(1000m, d[d.Rows.Fixed, "DSP_UM"]);
+                TypeCode(s.Find<L_Text_Button_Text>("oLC_CD_Tab1"), "L01");
+                Assert.True(Type(d, d.Rows.Fixed, "SO_QT", "7"));
+                Assert.Equal(new[] { 7000m, 700m, 7700m }, Amounts(d));
+
+                h.Select(r + 1, "ISU_DT");
+                EnterHeader(s, "20200602", "TU3", "부가세포함");
+                Assert.True(Type(d, d.Rows.Fixed, "ITEM_CD", "IU3"));
+                Assert.Equal(1100m, d[d.Rows.Fixed, "DSP_UM"]);
+                Assert.True(Type(d, d.Rows.Fixed, "DSP_UM", "1000"));
+                Assert.True(Type(d, d.Rows.Fixed, "SO_QT", "7"));
+                Assert.Equal(new[] { 6364m, 636m, 7000m }, Amounts(d));
+                Assert.Equal(909.09m, d[d.Rows.Fixed, "ISU_UM"]);
+                Assert.Empty(s.Messages);
+            }
+        }
+
+        static decimal[] Amounts(FlexGrid d)
+        {
+            return new[] { "ISUG_AM", "ISUV_AM", "ISUH_AM" }.Select(c => Convert.ToDecimal(d[d.Rows.Fixed, c])).ToArray();
+        }
+
+        [Fact]
+        public void Delete_CheckedLineAndShipmentAfterTheQuestion()
+        {
+            Masters("WJ5", "TJ5", "IJ5");
+            Shipment("SJ5-1", "20200410", "WJ5", "TJ5", "IJ5", 2);
+            Shipment("SJ5-2", "20200411", "WJ5", "TJ5", "IJ5", 1);
+            using (var s = Search("WJ5", "20200401", "20200430"))
+            {
+                FlexGrid h = H(s), d = D(s);
+                Check(h, h.Rows.Fixed + 1);
+                h.Select(h.Rows.Fixed, "ISU_DT");
+                Check(d, d.Rows.Fixed + 1);
+                s.Shell.DeleteButton.PerformClick();
+                Assert.Equal(new[] { "선택된 항목을 삭제하시겠습니까?\n\n헤더를 삭제할 경우 하단의 품목리스트도 삭제됩니다." }, s.Messages);
+                Assert.Equal(2, h.RowCount);
+                Assert.Equal(2, d.RowCount);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM ISU_D WHERE ISU_NB = 'SJ5-1'"));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM ISU_H WHERE ISU_NB = 'SJ5-2'"));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM ISU_D WHERE ISU_NB = 'SJ5-2'"));
+            }
+        }
+
+        [Fact]
+        public void Delete_RefusedWithoutRowsOrChecksAndWhenAnsweredNo()
+        {
+            Masters("WR5", "TR5", "IR5");
+            Shipment("SR5-1", "20200415", "WR5", "TR5", "IR5", 1);
+            using (var s = new Session())
+            {
+                s.Shell.DeleteButton.PerformClick();
+                Assert.Equal("삭제할 데이터가 없습니다.", s.Messages.Last());
+            }
+            using (var s = Search("WR5", "20200401", "20200430"))
+            {
+                s.Shell.DeleteButton.PerformClick();
+                Assert.Equal("삭제할 데이터를 선택하십시오.", s.Messages.Last());
+                FlexGrid d = D(s);
+                Check(d, d.Rows.Fixed);
+                s.Answer = (text, buttons) => DialogResult.No;
+                s.Shell.DeleteButton.PerformClick();
+                Assert.Equal("선택된 품목 항목을 삭제하시겠습니까?", s.Messages.Last());
+                Assert.Equal(2, d.RowCount);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM ISU_D WHERE ISU_NB = 'SR5-1'"));
+            }
+        }
+
+        // Clicks the check box of a row.
+        static void Check(FlexGrid g, int row)
+        {
+            g.Select(row, "S");
+            g.StartEditing();
+            Assert.True(g.GetCellCheck(row, "S"));
+        }
+
+        // A saved shipment of the login (business area 1000, department 1100, employee 20240001) with lines of item.
+        static void Shipment(string nb, string date, string wh, string tr, string item, int lines)
+        {
+            Session.Sql("DELETE FROM ISU_D WHERE ISU_NB = ?", nb);
+            Session.Sql("REPLACE INTO ISU_H (CO_CD, ISU_NB, TR_CD, ISU_DT, WH_CD, LC_CD, SO_FG, EXCH_CD, EXCH_RT, EMP_CD, DEPT_CD, DIV_CD, VAT_FG, MAP_FG, PROC_FG, UMVAT_FG)" +
+                " VALUES ('1000', ?, ?, ?, ?, '####', '0', 'KRW', 1, '20240001', '1100', '1000', '0', '0', '1', '0')", nb, tr, date, wh);
+            for (int i = 1; i <= lines; i++)
+                Session.Sql("INSERT INTO ISU_D (CO_CD, ISU_NB, ISU_SQ, ITEM_CD, LC_CD, SO_QT, ISU_QT, ISU_UM, VAT_UM, ISUG_AM, ISUV_AM, ISUH_AM, EXCH_CD, EXCH_RT)" +
+                    " VALUES ('1000', ?, ?, ?, 'L01', ?, ?, 1000, 1100, ?, ?, ?, 'KRW', 1)", nb, i, item, i, i, i * 1000, i * 100, i * 1100);
+        }
+
+        static int Count(string sql, params object[] args) { return Convert.ToInt32(Db(sql, args)[0]); }
+
+        static DataRow Db(string sql, params object[] args)
+        {
+            return Melralia.SELNEZA.ICube.Service.ICubeService.Select(sql, args).Rows.Cast<DataRow>().Single();
+        }
+    }
+}
