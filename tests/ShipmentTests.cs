@@ -267,6 +267,67 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void StockCheck_ShowsTheLinesStockAtItsLocation()
+        {
+            Masters("WJ7", "TJ7", "IJ7");
+            Shipment("SJ7-1", "20200410", "WJ7", "TJ7", "IJ7", 1);
+            Session.Sql("DELETE FROM BPM_INV_IO WHERE ITEM_CD = 'IJ7'");
+            Session.Sql("INSERT INTO BPM_INV_IO (DIV_CD, WH_CD, LC_CD, ITEM_CD, IO_DT, IO_QT) VALUES ('1000', 'WJ7', 'L01', 'IJ7', '20200401', 10), ('1000', 'WJ7', 'L01', 'IJ7', '20200405', -3), ('1000', 'WJ7', 'L01', 'IJ7', '20200420', -1)");
+            using (var s = Search("WJ7", "20200401", "20200430"))
+            {
+                s.Find<Button>("_btnJaego").PerformClick();
+                Assert.Empty(s.Messages);
+                Assert.Equal(7m, decimal.Parse(s.Find<L_CurrencyText>("oJaego_1").AControlText));
+            }
+        }
+
+        [Fact]
+        public void StockCheck_RefusedWithoutLocationOrLotNumber()
+        {
+            Masters("WJ7B", "TJ7B", "IJ7B");
+            Shipment("SJ7B-1", "20200410", "WJ7B", "TJ7B", "IJ7B", 1);
+            Session.Sql("UPDATE ISU_D SET LC_CD = '' WHERE ISU_NB = 'SJ7B-1'");
+            using (var s = Search("WJ7B", "20200401", "20200430"))
+            {
+                s.Find<Button>("_btnJaego").PerformClick();
+                Assert.Equal("장소코드를 입력하고 재고확인을 해 주십시오.", s.Messages.Single());
+            }
+            Session.Sql("UPDATE ISU_D SET LC_CD = 'L01' WHERE ISU_NB = 'SJ7B-1'");
+            Session.Sql("UPDATE MA_ITEM SET LOT_FG = '1' WHERE ITEM_CD = 'IJ7B'");
+            using (var s = Search("WJ7B", "20200401", "20200430"))
+            {
+                s.Find<Button>("_btnJaego").PerformClick();
+                Assert.StartsWith("LOT 품목입니다.", s.Messages.Single());
+            }
+        }
+
+        [Fact]
+        public void LotHelp_PicksALotAndSplitsTheShortfallIntoANewLine()
+        {
+            Masters("WJ8", "TJ8", "IJ8");
+            Session.Sql("UPDATE MA_ITEM SET LOT_FG = '1' WHERE ITEM_CD = 'IJ8'");
+            Shipment("SJ8-1", "20200510", "WJ8", "TJ8", "IJ8", 1);
+            Session.Sql("UPDATE ISU_D SET SO_QT = 10, ISU_QT = 10 WHERE ISU_NB = 'SJ8-1'");
+            Session.Sql("DELETE FROM BPM_INV_IO WHERE ITEM_CD = 'IJ8'");
+            Session.Sql("INSERT INTO BPM_INV_IO (DIV_CD, WH_CD, LC_CD, ITEM_CD, LOT_NB, IO_DT, IO_QT) VALUES ('1000', 'WJ8', 'L01', 'IJ8', 'LOT-A', '20200501', 6)");
+            CodeHelpLookup.AutoAnswer = t => t.Rows.Cast<DataRow>().First(r => (string)r["LOT_NB"] == "LOT-A");
+            try
+            {
+                using (var s = Search("WJ8", "20200501", "20200531"))
+                {
+                    FlexGrid d = D(s);
+                    s.Find<L_Text_Button>("oLOT_NB_Tab1").BControl.PerformClick();
+                    Assert.StartsWith("입력한 수량보다 LOT재고가 더 적습니다.", s.Messages.Single());
+                    Assert.Equal("LOT-A", d[d.Rows.Fixed, "LOT_NB"]);
+                    Assert.Equal(6m, d[d.Rows.Fixed, "ISU_QT"]);
+                    Assert.Equal(4m, d[d.Rows.Fixed + 1, "ISU_QT"]);
+                    Assert.Equal("LOT-A", Db("SELECT LOT_NB FROM ISU_D WHERE ISU_NB = 'SJ8-1' AND ISU_SQ = 1")[0]);
+                }
+            }
+            finally { CodeHelpLookup.AutoAnswer = null; }
+        }
+
         // Clicks the check box of a row.
         static void Check(FlexGrid g, int row)
         {

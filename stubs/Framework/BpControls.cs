@@ -174,7 +174,7 @@ namespace Selneza.Asp.Windows.BpControls
         /// <summary>Help button / F2: the text typed and not yet checked is the list's first filter.</summary>
         protected void ShowHelp()
         {
-            if (!EnableShowHelpDialog || !a.Enabled || a.ReadOnly) return;
+            if (!EnableShowHelpDialog || !a.Enabled) return;   // a read-only box still takes its value from the help (LOT numbers)
             string typed = a.Modified ? AControlText.Trim() : null;
             a.Modified = false;
             RunHelp(ButtonSource, typed);
