@@ -305,11 +305,12 @@ namespace Selneza.Asp.Pages.Business
                         MsgHandler.CloseMiniMsg();
                         IMFrame.ShowMsg(sMessage, MessageBoxButtons.OK, Msg.IconType.INFO);
 
-                        // If the page is shown and saving is accepted, it reloads. If it has no
-                        // parent yet, a marker is stored for later. If saving is declined, the tab
-                        // state is changed instead.
+                        // If the page is shown and saving is accepted, it reloads on tab 2 (the
+                        // marker). If it has no parent yet, the marker is stored for later. If saving
+                        // is declined, the tab state is changed instead.
                         if (this.Parent != null && SaveMsgAction())
                         {
+                            this.m_pageCallArgs = "ThisPageCallIsFromAlimi";
                             this.StartInitData();
                         }
                         else if (this.Parent == null)

@@ -733,11 +733,14 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
         protected override bool HeaderCheckVisible { get { return EnabledHeaderCheck; } }
         protected override bool HasFooter { get { return _footers.Keys.Any(Cols.Contains); } }
 
-        protected override string GetCellText(int row, int col)
+        protected override string GetCellText(int row, int col) { return DisplayText(col, this[row, col]); }
+
+        /// <summary>A value as column col shows it: the name in its value list, else the value in its format.</summary>
+        internal string DisplayText(int col, object value)
         {
             DataMap map;
-            if (!_maps.TryGetValue(Cols[col].Name, out map)) return base.GetCellText(row, col);
-            string code = Convert.ToString(this[row, col]);
+            if (!_maps.TryGetValue(Cols[col].Name, out map)) return FormatValue(value, Cols[col]);
+            string code = Convert.ToString(value);
             return map.Items.Where(kv => kv.Key == code).Select(kv => kv.Value).FirstOrDefault() ?? code;
         }
 

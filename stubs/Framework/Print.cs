@@ -98,7 +98,7 @@ namespace Selneza.Asp.Windows.Print
             sb.Append("</tr>\n");
             for (int r = grid.Rows.Fixed; r < grid.Rows.Count; r++)
             {
-                var cells = cols.Select(c => Convert.ToString(grid[r, grid.Cols[c].Name])).ToList();
+                var cells = cols.Select(c => grid.DisplayText(c, grid[r, c])).ToList();
                 if (cells.All(string.IsNullOrEmpty))
                     continue;
                 sb.Append("<tr>").Append(string.Concat(cells.Select(v => "<td>" + H(v) + "</td>"))).Append("</tr>\n");
@@ -128,8 +128,10 @@ namespace Selneza.Asp.Pages.Common.ExcelPrint
             {
                 var parts = All(c).Where(x => x is TextBoxBase || x is ComboBox || x is DateTimePicker || x is NumericUpDown)
                     .Select(x => x.Text).Where(t => t != "").ToList();
-                string caption = All(c).OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t != "") ?? c.Name;
-                Conditions.Add(new KeyValuePair<string, string>(caption, parts.Count > 0 ? string.Join(" ", parts) : c.Text));
+                string caption = All(c).OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t != "") ?? "";
+                string value = parts.Count > 0 ? string.Join(" ", parts) : c.Text;
+                if (caption != "" || value != "")   // an empty input without a caption of its own (the combo's partner) says nothing
+                    Conditions.Add(new KeyValuePair<string, string>(caption, value));
             }
         }
 
@@ -332,7 +334,7 @@ namespace Selneza.Asp.Pages.Business
                 Outbox.H(param[1]), Outbox.H(param[3]), Outbox.H(param[4]), Outbox.H(param[5]));
             foreach (int c in Outbox.Columns(grid, row.Table))
                 sb.Append("<tr><th>").Append(Outbox.H(grid.Cols[c].Caption)).Append("</th><td>")
-                  .Append(Outbox.H(row[grid.Cols[c].Name])).Append("</td></tr>\n");
+                  .Append(Outbox.H(grid.DisplayText(c, row[grid.Cols[c].Name]))).Append("</td></tr>\n");
             return sb.Append("</table></div>\n").ToString();
         }
 

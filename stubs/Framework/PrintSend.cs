@@ -73,7 +73,7 @@ namespace Selneza.Asp.Windows.SMS
             foreach (DataRow r in m_list.Rows)
                 sb.AppendFormat("To: {0} ({1} {2})\r\n{3}: {4}\r\n{5}{6}\r\n\r\n", r["NO"], r["TR_CD"], r["TR_NM"],
                     gridRecipients.Columns[2].HeaderText, r["DATES"], Extra(r), txtMessage.Text);
-            Outbox.Write(m_prefix, "txt", sb.ToString());
+            Outbox.Tell(Text + " 파일을 만들었습니다.", new[] { Outbox.Write(m_prefix, "txt", sb.ToString()) });
             DialogResult = DialogResult.OK;
         }
     }

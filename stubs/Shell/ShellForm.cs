@@ -13,9 +13,9 @@ namespace Shell
 {
     public class ShellForm : Form, IShell
     {
-        /// <summary>The shell's toolbar: 조회, 삭제, 인쇄, 닫기, then the page's own buttons.</summary>
+        /// <summary>The shell's toolbar: 조회, 삭제, 인쇄, 닫기, 알리미 (the notifier's call), then the page's own buttons.</summary>
         public readonly FlowLayoutPanel ToolBar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34, Padding = new Padding(4, 3, 4, 0) };
-        public readonly Button SelectButton, DeleteButton, PrintButton, CloseButton;
+        public readonly Button SelectButton, DeleteButton, PrintButton, CloseButton, AlimiButton;
         readonly Panel host = new Panel { Dock = DockStyle.Fill };
 
         public BBD0210 Page { get; private set; }
@@ -30,6 +30,7 @@ namespace Shell
             DeleteButton = AddToolButton("삭제", () => Page.ToolBarDelete());
             PrintButton = AddToolButton("인쇄", () => Page.ToolBarPrint());
             CloseButton = AddToolButton("닫기", () => { if (Page.ToolBarClose()) Close(); });
+            AlimiButton = AddToolButton("알리미", CallFromAlimi);
             Controls.Add(host);
             Controls.Add(ToolBar);
             IGlobal.Login(companyCode, userId);
@@ -78,6 +79,18 @@ namespace Shell
             }
             IGlobal.IMFrame.ShowMsg("화면 [" + args.PageCode + "] 은(는) 이 셸에 없습니다.");
             return null;
+        }
+
+        /// <summary>The Alimi (notifier) hands BBD0210 the login's pending requests: language, company, page, user,
+        /// business area (all), sent from (any) to today, kind (all), confirmed flag (pending).</summary>
+        void CallFromAlimi()
+        {
+            CallPage(new PageCallArgs("BBD0210", Page.PageName)
+            {
+                CallerCode = "Alimi",
+                Parameter = new[] { IGlobal.GlobalConfig.CApplication.Language, IGlobal.InfoCompany.CompanyCode, "BBD0210",
+                    IGlobal.InfoUser.UserCode, "", "", IGlobal.IMFrame.Dt_TodayShortString, "", "0" }
+            });
         }
     }
 

@@ -1,0 +1,61 @@
+-- Output and calls from other pages: the Alimi (the ERP's notifier) and its shipment requests to BBD0210.
+DELIMITER //
+
+-- Requests sent through the Alimi to a user's page: TYPE_FG 0 주문, 1 출고의뢰, 2 출고검사, 3 주문(유상사급);
+-- CONFIRM_FG '0' pending, '1' confirmed.
+CREATE TABLE IF NOT EXISTS ALIMI_MSG (
+    MSG_NO INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    CO_CD VARCHAR(10) NOT NULL,
+    PAGE_CD VARCHAR(20) NOT NULL,
+    RECV_ID VARCHAR(20) NOT NULL,
+    TYPE_FG CHAR(1) NOT NULL,
+    DIV_CD VARCHAR(10) NOT NULL,
+    DOC_NB VARCHAR(20) NULL,
+    SEND_DT VARCHAR(8) NOT NULL,
+    CONFIRM_FG CHAR(1) NOT NULL DEFAULT '0'
+)//
+
+-- The Alimi's call (string[9], ExecuteCall in src/BBD0210.12.cs): language, company, page, receiving user,
+-- business area, sent from, sent to, request kind ('' or NULL = any), confirmed flag. Counts per kind and area.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_ALIMI_SELECT(
+    P_LANG VARCHAR(10), P_CO_CD VARCHAR(10), P_PAGE_CD VARCHAR(20), P_USER_ID VARCHAR(20), P_DIV_CD VARCHAR(10),
+    P_FR_DT VARCHAR(8), P_TO_DT VARCHAR(8), P_TYPE_FG VARCHAR(1), P_CONFIRM_FG VARCHAR(1))
+BEGIN
+    SELECT m.TYPE_FG, m.DIV_CD, d.DIV_NM, COUNT(*) AS TYPE_CNT
+    FROM ALIMI_MSG m LEFT JOIN MA_DIV d ON d.DIV_CD = m.DIV_CD
+    WHERE m.CO_CD = P_CO_CD AND m.PAGE_CD = P_PAGE_CD AND m.RECV_ID = P_USER_ID AND m.CONFIRM_FG = P_CONFIRM_FG
+      AND (IFNULL(P_DIV_CD, '') = '' OR m.DIV_CD = P_DIV_CD)
+      AND (IFNULL(P_FR_DT, '') = '' OR m.SEND_DT >= P_FR_DT)
+      AND (IFNULL(P_TO_DT, '') = '' OR m.SEND_DT <= P_TO_DT)
+      AND (IFNULL(P_TYPE_FG, '') = '' OR m.TYPE_FG = P_TYPE_FG)
+    GROUP BY m.TYPE_FG, m.DIV_CD, d.DIV_NM
+    ORDER BY m.TYPE_FG, m.DIV_CD;
+END//
+
+-- TEMPORARY, replaced by db/30_shipment.sql (helper "core"): the shipment search and lines, only so far as
+-- the output tests need them. IF NOT EXISTS leaves core's procedures (loaded first) in place; drop after the merge.
+CREATE PROCEDURE IF NOT EXISTS USP_BBD0210_SELECT_H(
+    P_LANG VARCHAR(10), P_CO_CD VARCHAR(10), P_MAP_FG VARCHAR(20), P_DIV_CD VARCHAR(20), P_DEPT_CD VARCHAR(20),
+    P_EMP_CD VARCHAR(20), P_FR_DT VARCHAR(8), P_TO_DT VARCHAR(8), P_WH_CD VARCHAR(20), P_TR_CD VARCHAR(20),
+    P_PLN_FG VARCHAR(20), P_PLN_CD VARCHAR(20), P_MGMT_CD VARCHAR(20), P_PJT_CD VARCHAR(20), P_ITEM_FG VARCHAR(20),
+    P_ITEM_LIKE VARCHAR(100), P_ETC_FG VARCHAR(20), P_ETC_LIKE VARCHAR(100))
+BEGIN
+    SELECT h.*, t.TR_NM AS ATTR_NM, v.DIV_NM, p.DEPT_NM, e.EMP_NM
+    FROM ISU_H h LEFT JOIN MA_TRADE t ON t.TR_CD = h.TR_CD LEFT JOIN MA_DIV v ON v.DIV_CD = h.DIV_CD
+        LEFT JOIN MA_DEPT p ON p.DEPT_CD = h.DEPT_CD LEFT JOIN MA_EMP e ON e.EMP_CD = h.EMP_CD
+    WHERE h.CO_CD = P_CO_CD AND h.MAP_FG = P_MAP_FG AND h.DIV_CD = P_DIV_CD AND h.ISU_DT BETWEEN P_FR_DT AND P_TO_DT
+      AND h.WH_CD = P_WH_CD AND (P_DEPT_CD IS NULL OR h.DEPT_CD = P_DEPT_CD) AND (P_EMP_CD IS NULL OR h.EMP_CD = P_EMP_CD)
+      AND (IFNULL(P_TR_CD, '') = '' OR h.TR_CD = P_TR_CD)
+    ORDER BY h.ISU_DT, h.ISU_NB;
+END//
+
+CREATE PROCEDURE IF NOT EXISTS USP_BBD0210_SELECT_D(P_LANG VARCHAR(10), P_CO_CD VARCHAR(10), P_ISU_NB VARCHAR(20))
+BEGIN
+    SELECT d.*, i.ITEM_NM, i.ITEM_DC, i.UNIT_DC, i.UNITMANG_DC, i.LOT_FG, i.PACK_SO_QT, i.PACK_SO_RT, l.LC_NM, d.PJT_CD AS BEFORE_PJT_CD
+    FROM ISU_D d JOIN ISU_H h ON h.CO_CD = d.CO_CD AND h.ISU_NB = d.ISU_NB LEFT JOIN MA_ITEM i ON i.ITEM_CD = d.ITEM_CD
+        LEFT JOIN MA_LOC l ON l.BASELOC_CD = h.WH_CD AND l.LC_CD = d.LC_CD
+    WHERE d.CO_CD = P_CO_CD AND d.ISU_NB = P_ISU_NB
+    ORDER BY d.ISU_SQ;
+END//
+
+DELIMITER ;
