@@ -36,10 +36,12 @@ namespace Tests
             }
         }
 
-        // Searches warehouse WO1 on the open tab and returns its header grid.
+        // Searches warehouse WO1 (code and name, as its code help fills them) on the open tab and returns its header grid.
         static FlexGrid Search(Session s)
         {
-            s.Find<L_Text_Button_Text>("oWH_CD").AControlText = "WO1";
+            var wh = s.Find<L_Text_Button_Text>("oWH_CD");
+            wh.AControlText = "WO1";
+            wh.CControlText = "출력창고";
             s.Shell.SelectButton.PerformClick();
             return s.Find<FlexGrid>("_flexTab1_H");
         }
@@ -204,7 +206,7 @@ namespace Tests
                 menu.Items["ExcelPrint"].PerformClick();
                 ((ToolStripDropDown)menu).Close();
                 string sheet = File.ReadAllText(Files(s, "엑셀 파일을").Single());
-                Assert.Contains("<th>출고창고</th><td>WO1</td>", sheet);
+                Assert.Contains("<th>출고창고</th><td>WO1 출력창고</td>", sheet);
                 Assert.Contains("<td>OT-X-1</td>", sheet);
                 Assert.Contains("<td>OT-X-2</td>", sheet);
                 Assert.Contains("<td>출력품목</td>", sheet);
@@ -262,17 +264,17 @@ namespace Tests
         public void CallFromAlimi_ShowsThePendingRequestsAndOpensTab2()
         {
             Session.Sql("DELETE FROM ALIMI_MSG WHERE RECV_ID = 'admin'");
-            Session.Sql("REPLACE INTO MA_DIV (DIV_CD, DIV_NM) VALUES ('2000', '공장')");
+            Session.Sql("REPLACE INTO MA_DIV (DIV_CD, DIV_NM) VALUES ('9200', '공장')");
             Alimi("admin", "0", "1000", "0");
             Alimi("admin", "0", "1000", "0");
-            Alimi("admin", "0", "2000", "0");
+            Alimi("admin", "0", "9200", "0");
             Alimi("admin", "2", "1000", "0");
             Alimi("admin", "1", "1000", "1");
             Alimi("other", "1", "1000", "0");
             using (var s = new Session())
             {
                 s.Shell.AlimiButton.PerformClick();
-                Assert.Equal("◎ 알리미로부터 출고요청을 받았습니다.\n - 다음 내역을 확인하시고 출고처리 해 주십시오.\n\n< 주문 >\n[1000]본사 : 2건\n[2000]공장 : 1건\n\n< 출고검사 >\n[1000]본사 : 1건",
+                Assert.Equal("◎ 알리미로부터 출고요청을 받았습니다.\n - 다음 내역을 확인하시고 출고처리 해 주십시오.\n\n< 주문 >\n[1000]본사 : 2건\n[9200]공장 : 1건\n\n< 출고검사 >\n[1000]본사 : 1건",
                     s.Messages.Single());
                 Assert.Equal(1, s.Find<TabControl>("_tabMain").SelectedIndex);
             }
