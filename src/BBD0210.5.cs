@@ -373,7 +373,7 @@ namespace Selneza.Asp.Pages.Business
                         codeField = "USER_DEF_EXCH_CD";
                         helpColumn = "USER_DEF_EXCH_CD";
                     }
-                    else if (customize == CUSTOMIZE.참조은SF)
+                    else if (customize == CUSTOMIZE.GALTANEX)
                     {
                         // 학교명 도움
                         if (e.ColumnName == "SCH_NM")

@@ -710,10 +710,19 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             object code = this[row, help.Code], shown = this[row, name];
             if (CodeHelp != null)
             {
+                // The typed text stands in a text cell while the handler runs (handlers read it there); it goes back
+                // unless the handler took over.
+                RowInfo ri = InfoAt(row);
+                CHECK_STATE before = ri == null ? CHECK_STATE.None : ri.State;
+                bool typed = ri != null && Table.Columns.Contains(name) && Table.Columns[name].DataType == typeof(string) && !Same(shown, text);
+                if (typed) this[row, name] = text;
+                object code0 = this[row, help.Code], shown0 = this[row, name];
                 var e = new CodeHelpEventArgs(source, row, col, name, text, Convert.ToString(shown), form);
                 CodeHelp(this, e);
+                bool took = !e.Cancel && (form.Rows.Length > 0 || !Same(code0, this[row, help.Code]) || !Same(shown0, this[row, name]));
+                if (typed && !took && RowAt(row) != null && Same(shown0, this[row, name])) { this[row, name] = shown; ri.State = before; }
                 if (e.Cancel) return HelpOutcome.Cancelled;
-                if (form.Rows.Length > 0 || !Same(code, this[row, help.Code]) || !Same(shown, this[row, name])) return HelpOutcome.Done;
+                if (took) return HelpOutcome.Done;
                 return form.Code1 != null ? HelpOutcome.Cancelled : HelpOutcome.NotHandled;
             }
             if (RowAt(row) == null) return HelpOutcome.NotHandled;
