@@ -391,7 +391,7 @@ END //
 -- grid shows. Empty conditions do not filter; department / employee come null below grant 3 / 4. PLN_FG (item's /
 -- customer's / shipment's person) is read as the shipment's PLN_CD, the one person kept. ITEM_FG picks item code /
 -- name / spec for ITEM_LIKE, ETC_FG shipment number / header remark / line remark for ETC_LIKE. The customer's
--- group and default price kind (TRGRP_CD, DEF_UM_FG) come empty: the customer help fills them on a change.
+-- group, default price kind and weight unit price come from the customer master.
 CREATE OR REPLACE PROCEDURE USP_BBD0210_SELECT_H(p_lang VARCHAR(10), p_co VARCHAR(10), p_map_fg VARCHAR(20),
     p_div VARCHAR(20), p_dept VARCHAR(20), p_emp VARCHAR(20), p_dt_fr VARCHAR(8), p_dt_to VARCHAR(8), p_wh VARCHAR(20),
     p_tr VARCHAR(20), p_pln_fg VARCHAR(20), p_pln VARCHAR(20), p_mgmt VARCHAR(20), p_pjt VARCHAR(20),
@@ -402,10 +402,11 @@ BEGIN
            CAST(NULL AS CHAR(100)) AS USER_DEF_DC1_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC2_NM,
            CAST(NULL AS CHAR(100)) AS USER_DEF_DC3_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC4_NM,
            CAST(NULL AS CHAR(100)) AS USER_DEF_DC5_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC6_NM,
-           CAST(NULL AS CHAR(100)) AS USER_DEF_DC7_NM, CAST(NULL AS CHAR(20)) AS TRGRP_CD,
-           CAST(NULL AS CHAR(20)) AS DEF_UM_FG, CAST(NULL AS CHAR(100)) AS DEF_UM_FG_NM, CAST(NULL AS DECIMAL(19, 6)) AS WQ_UM
+           CAST(NULL AS CHAR(100)) AS USER_DEF_DC7_NM, t.TRGRP_CD,
+           t.UM_FG AS DEF_UM_FG, uf.CTD_NM AS DEF_UM_FG_NM, t.WQ_UM
       FROM ISU_H h
       LEFT JOIN MA_TRADE t ON t.TR_CD = h.TR_CD
+      LEFT JOIN MA_CODE uf ON uf.FIELD_CD = 'UM_FG' AND uf.CTD_CD = t.UM_FG
       LEFT JOIN MA_SHIP s ON s.TR_CD = h.TR_CD AND s.SHIP_CD = h.SHIP_CD
       LEFT JOIN MA_PLN p ON p.PLN_CD = h.PLN_CD
       LEFT JOIN MA_CODE sf ON sf.FIELD_CD = 'TS' AND sf.CTD_CD = h.SHIP_FG
@@ -442,7 +443,8 @@ END //
 CREATE OR REPLACE PROCEDURE USP_BBD0210_SELECT_D(p_lang VARCHAR(10), p_co VARCHAR(10), p_isu_nb VARCHAR(20))
 BEGIN
     SELECT 0 AS S, d.*, i.ITEM_NM, i.ITEM_DC, i.UNIT_DC, i.UNITMANG_DC, i.UNITCHNG_NB, i.LOT_FG,
-           i.PACK_PO_QT, i.PACK_PO_RT, i.PACK_SO_QT, i.PACK_SO_RT,
+           i.PACK_PO_QT, i.PACK_PO_RT, i.PACK_SO_QT, i.PACK_SO_RT, i.USER_DEF_DC2, i.USER_DEF_DC3, i.USER_DEF_DC4,
+           i.USER_DEF_DC5, i.USER_DEF_DC6, i.USER_DEF_DC7, i.USER_DEF_DC8, i.USER_DEF_DC9,
            IF(h.UMVAT_FG = '1', d.VAT_UM, d.ISU_UM) AS DSP_UM, l.LC_NM, pj.PJT_NM, mg.MGMT_NM,
            st.ITEM_NM AS ITEMSET_NM, um.CTD_NM AS UM_NM, ud.DEPT_NM AS USE_DEPT_NM, sp.CTD_NM AS SPEC_DC_NM,
            i.WEIGHT_UM AS SITEM_WEIGHT_UM, i.WEIGHT_QT AS SITEM_WEIGHT_QT, d.SO_QT * i.WEIGHT_QT AS SO_WEIGHT_QT,
@@ -485,17 +487,5 @@ BEGIN
      ORDER BY RCV_DT, LOT_NB;
 END //
 
--- Customer look-up after the customer code help of the header (BBD0210.5.cs): the plain package answer, the customer
--- and its first delivery place. Job 4's look-ups may replace it with a fuller one (a later file wins).
-CREATE OR REPLACE PROCEDURE USP_BBD0210_STRADE_SELECT(p_lang VARCHAR(10), p_co VARCHAR(10), p_tr VARCHAR(20))
-BEGIN
-    SELECT t.TR_CD, t.TR_NM, t.USE_YN AS STRADE_USE_YN, CAST(NULL AS CHAR(20)) AS TRGRP_CD,
-           CAST(NULL AS CHAR(20)) AS PLN_CD, CAST(NULL AS CHAR(100)) AS PLN_NM, s.SHIP_CD, s.SHIP_NM,
-           CAST(NULL AS CHAR(20)) AS UM_FG, CAST(NULL AS CHAR(100)) AS UM_FG_NM
-      FROM MA_TRADE t
-      LEFT JOIN MA_SHIP s ON s.TR_CD = t.TR_CD
-       AND s.SHIP_CD = (SELECT MIN(x.SHIP_CD) FROM MA_SHIP x WHERE x.TR_CD = t.TR_CD)
-     WHERE t.TR_CD = p_tr;
-END //
 
 DELIMITER ;
