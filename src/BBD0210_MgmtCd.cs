@@ -33,6 +33,9 @@ namespace Selneza.Asp.Pages.Business
             this.oMGMT_CD = new L_Text_Button_Text();
             this._btnOK = new Button();
             this._btnCancel = new Button();
+            this.oMGMT_CD.Name = "oMGMT_CD";
+            this._btnOK.Name = "_btnOK";
+            this._btnCancel.Name = "_btnCancel";
             this.oMGMT_CD.Location = new Point(12, 12);
             this.oMGMT_CD.Size = new Size(360, 22);
             this.oMGMT_CD.LabelText = LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "BBD0210", 0, "관리구분");

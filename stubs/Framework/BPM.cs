@@ -172,8 +172,9 @@ namespace Selneza.Asp.Pages.Common.BPM
             };
         }
 
-        /// <summary>Copies the current header row and its detail rows into a new header and new detail rows: the
-        /// listed columns are left empty, then the given {column, value} pairs are set; focus goes to focusColumn.</summary>
+        /// <summary>Copies the current header row and its detail rows into a new header and new detail rows (inserted,
+        /// not saved): the listed columns are left empty, then the given {column, value} pairs are set; focus goes to
+        /// focusColumn.</summary>
         public static bool Copy_Header_Detail(FlexGrid head, FlexGrid detail, string focusColumn, string[] headClear, string[] detailClear,
             bool onlyCheckedDetails, object[] headValues, object[] detailValues)
         {
@@ -200,8 +201,10 @@ namespace Selneza.Asp.Pages.Common.BPM
                 DataRow line = NewRow(detail, out dRow);
                 CopyInto(line, c.Table, c.Values, detailClear, detailValues);
                 detail.AddFinished(string.Empty, false, dRow);
+                detail.SetCheckState(dRow, CHECK_STATE.INSERT);
             }
             head.AddFinished(focusColumn, true, hRow);
+            head.SetCheckState(hRow, CHECK_STATE.INSERT);
             return true;
         }
 
@@ -625,12 +628,20 @@ namespace Selneza.BCL.Util
             return bool.TryParse(ReadString(key, null), out v) ? v : defaultValue;
         }
 
+        /// <summary>Sets key in this section; the file's other sections stay as they are.</summary>
         public void Write(string key, object value)
         {
             Dictionary<string, string> values = Load();
             values[key] = Convert.ToString(value, CultureInfo.InvariantCulture);
+            var others = new List<string>();
+            bool inSection = false;
+            foreach (string line in File.Exists(path) ? File.ReadAllLines(path) : new string[0])
+            {
+                if (line.Trim().StartsWith("[")) inSection = line.Trim() == "[" + section + "]";
+                if (!inSection) others.Add(line);
+            }
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllLines(path, new[] { "[" + section + "]" }.Concat(values.Select(kv => kv.Key + "=" + kv.Value)));
+            File.WriteAllLines(path, others.Concat(new[] { "[" + section + "]" }).Concat(values.Select(kv => kv.Key + "=" + kv.Value)));
         }
     }
 }

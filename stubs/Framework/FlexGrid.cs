@@ -610,10 +610,13 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             return string.CompareOrdinal(Convert.ToString(a), Convert.ToString(b));
         }
 
+        /// <summary>The menu the last right-click on a row built (shown when it has entries).</summary>
+        public ContextMenuStrip ShownContextMenu { get; private set; }
+
         protected override void OnContextMenu(Point location)
         {
             if (ContextMenuCustomAdd == null) return;
-            var menu = new ContextMenuStrip();
+            var menu = ShownContextMenu = new ContextMenuStrip();
             ContextMenuCustomAdd(this, new GridContextEventArgs(ContextMode.Custom, menu));
             if (menu.Items.Count > 0) menu.Show(this, location);
         }

@@ -60,7 +60,7 @@ namespace Selneza.Asp.Windows.Forms
         public bool UIKeyDown(Keys key) { var e = new UIKeyEventArgs(key); OnUIKeyDown(e); return e.Cancel; }
     }
 
-    /// <summary>A page's dialog: a Form whose first showing runs StartInitControl then StartInitData.</summary>
+    /// <summary>A page's dialog: a Form whose every showing runs StartInitControl then StartInitData.</summary>
     public class PageDialog : Form
     {
         protected Panel _MainArea = new Panel { Dock = DockStyle.Fill };
@@ -95,13 +95,24 @@ namespace Selneza.Asp.Windows.Forms
 
         protected override void OnLoad(EventArgs e)
         {
-            if (!started)
-            {
-                started = true;
-                StartInitControl();
-                StartInitData();
-            }
+            Init();
             base.OnLoad(e);
+        }
+
+        // A dialog kept and shown again (e.g. the page's 배송정보) starts again with the data of that showing.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible) Init();
+            else started = false;
+            base.OnVisibleChanged(e);
+        }
+
+        void Init()
+        {
+            if (started) return;
+            started = true;
+            StartInitControl();
+            StartInitData();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

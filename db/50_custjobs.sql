@@ -1,0 +1,292 @@
+-- Customer functions of BBD0210 (jobs 15-20): 출고(소급)적용 (BBD0210_BulkISU_Returns), 단가일괄설정 (N5918),
+-- SET품 수불조정 (BBD0210_DlgSetItemMove), 배송정보 (BBD0210_ShipInfo), and their code lists.
+
+-- Delivery methods (ShipInfo SHIP_FG, help Code2 TS) and the price types of the N5918 dialog (help Code2 SU).
+INSERT IGNORE INTO MA_CODE (FIELD_CD, CTD_CD, CTD_NM) VALUES
+    ('TS', '01', '자차배송'), ('TS', '02', '택배'), ('TS', '03', '화물'),
+    ('SU', '01', '정상단가'), ('SU', '02', '특별단가');
+
+-- The item's standard sales price without / with VAT, which the item and BOM/SET helps hand to the page (welvanor
+-- prices new lines from it).
+ALTER TABLE MA_ITEM ADD COLUMN IF NOT EXISTS SALE_UM DECIMAL(19, 6) NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS SALEVAT_UM DECIMAL(19, 6) NOT NULL DEFAULT 0;
+
+-- SET품 수불조정: the SET item of a shipment line taken into stock from its components (BPM_INV_IO rows with
+-- REF_NB = SET_ADJUST_NB).
+CREATE TABLE IF NOT EXISTS BBD_SET_ADJUST (
+    CO_CD VARCHAR(10) NOT NULL,
+    SET_ADJUST_NB VARCHAR(20) NOT NULL,
+    DIV_CD VARCHAR(10) NULL,
+    DEPT_CD VARCHAR(10) NULL,
+    EMP_CD VARCHAR(20) NULL,
+    ISU_NB VARCHAR(20) NOT NULL,
+    ISU_SQ INT NOT NULL,
+    ITEM_CD VARCHAR(30) NOT NULL,
+    ADJUST_QT DECIMAL(19, 6) NOT NULL,
+    ADJUST_AM DECIMAL(19, 6) NULL,
+    INSERT_ID VARCHAR(20) NULL,
+    INSERT_IP VARCHAR(40) NULL,
+    INSERT_DT DATETIME NULL,
+    PRIMARY KEY (CO_CD, SET_ADJUST_NB)
+);
+ALTER TABLE BPM_INV_IO ADD COLUMN IF NOT EXISTS REF_NB VARCHAR(20) NULL;
+
+-- 배송정보 of a shipment; the delivery method itself is ISU_H.SHIP_FG.
+CREATE TABLE IF NOT EXISTS LSHIP_INFO (
+    CO_CD VARCHAR(10) NOT NULL,
+    ISU_NB VARCHAR(20) NOT NULL,
+    CAR_NB VARCHAR(30) NULL,
+    SHIP_TIME VARCHAR(10) NULL,
+    DRIVER_NM VARCHAR(50) NULL,
+    TEL_DC VARCHAR(30) NULL,
+    PALLET_QT DECIMAL(19, 6) NULL,
+    CARGO_AM DECIMAL(19, 6) NULL,
+    REMARK_DC VARCHAR(200) NULL,
+    MODIFY_ID VARCHAR(20) NULL,
+    MODIFY_IP VARCHAR(40) NULL,
+    MODIFY_DT DATETIME NULL,
+    PRIMARY KEY (CO_CD, ISU_NB)
+);
+
+DELIMITER //
+
+-- Element n of a JSON array as text; '' counts as no value.
+CREATE OR REPLACE FUNCTION BBD_JV(j LONGTEXT, n INT) RETURNS VARCHAR(200) DETERMINISTIC
+    RETURN NULLIF(JSON_VALUE(j, CONCAT('$[', n, ']')), '') //
+
+-- value rounded to the decimal places and kind of logistics setting L/cfg (ROUND_FG 0 half up, 1 cut off, 2 up).
+CREATE OR REPLACE FUNCTION BBD_ROUND(co VARCHAR(10), cfg VARCHAR(10), v DECIMAL(38, 10)) RETURNS DECIMAL(19, 6)
+BEGIN
+    DECLARE d INT DEFAULT 0;
+    DECLARE fg CHAR(1) DEFAULT '0';
+    SELECT CAST(CFG_VALUE AS SIGNED), ROUND_FG INTO d, fg FROM SYS_CFG WHERE CO_CD = co AND MODULE_CD = 'L' AND CFG_CD = cfg;
+    RETURN CASE fg WHEN '1' THEN SIGN(v) * TRUNCATE(ABS(v), d) WHEN '2' THEN SIGN(v) * CEILING(ABS(v) * POW(10, d)) / POW(10, d) ELSE ROUND(v, d) END;
+END //
+
+-- VAT rate of a VAT kind as a fraction (VAT_FG_13 code rows).
+CREATE OR REPLACE FUNCTION BBD_VAT_RT(vat_fg VARCHAR(20)) RETURNS DECIMAL(19, 6)
+    RETURN COALESCE((SELECT VAT_RT FROM MA_CODE WHERE FIELD_CD = 'VAT_FG_13' AND CTD_CD = vat_fg), 0) / 100 //
+
+-- Sales price of an item on a date: the customer's own price (tr_cd; '' = the item price for everyone), the line's
+-- price type before none; NULL when there is none.
+CREATE OR REPLACE FUNCTION BBD_SALE_UM(p_item VARCHAR(30), p_tr VARCHAR(20), p_exch VARCHAR(5), p_um_fg VARCHAR(20), p_dt VARCHAR(8))
+    RETURNS DECIMAL(19, 6)
+    RETURN (SELECT SALE_UM FROM BPM_SALE_PRICE WHERE ITEM_CD = p_item AND TR_CD = p_tr AND EXCH_CD = COALESCE(NULLIF(p_exch, ''), 'KRW')
+            AND UM_FG IN (COALESCE(p_um_fg, ''), '') AND START_DT <= p_dt ORDER BY UM_FG = COALESCE(p_um_fg, '') DESC, START_DT DESC LIMIT 1) //
+
+-- Next number of a kind on a date: prefix + yyyyMMdd + 3 digits (IS shipments as USP_BBD0210_DML_H numbers them,
+-- SA set adjustments).
+CREATE OR REPLACE FUNCTION BBD_NEW_NB(co VARCHAR(10), prefix VARCHAR(4), dt VARCHAR(8)) RETURNS VARCHAR(20)
+BEGIN
+    DECLARE p VARCHAR(12) DEFAULT CONCAT(prefix, COALESCE(NULLIF(dt, ''), DATE_FORMAT(NOW(), '%Y%m%d')));
+    DECLARE n INT;
+    IF prefix = 'IS' THEN
+        SELECT MAX(CAST(SUBSTRING(ISU_NB, LENGTH(p) + 1) AS UNSIGNED)) INTO n FROM ISU_H WHERE CO_CD = co AND ISU_NB LIKE CONCAT(p, '___');
+    ELSE
+        SELECT MAX(CAST(SUBSTRING(SET_ADJUST_NB, LENGTH(p) + 1) AS UNSIGNED)) INTO n FROM BBD_SET_ADJUST WHERE CO_CD = co AND SET_ADJUST_NB LIKE CONCAT(p, '___');
+    END IF;
+    RETURN CONCAT(p, LPAD(COALESCE(n, 0) + 1, 3, '0'));
+END //
+
+-- 출고(소급)적용 list: shipped lines (tab 1, not returns, not yet reversed) of the conditions, with the price they go
+-- out at again (option 0 the shipment's price, 1 the item price, 2 the customer's price on the new date).
+-- Key of a line: ISU_NB_SQ = ISU_NB-ISU_SQ. Multi-pick conditions (PLN_CD, MGMT_CD, PJT_CD) are 'a|b'.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_BULK_ISU_SELECT(
+    IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_DIV_CD VARCHAR(10), IN P_DEPT_CD VARCHAR(10), IN P_EMP_CD VARCHAR(20),
+    IN P_ISU_DT_FR VARCHAR(8), IN P_ISU_DT_TO VARCHAR(8), IN P_TR_CD VARCHAR(20), IN P_WH_CD VARCHAR(20), IN P_PLN_CD VARCHAR(200),
+    IN P_ITEM_FG VARCHAR(1), IN P_ITEM_LIKE VARCHAR(100), IN P_MGMT_CD VARCHAR(200), IN P_PJT_CD VARCHAR(200), IN P_LOT_NB VARCHAR(30),
+    IN P_NEW_ISU_DT VARCHAR(8), IN P_DANGA_OPTION VARCHAR(1))
+BEGIN
+    SELECT t.*, OLD_ISU_UM AS NEW_ISU_UM, OLD_VAT_UM AS NEW_VAT_UM,
+           CASE WHEN UMVAT_FG = '1' THEN OLD_VAT_UM ELSE OLD_ISU_UM END AS OLD_UM,
+           CASE WHEN UMVAT_FG = '1' THEN OLD_VAT_UM ELSE OLD_ISU_UM END AS NEW_UM
+      FROM (SELECT u.*, COALESCE(PRICE_UM, ISU_UM) AS OLD_ISU_UM,
+                   CASE WHEN PRICE_UM IS NULL THEN VAT_UM ELSE BBD_ROUND(P_CO_CD, '03', PRICE_UM * (1 + BBD_VAT_RT(VAT_FG))) END AS OLD_VAT_UM
+      FROM (SELECT CONCAT(d.ISU_NB, '-', d.ISU_SQ) AS ISU_NB_SQ, d.ISU_NB, d.ISU_SQ, h.ISU_DT, h.TR_CD, tr.TR_NM AS ATTR_NM,
+                   h.SO_FG, h.VAT_FG, h.UMVAT_FG, h.PLN_CD, d.ITEM_CD, i.ITEM_NM, i.ITEM_DC, i.UNITMANG_DC, d.SO_QT, d.ISU_QT,
+                   d.MGMT_CD, d.PJT_CD, d.LOT_NB, d.ISU_UM, d.VAT_UM,
+                   IF(P_DANGA_OPTION IN ('1', '2'), BBD_SALE_UM(d.ITEM_CD, IF(P_DANGA_OPTION = '2', h.TR_CD, ''), h.EXCH_CD, d.UM_FG, P_NEW_ISU_DT), NULL) AS PRICE_UM
+              FROM ISU_H h JOIN ISU_D d ON d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB
+              LEFT JOIN MA_TRADE tr ON tr.TR_CD = h.TR_CD LEFT JOIN MA_ITEM i ON i.ITEM_CD = d.ITEM_CD
+             WHERE h.CO_CD = P_CO_CD AND h.DIV_CD = P_DIV_CD AND h.ISU_DT BETWEEN P_ISU_DT_FR AND P_ISU_DT_TO AND COALESCE(h.MAP_FG, '0') = '0'
+               AND (COALESCE(P_DEPT_CD, '') = '' OR h.DEPT_CD = P_DEPT_CD) AND (COALESCE(P_EMP_CD, '') = '' OR h.EMP_CD = P_EMP_CD)
+               AND (COALESCE(P_TR_CD, '') = '' OR h.TR_CD = P_TR_CD) AND (COALESCE(P_WH_CD, '') = '' OR h.WH_CD = P_WH_CD)
+               AND (COALESCE(P_PLN_CD, '') = '' OR FIND_IN_SET(h.PLN_CD, REPLACE(P_PLN_CD, '|', ',')))
+               AND (COALESCE(P_MGMT_CD, '') = '' OR FIND_IN_SET(d.MGMT_CD, REPLACE(P_MGMT_CD, '|', ',')))
+               AND (COALESCE(P_PJT_CD, '') = '' OR FIND_IN_SET(d.PJT_CD, REPLACE(P_PJT_CD, '|', ',')))
+               AND (COALESCE(P_ITEM_LIKE, '') = '' OR CASE P_ITEM_FG WHEN '1' THEN i.ITEM_NM WHEN '2' THEN i.ITEM_DC ELSE d.ITEM_CD END
+                    LIKE CONCAT('%', P_ITEM_LIKE, '%'))
+               AND (COALESCE(P_LOT_NB, '') = '' OR d.LOT_NB LIKE CONCAT('%', P_LOT_NB, '%'))
+               AND d.ISU_QT > 0 AND d.ISU_NB_ORG IS NULL
+               AND NOT EXISTS (SELECT 1 FROM ISU_D r WHERE r.CO_CD = d.CO_CD AND r.ISU_NB_ORG = d.ISU_NB AND r.ISU_SQ_ORG = d.ISU_SQ)) u) t
+     ORDER BY ISU_DT, ISU_NB, ISU_SQ;
+END //
+
+-- Code help lists by help id: VL_SLMGM_CODE = management codes (MA_MGMT), any other id = the general codes of that
+-- group (MA_CODE). P_CODE matches the start of the code, the exact code first.
+CREATE OR REPLACE PROCEDURE USP_GET_HELPCODE(
+    IN P_LANG VARCHAR(10), IN P_HELP_ID VARCHAR(30), IN P_CO_CD VARCHAR(10), IN P_CODE VARCHAR(30), IN P_CODE2 VARCHAR(30),
+    IN P_CODE3 VARCHAR(30), IN P_CODE4 VARCHAR(30), IN P_CODE5 VARCHAR(30), IN P_CODE6 VARCHAR(30), IN P_CODE7 VARCHAR(30))
+BEGIN
+    SELECT CTD_CD, CTD_NM
+      FROM (SELECT MGMT_CD AS CTD_CD, MGMT_NM AS CTD_NM FROM MA_MGMT WHERE P_HELP_ID = 'VL_SLMGM_CODE'
+            UNION ALL SELECT CTD_CD, CTD_NM FROM MA_CODE WHERE FIELD_CD = P_HELP_ID) c
+     WHERE CTD_CD LIKE CONCAT(COALESCE(P_CODE, ''), '%')
+     ORDER BY CTD_CD <> COALESCE(P_CODE, ''), CTD_CD;
+END //
+
+-- A shipment header with the names the header grid shows (rows of ISU_H).
+CREATE OR REPLACE PROCEDURE BBD_ISU_H_ROWS(IN P_CO_CD VARCHAR(10), IN P_ISU_NBS TEXT)
+BEGIN
+    SELECT h.*, tr.TR_NM AS ATTR_NM, s.SHIP_NM, pl.PLN_NM, c.CTD_NM AS SHIP_FG_NM
+      FROM ISU_H h LEFT JOIN MA_TRADE tr ON tr.TR_CD = h.TR_CD LEFT JOIN MA_SHIP s ON s.TR_CD = h.TR_CD AND s.SHIP_CD = h.SHIP_CD
+      LEFT JOIN MA_PLN pl ON pl.PLN_CD = h.PLN_CD LEFT JOIN MA_CODE c ON c.FIELD_CD = 'TS' AND c.CTD_CD = h.SHIP_FG
+     WHERE h.CO_CD = P_CO_CD AND FIND_IN_SET(h.ISU_NB, P_ISU_NBS)
+     ORDER BY FIND_IN_SET(h.ISU_NB, P_ISU_NBS);
+END //
+
+-- The chosen lines ('ISU_NB-ISU_SQ|...'): P_HEAD_FG '1' the header of their shipments (one row: the lines share
+-- customer and kinds), '0' the lines themselves.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_BULK_ISU_INS_SELECT(IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_KEYS TEXT, IN P_HEAD_FG VARCHAR(1))
+BEGIN
+    DECLARE v_nb VARCHAR(20);
+    IF P_HEAD_FG = '1' THEN
+        SELECT MIN(ISU_NB) INTO v_nb FROM ISU_D
+         WHERE CO_CD = P_CO_CD AND LOCATE(CONCAT('|', ISU_NB, '-', ISU_SQ, '|'), CONCAT('|', P_KEYS)) > 0;
+        CALL BBD_ISU_H_ROWS(P_CO_CD, COALESCE(v_nb, ''));
+    ELSE
+        SELECT d.* FROM ISU_D d
+         WHERE d.CO_CD = P_CO_CD AND LOCATE(CONCAT('|', d.ISU_NB, '-', d.ISU_SQ, '|'), CONCAT('|', P_KEYS)) > 0
+         ORDER BY d.ISU_NB, d.ISU_SQ;
+    END IF;
+END //
+
+-- 출고(소급)적용 save: P_HEADS = two header parameter lists (return, re-issue; the order of USP_BBD0210_DML_H),
+-- P_LINES = their line lists ([{"object": [parameters of USP_BBD0210_DML_D]}]). Each becomes a new shipment in
+-- one transaction; answers the new headers.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_BULK_ISU_INSERT_UPDATE(IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_HEADS LONGTEXT, IN P_LINES LONGTEXT)
+BEGIN
+    DECLARE i INT DEFAULT 0;
+    DECLARE h LONGTEXT;
+    DECLARE v_nb VARCHAR(20);
+    DECLARE v_nbs TEXT DEFAULT '';
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+    START TRANSACTION;
+    WHILE i < JSON_LENGTH(P_HEADS) DO
+        SET h = JSON_EXTRACT(P_HEADS, CONCAT('$[', i, ']'));
+        SET v_nb = BBD_NEW_NB(P_CO_CD, 'IS', BBD_JV(h, 5));
+        INSERT INTO ISU_H (CO_CD, ISU_NB, TR_CD, ISU_DT, WH_CD, LC_CD, SO_FG, EXCH_CD, EXCH_RT, LC_YN, EMP_CD, DEPT_CD, DISCNT_RT,
+            DIV_CD, MGMT_CD, PJT_CD, VAT_FG, REMARK_DC, MAP_FG, DUMMY1, DUMMY2, DUMMY3, SHIP_CD, PLN_CD, DISCNT_YN, SHIP_FG, PROC_FG,
+            UMVAT_FG, INSERT_ID, INSERT_IP, CUST_DT, CUST_DC, USER_DEF_EXCH_CD, USER_DEF_EXCH_RT, YUSIN_FG, CARGE_AM, INSERT_DT)
+        VALUES (P_CO_CD, v_nb, BBD_JV(h, 4), BBD_JV(h, 5), BBD_JV(h, 6), BBD_JV(h, 7), BBD_JV(h, 8), BBD_JV(h, 9), BBD_JV(h, 10),
+            BBD_JV(h, 11), BBD_JV(h, 12), BBD_JV(h, 13), BBD_JV(h, 14), BBD_JV(h, 15), BBD_JV(h, 16), BBD_JV(h, 17), BBD_JV(h, 18),
+            BBD_JV(h, 19), BBD_JV(h, 20), BBD_JV(h, 21), BBD_JV(h, 22), BBD_JV(h, 23), BBD_JV(h, 24), BBD_JV(h, 25), BBD_JV(h, 26),
+            BBD_JV(h, 27), BBD_JV(h, 28), BBD_JV(h, 29), BBD_JV(h, 30), BBD_JV(h, 31), BBD_JV(h, 33), BBD_JV(h, 34), BBD_JV(h, 35),
+            BBD_JV(h, 36), BBD_JV(h, 37), BBD_JV(h, 38), NOW());
+        INSERT INTO ISU_D (CO_CD, ISU_NB, ISU_SQ, ITEM_CD, SO_QT, ISU_QT, ISU_UM, ISUG_AM, ISUV_AM, ISUH_AM, EXCH_CD, EXCH_RT, EXCH_UM,
+            EXCH_AM, LOT_NB, SO_NB, SO_SQ, REQ_NB, REQ_SQ, USE_YN, EXPIRE_YN, DUMMY1, DUMMY2, DUMMY3, OPTION_STR, TOOL_STR, SPEC_DC,
+            UM_FG, LC_CD, CONF_NB3, BISU_UM, BISUG_AM, BISUV_AM, BISUH_AM, COUNT_RT1, VAT_UM, RCV_NB1, RCV_SQ1, REMARK_DC, BAR_DT,
+            BAR_SQ, QC_NB, QC_SQ, ISUREQ_NB, ISUREQ_SQ, DUE_DT, RENT_QT, RENT_UM, RENT_AM, VAT_AM, HAP_AM, RETURN_DT, MGM_NB,
+            ITEMSET_CD, ISU_NB_ORG, ISU_SQ_ORG, MGMT_CD, PJT_CD, INSERT_ID, INSERT_IP, TMP_QT, USE_DEPT_CD, ISU_RT, CUST_FG,
+            BVAT_UM, BUNDLE_QT, PIECE_QT, CONVERSION_FACTOR, SET_ADJUST_NB, WEIGHT_QT, WEIGHT_UM, ISU_VOLUME_QT, EXPIRATION_DT,
+            INI_APPLY_RCV_NB, INI_APPLY_RCV_SQ, INI_APPLY_RCV_FG, ICM_RCV_UM, ICM_RCV_AM, UMUNIT_FG, CUST_UM, USER_DEF_EXCH_UM,
+            USER_DEF_EXCH_AM, USER_DEF_EXCHV_AM, USER_DEF_EXCHH_AM, LD_USER_DEF_DC1, LD_USER_DEF_DC2, LD_USER_DEF_DC3, RATE_RT, INSERT_DT)
+        SELECT P_CO_CD, v_nb, t.n, BBD_JV(o, 5), BBD_JV(o, 6), BBD_JV(o, 7), BBD_JV(o, 8), BBD_JV(o, 9), BBD_JV(o, 10), BBD_JV(o, 11),
+            BBD_JV(o, 12), BBD_JV(o, 13), BBD_JV(o, 14), BBD_JV(o, 15), BBD_JV(o, 16), BBD_JV(o, 17), BBD_JV(o, 18), BBD_JV(o, 19),
+            BBD_JV(o, 20), BBD_JV(o, 21), BBD_JV(o, 22), BBD_JV(o, 23), BBD_JV(o, 24), BBD_JV(o, 25), BBD_JV(o, 26), BBD_JV(o, 27),
+            BBD_JV(o, 28), BBD_JV(o, 29), BBD_JV(o, 30), BBD_JV(o, 31), BBD_JV(o, 32), BBD_JV(o, 33), BBD_JV(o, 34), BBD_JV(o, 35),
+            BBD_JV(o, 36), BBD_JV(o, 37), BBD_JV(o, 38), BBD_JV(o, 39), BBD_JV(o, 40), BBD_JV(o, 41), BBD_JV(o, 42), BBD_JV(o, 43),
+            BBD_JV(o, 44), BBD_JV(o, 45), BBD_JV(o, 46), BBD_JV(o, 47), BBD_JV(o, 48), BBD_JV(o, 49), BBD_JV(o, 50), BBD_JV(o, 51),
+            BBD_JV(o, 52), BBD_JV(o, 53), BBD_JV(o, 54), BBD_JV(o, 55), BBD_JV(o, 56), BBD_JV(o, 57), BBD_JV(o, 58), BBD_JV(o, 59),
+            BBD_JV(o, 60), BBD_JV(o, 61), BBD_JV(o, 63), BBD_JV(o, 64), BBD_JV(o, 65), BBD_JV(o, 66), BBD_JV(o, 67), BBD_JV(o, 68),
+            BBD_JV(o, 69), BBD_JV(o, 70), BBD_JV(o, 71), BBD_JV(o, 72), BBD_JV(o, 73), BBD_JV(o, 74), BBD_JV(o, 75), BBD_JV(o, 76),
+            BBD_JV(o, 77), BBD_JV(o, 78), BBD_JV(o, 79), BBD_JV(o, 80), BBD_JV(o, 81), BBD_JV(o, 82), BBD_JV(o, 83), BBD_JV(o, 84),
+            BBD_JV(o, 85), BBD_JV(o, 86), BBD_JV(o, 87), BBD_JV(o, 88), BBD_JV(o, 89), BBD_JV(o, 90), NOW()
+          FROM JSON_TABLE(JSON_EXTRACT(P_LINES, CONCAT('$[', i, ']')), '$[*]' COLUMNS (n FOR ORDINALITY, o JSON PATH '$.object')) t;
+        SET v_nbs = CONCAT(v_nbs, IF(i > 0, ',', ''), v_nb), i = i + 1;
+    END WHILE;
+    COMMIT;
+    CALL BBD_ISU_H_ROWS(P_CO_CD, v_nbs);
+END //
+
+-- 단가일괄설정 (N5918): the lines of the customer's shipments in the period get the price of price type P_UM_FG on
+-- their shipment date (customer price before the item price) and their amounts again; answers how many lines.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_N5918_BULK_UPDATE(IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_ISU_DT_FR VARCHAR(8),
+    IN P_ISU_DT_TO VARCHAR(8), IN P_TR_CD VARCHAR(20), IN P_UM_FG VARCHAR(20), OUT P_COUNT INT)
+BEGIN
+    CREATE OR REPLACE TEMPORARY TABLE BBD_N5918 AS
+    SELECT y.*, IF(UMVAT_FG = '1', BBD_ROUND(P_CO_CD, '06', H / (1 + RT)), G0) AS G, IF(UMVAT_FG = '1', H, G0 + BBD_ROUND(P_CO_CD, '06', G0 * RT)) AS HH
+      FROM (SELECT x.*, BBD_ROUND(P_CO_CD, '03', UM * (1 + RT)) AS VUM, BBD_ROUND(P_CO_CD, '06', SO_QT * UM) AS G0,
+                   BBD_ROUND(P_CO_CD, '06', SO_QT * BBD_ROUND(P_CO_CD, '03', UM * (1 + RT))) AS H
+              FROM (SELECT d.ISU_NB, d.ISU_SQ, d.SO_QT, h.UMVAT_FG, BBD_VAT_RT(h.VAT_FG) AS RT,
+                           COALESCE(BBD_SALE_UM(d.ITEM_CD, h.TR_CD, h.EXCH_CD, P_UM_FG, h.ISU_DT), BBD_SALE_UM(d.ITEM_CD, '', h.EXCH_CD, P_UM_FG, h.ISU_DT)) AS UM
+                      FROM ISU_H h JOIN ISU_D d ON d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB
+                     WHERE h.CO_CD = P_CO_CD AND h.TR_CD = P_TR_CD AND h.ISU_DT BETWEEN P_ISU_DT_FR AND P_ISU_DT_TO) x
+             WHERE UM IS NOT NULL) y;
+    UPDATE ISU_D d JOIN BBD_N5918 t ON d.CO_CD = P_CO_CD AND d.ISU_NB = t.ISU_NB AND d.ISU_SQ = t.ISU_SQ
+       SET d.UM_FG = P_UM_FG, d.ISU_UM = t.UM, d.VAT_UM = t.VUM, d.ISUG_AM = t.G, d.ISUV_AM = t.HH - t.G, d.ISUH_AM = t.HH, d.MODIFY_DT = NOW();
+    SELECT COUNT(*) INTO P_COUNT FROM BBD_N5918;
+    DROP TEMPORARY TABLE BBD_N5918;
+END //
+
+-- SET품 수불조정 list: the lines of a shipment whose item is a SET item, with the quantity taken in (the adjustment
+-- made, else the shipped quantity).
+CREATE OR REPLACE PROCEDURE USP_BBD0210_SET_ITEM_SELECT(IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_ISU_NB VARCHAR(20))
+BEGIN
+    SELECT d.ISU_SQ, d.ITEM_CD, i.ITEM_NM, i.ITEM_DC, i.UNIT_DC, COALESCE(a.ADJUST_QT, d.ISU_QT) AS RCV_QT, d.SET_ADJUST_NB, '0' AS EDIT_YN
+      FROM ISU_D d LEFT JOIN MA_ITEM i ON i.ITEM_CD = d.ITEM_CD
+      LEFT JOIN BBD_SET_ADJUST a ON a.CO_CD = d.CO_CD AND a.SET_ADJUST_NB = d.SET_ADJUST_NB
+     WHERE d.CO_CD = P_CO_CD AND d.ISU_NB = P_ISU_NB AND EXISTS (SELECT 1 FROM BPM_SITEM_SET s WHERE s.SET_CD = d.ITEM_CD)
+     ORDER BY d.ISU_SQ;
+END //
+
+-- SET품 수불조정 of one line: the adjustment (new, or the given one changed) takes P_QT of the SET item into stock at
+-- the line's warehouse/location on the shipment date and issues its components (SET_QT each) from there; the line
+-- keeps the adjustment number, which is answered.
+CREATE OR REPLACE PROCEDURE USP_BBD0210_SET_ITEM_DML(IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_DIV_CD VARCHAR(10),
+    IN P_DEPT_CD VARCHAR(10), IN P_EMP_CD VARCHAR(20), IN P_ISU_NB VARCHAR(20), IN P_ISU_SQ INT, IN P_SET_ADJUST_NB VARCHAR(20),
+    IN P_QT DECIMAL(19, 6), IN P_AM DECIMAL(19, 6), IN P_USER_ID VARCHAR(20), IN P_USER_IP VARCHAR(40), OUT P_NEW_NB VARCHAR(20))
+BEGIN
+    DECLARE v_dt VARCHAR(8);
+    DECLARE v_wh, v_lc VARCHAR(20);
+    DECLARE v_item VARCHAR(30);
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+    SELECT h.ISU_DT, h.WH_CD, d.LC_CD, d.ITEM_CD INTO v_dt, v_wh, v_lc, v_item
+      FROM ISU_H h JOIN ISU_D d ON d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB WHERE h.CO_CD = P_CO_CD AND d.ISU_NB = P_ISU_NB AND d.ISU_SQ = P_ISU_SQ;
+    START TRANSACTION;
+    SET P_NEW_NB = COALESCE(NULLIF(P_SET_ADJUST_NB, ''), BBD_NEW_NB(P_CO_CD, 'SA', v_dt));
+    INSERT INTO BBD_SET_ADJUST (CO_CD, SET_ADJUST_NB, DIV_CD, DEPT_CD, EMP_CD, ISU_NB, ISU_SQ, ITEM_CD, ADJUST_QT, ADJUST_AM, INSERT_ID, INSERT_IP, INSERT_DT)
+    VALUES (P_CO_CD, P_NEW_NB, P_DIV_CD, P_DEPT_CD, P_EMP_CD, P_ISU_NB, P_ISU_SQ, v_item, P_QT, P_AM, P_USER_ID, P_USER_IP, NOW())
+    ON DUPLICATE KEY UPDATE ADJUST_QT = P_QT, ADJUST_AM = P_AM;
+    DELETE FROM BPM_INV_IO WHERE REF_NB = P_NEW_NB;
+    INSERT INTO BPM_INV_IO (DIV_CD, WH_CD, LC_CD, ITEM_CD, IO_DT, IO_QT, REF_NB)
+    SELECT P_DIV_CD, v_wh, COALESCE(v_lc, ''), v_item, v_dt, P_QT, P_NEW_NB FROM DUAL WHERE P_QT <> 0
+    UNION ALL
+    SELECT P_DIV_CD, v_wh, COALESCE(v_lc, ''), s.ITEM_CD, v_dt, -P_QT * s.SET_QT, P_NEW_NB FROM BPM_SITEM_SET s
+     WHERE P_QT <> 0 AND s.SET_CD = v_item AND s.START_DT <= v_dt AND (s.END_DT = '' OR s.END_DT >= v_dt);
+    UPDATE ISU_D SET SET_ADJUST_NB = P_NEW_NB WHERE CO_CD = P_CO_CD AND ISU_NB = P_ISU_NB AND ISU_SQ = P_ISU_SQ;
+    COMMIT;
+END //
+
+-- 배송정보 of a shipment (no row for an unknown shipment; empty fields while none is kept).
+CREATE OR REPLACE PROCEDURE USP_BBD0210_SHIP_INFO_SELECT(IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_ISU_NB VARCHAR(20))
+BEGIN
+    SELECT h.ISU_NB, h.SHIP_FG, c.CTD_NM AS SHIP_FG_NM, s.CAR_NB, s.SHIP_TIME, s.DRIVER_NM, s.TEL_DC, s.PALLET_QT, s.CARGO_AM, s.REMARK_DC
+      FROM ISU_H h LEFT JOIN LSHIP_INFO s ON s.CO_CD = h.CO_CD AND s.ISU_NB = h.ISU_NB
+      LEFT JOIN MA_CODE c ON c.FIELD_CD = 'TS' AND c.CTD_CD = h.SHIP_FG
+     WHERE h.CO_CD = P_CO_CD AND h.ISU_NB = P_ISU_NB;
+END //
+
+CREATE OR REPLACE PROCEDURE USP_BBD0210_SHIP_INFO_DML(IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_ISU_NB VARCHAR(20),
+    IN P_SHIP_FG VARCHAR(20), IN P_CAR_NB VARCHAR(30), IN P_SHIP_TIME VARCHAR(10), IN P_DRIVER_NM VARCHAR(50), IN P_TEL_DC VARCHAR(30),
+    IN P_PALLET_QT DECIMAL(19, 6), IN P_CARGO_AM DECIMAL(19, 6), IN P_REMARK_DC VARCHAR(200), IN P_USER_ID VARCHAR(20), IN P_USER_IP VARCHAR(40))
+BEGIN
+    UPDATE ISU_H SET SHIP_FG = NULLIF(P_SHIP_FG, ''), MODIFY_ID = P_USER_ID, MODIFY_IP = P_USER_IP, MODIFY_DT = NOW()
+     WHERE CO_CD = P_CO_CD AND ISU_NB = P_ISU_NB;
+    INSERT INTO LSHIP_INFO (CO_CD, ISU_NB, CAR_NB, SHIP_TIME, DRIVER_NM, TEL_DC, PALLET_QT, CARGO_AM, REMARK_DC, MODIFY_ID, MODIFY_IP, MODIFY_DT)
+    VALUES (P_CO_CD, P_ISU_NB, P_CAR_NB, P_SHIP_TIME, P_DRIVER_NM, P_TEL_DC, P_PALLET_QT, P_CARGO_AM, P_REMARK_DC, P_USER_ID, P_USER_IP, NOW())
+    ON DUPLICATE KEY UPDATE CAR_NB = P_CAR_NB, SHIP_TIME = P_SHIP_TIME, DRIVER_NM = P_DRIVER_NM, TEL_DC = P_TEL_DC, PALLET_QT = P_PALLET_QT,
+        CARGO_AM = P_CARGO_AM, REMARK_DC = P_REMARK_DC, MODIFY_ID = P_USER_ID, MODIFY_IP = P_USER_IP, MODIFY_DT = NOW();
+END //
+
+DELIMITER ;
