@@ -30,6 +30,7 @@ CREATE TABLE IF NOT EXISTS BPM_INV_IO (
     LOT_NB VARCHAR(30) NOT NULL DEFAULT '',
     IO_DT CHAR(8) NOT NULL,
     IO_QT DECIMAL(19, 6) NOT NULL,
+    REF_NB VARCHAR(20) NULL,                    -- the SET adjustment a row belongs to
     KEY (ITEM_CD, WH_CD, LC_CD)
 );
 

@@ -6,11 +6,6 @@ INSERT IGNORE INTO MA_CODE (FIELD_CD, CTD_CD, CTD_NM) VALUES
     ('TS', '01', '자차배송'), ('TS', '02', '택배'), ('TS', '03', '화물'),
     ('SU', '01', '정상단가'), ('SU', '02', '특별단가');
 
--- The item's standard sales price without / with VAT, which the item and BOM/SET helps hand to the page (welvanor
--- prices new lines from it).
-ALTER TABLE MA_ITEM ADD COLUMN IF NOT EXISTS SALE_UM DECIMAL(19, 6) NOT NULL DEFAULT 0,
-    ADD COLUMN IF NOT EXISTS SALEVAT_UM DECIMAL(19, 6) NOT NULL DEFAULT 0;
-
 -- SET품 수불조정: the SET item of a shipment line taken into stock from its components (BPM_INV_IO rows with
 -- REF_NB = SET_ADJUST_NB).
 CREATE TABLE IF NOT EXISTS BBD_SET_ADJUST (
@@ -29,7 +24,6 @@ CREATE TABLE IF NOT EXISTS BBD_SET_ADJUST (
     INSERT_DT DATETIME NULL,
     PRIMARY KEY (CO_CD, SET_ADJUST_NB)
 );
-ALTER TABLE BPM_INV_IO ADD COLUMN IF NOT EXISTS REF_NB VARCHAR(20) NULL;
 
 -- 배송정보 of a shipment; the delivery method itself is ISU_H.SHIP_FG.
 CREATE TABLE IF NOT EXISTS LSHIP_INFO (
