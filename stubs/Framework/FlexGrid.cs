@@ -316,10 +316,11 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
 
         private void Attach(DataTable table)
         {
-            if (Table != null) Table.ColumnChanging -= Table_ColumnChanging;
+            if (Table != null) { Table.ColumnChanging -= Table_ColumnChanging; Table.ColumnChanged -= Table_ColumnChanged; }
             _info.Clear();
             BindTable(table);
             table.ColumnChanging += Table_ColumnChanging;
+            table.ColumnChanged += Table_ColumnChanged;
         }
 
         /// <summary>Binds dt: its rows become the grid's rows (CHECKED); grid columns it lacks are added to it.</summary>
@@ -394,6 +395,12 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             if (Same(e.Row[e.Column], e.ProposedValue)) return;
             if (ri.State == CHECK_STATE.None) ri.State = CHECK_STATE.INSERT;
             else if (ri.State == CHECK_STATE.CHECKED) ri.State = CHECK_STATE.UPDATE;
+        }
+
+        // A value written into the cursor row shows in the bound OneGrids at once.
+        private void Table_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            if (!_loading && _binding.Length > 0 && e.Row == RowAt(Row)) PushBinding();
         }
 
         private static bool Same(object a, object b)
@@ -610,10 +617,13 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             return string.CompareOrdinal(Convert.ToString(a), Convert.ToString(b));
         }
 
+        /// <summary>The menu the last right-click on a row built (shown when it has entries).</summary>
+        public ContextMenuStrip ShownContextMenu { get; private set; }
+
         protected override void OnContextMenu(Point location)
         {
             if (ContextMenuCustomAdd == null) return;
-            var menu = new ContextMenuStrip();
+            var menu = ShownContextMenu = new ContextMenuStrip();
             ContextMenuCustomAdd(this, new GridContextEventArgs(ContextMode.Custom, menu));
             if (menu.Items.Count > 0) menu.Show(this, location);
         }
@@ -703,10 +713,19 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             object code = this[row, help.Code], shown = this[row, name];
             if (CodeHelp != null)
             {
+                // The typed text stands in a text cell while the handler runs (handlers read it there); it goes back
+                // unless the handler took over.
+                RowInfo ri = InfoAt(row);
+                CHECK_STATE before = ri == null ? CHECK_STATE.None : ri.State;
+                bool typed = ri != null && Table.Columns.Contains(name) && Table.Columns[name].DataType == typeof(string) && !Same(shown, text);
+                if (typed) this[row, name] = text;
+                object code0 = this[row, help.Code], shown0 = this[row, name];
                 var e = new CodeHelpEventArgs(source, row, col, name, text, Convert.ToString(shown), form);
                 CodeHelp(this, e);
+                bool took = !e.Cancel && (form.Rows.Length > 0 || !Same(code0, this[row, help.Code]) || !Same(shown0, this[row, name]));
+                if (typed && !took && RowAt(row) != null && Same(shown0, this[row, name])) { this[row, name] = shown; ri.State = before; }
                 if (e.Cancel) return HelpOutcome.Cancelled;
-                if (form.Rows.Length > 0 || !Same(code, this[row, help.Code]) || !Same(shown, this[row, name])) return HelpOutcome.Done;
+                if (took) return HelpOutcome.Done;
                 return form.Code1 != null ? HelpOutcome.Cancelled : HelpOutcome.NotHandled;
             }
             if (RowAt(row) == null) return HelpOutcome.NotHandled;
@@ -733,11 +752,14 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
         protected override bool HeaderCheckVisible { get { return EnabledHeaderCheck; } }
         protected override bool HasFooter { get { return _footers.Keys.Any(Cols.Contains); } }
 
-        protected override string GetCellText(int row, int col)
+        protected override string GetCellText(int row, int col) { return DisplayText(col, this[row, col]); }
+
+        /// <summary>A value as column col shows it: the name in its value list, else the value in its format.</summary>
+        internal string DisplayText(int col, object value)
         {
             DataMap map;
-            if (!_maps.TryGetValue(Cols[col].Name, out map)) return base.GetCellText(row, col);
-            string code = Convert.ToString(this[row, col]);
+            if (!_maps.TryGetValue(Cols[col].Name, out map)) return FormatValue(value, Cols[col]);
+            string code = Convert.ToString(value);
             return map.Items.Where(kv => kv.Key == code).Select(kv => kv.Value).FirstOrDefault() ?? code;
         }
 
