@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Selneza.Asp.Pages.Business;
 using Selneza.Asp.Windows.Base.TitleBar;
@@ -15,6 +16,13 @@ namespace Tests
     public class ApplyTests
     {
         static readonly string Today = DateTime.Today.ToString("yyyyMMdd");
+
+        // The login's default warehouse W100 and its location L100, which the shipments use.
+        static ApplyTests()
+        {
+            Session.Sql("REPLACE INTO MA_WH (WH_CD, WH_NM, DIV_CD, BASELOC_FG) VALUES ('W100', '제품창고', '1000', '0')");
+            Session.Sql("REPLACE INTO MA_LOC (BASELOC_CD, LC_CD, LC_NM) VALUES ('W100', 'L100', '출고장')");
+        }
 
         [Fact]
         public void IssueApply_F6_AddsTheReturnOfWhatIsLeftOfAnEarlierShipmentLine()
@@ -30,6 +38,7 @@ namespace Tests
                 DataRow listed = null;
                 OnDialog<BBD0210_GetISU_Data>(f =>
                 {
+                    Get<TabControl>(f, "tabControlExt1").SelectedIndex = 0;
                     FlexGrid list = Search(f, "_flexISU_LIST");
                     int row = RowOf(list, "ISU_NB_ORG", "AP10ISU");
                     listed = list.GetDataRow(row);
@@ -70,27 +79,91 @@ namespace Tests
         }
 
         [Fact]
-        public void OrderApply_AddsWhatIsLeftOfTheOrderLineAfterItsShipments()
+        public void OrderApply_AddsWhatIsLeftOfTheOrderLineAfterItsShipmentsAndSavesIt()
         {
-            Customer("AP12");
-            Item("AP12I", 2);
-            Session.Sql("REPLACE INTO SO_H (CO_CD, SO_NB, DIV_CD, DEPT_CD, EMP_CD, SO_DT, TR_CD, VAT_FG) VALUES ('1000', 'AP12SO', '1000', '1100', '20240001', ?, 'AP12', '0')", Today);
-            Session.Sql("REPLACE INTO SO_D (CO_CD, SO_NB, SO_SQ, ITEM_CD, SO_QT, SO_UM) VALUES ('1000', 'AP12SO', 1, 'AP12I', 10, 100)");
-            Session.Sql("REPLACE INTO ISU_D (CO_CD, ISU_NB, ISU_SQ, ITEM_CD, SO_QT, SO_NB, SO_SQ) VALUES ('1000', 'AP12X', 1, 'AP12I', 4, 'AP12SO', 1)");
+            Order("AP12", 2);
             using (Session s = Open(1))
             {
-                OnDialog<BBD0210_GetSO_Data>(f =>
-                {
-                    Get<TabControl>(f, "tabControlExt1").SelectedIndex = 0;
-                    FlexGrid list = Search(f, "_flexSO_LIST");
-                    list.StartEditing(RowOf(list, "SO_NB", "AP12SO"), list.Cols["S"].Index);
-                    Click(f, "_btnApply");
-                }, () => s.Find<ButtonVS>("LSO_LSAL_REQ").PerformClick());
+                ApplyOrder(s, "AP12SO");
                 FlexGrid d = s.Find<FlexGrid>("_flexTab2_D"), h = s.Find<FlexGrid>("_flexTab2_H");
                 Assert.Equal(new[] { "AP12I", "6", "12", "100", "600", "60", "660", "AP12SO", "1" },
                     Cells(d, 1, "ITEM_CD", "SO_QT", "ISU_QT", "ISU_UM", "ISUG_AM", "ISUV_AM", "ISUH_AM", "SO_NB", "SO_SQ"));
                 Assert.Equal(new[] { "AP12", "0", "0" }, Cells(h, h.Row, "TR_CD", "VAT_FG", "UMVAT_FG"));
+                Assert.Equal(new[] { "적용되었습니다. 출고일자 및 마감구분을 입력하고 저장하십시오." }, s.Messages);
+                string nb = Save(s, 1);
+                Assert.Equal(new object[] { "AP12SO", 6m, 660m }, Select("SELECT SO_NB, SO_QT, ISUH_AM FROM ISU_D WHERE ISU_NB = ?", nb).Rows[0].ItemArray);
             }
+        }
+
+        [Fact]
+        public void OrderApply_AQuantityOverWhatIsLeftIsNotSaved()
+        {
+            Order("AP16", 1);
+            using (Session s = Open(1))
+            {
+                ApplyOrder(s, "AP16SO");
+                FlexGrid d = s.Find<FlexGrid>("_flexTab2_D");
+                Assert.True(Type(d, d.Rows.Fixed, "SO_QT", "7"));
+                Assert.Null(Save(s, 1));
+                Assert.Equal("주문 AP16SO-1 의 잔량을 초과하여 출고할 수 없습니다.", s.Messages.Last());
+                Assert.Equal(0, Select("SELECT * FROM ISU_H WHERE TR_CD = 'AP16'").Rows.Count);
+            }
+        }
+
+        // Customer <tr> with order <tr>SO of 10 of item <tr>I at 100 (unitChange stock units each), 4 of it shipped.
+        static void Order(string tr, decimal unitChange)
+        {
+            Customer(tr);
+            Item(tr + "I", unitChange);
+            Session.Sql("REPLACE INTO SO_H (CO_CD, SO_NB, DIV_CD, DEPT_CD, EMP_CD, SO_DT, TR_CD, VAT_FG) VALUES ('1000', ?, '1000', '1100', '20240001', ?, ?, '0')", tr + "SO", Today, tr);
+            Session.Sql("REPLACE INTO SO_D (CO_CD, SO_NB, SO_SQ, ITEM_CD, SO_QT, SO_UM) VALUES ('1000', ?, 1, ?, 10, 100)", tr + "SO", tr + "I");
+            Session.Sql("REPLACE INTO ISU_D (CO_CD, ISU_NB, ISU_SQ, ITEM_CD, SO_QT, SO_NB, SO_SQ) VALUES ('1000', ?, 1, ?, 4, ?, 1)", tr + "X", tr + "I", tr + "SO");
+        }
+
+        static void ApplyOrder(Session s, string soNb)
+        {
+            OnDialog<BBD0210_GetSO_Data>(f =>
+            {
+                Get<TabControl>(f, "tabControlExt1").SelectedIndex = 0;
+                FlexGrid list = Search(f, "_flexSO_LIST");
+                list.StartEditing(RowOf(list, "SO_NB", soNb), list.Cols["S"].Index);
+                Click(f, "_btnApply");
+            }, () => s.Find<ButtonVS>("LSO_LSAL_REQ").PerformClick());
+        }
+
+        // Completes the applied shipment on tab (date, 마감구분, the lines' location) and leaves its row, which saves it;
+        // its ISU_NB, null when it was not saved.
+        static string Save(Session s, int tab)
+        {
+            FlexGrid h = s.Find<FlexGrid>("_flexTab" + (tab + 1) + "_H"), d = s.Find<FlexGrid>("_flexTab" + (tab + 1) + "_D");
+            int r = h.Row;
+            Assert.True(Type(h, r, "ISU_DT", Today));
+            Assert.True(Type(h, r, "PROC_FG", "일괄"));
+            for (int i = d.Rows.Fixed; i < d.Rows.Count; i++)
+            {
+                d.Select(i, "ITEM_CD");
+                TypeCode(s.Find<L_Text_Button_Text>("oLC_CD_Tab" + (tab + 1)), "L100");
+            }
+            h.Select(h.Rows.Count - 1, "ISU_DT");
+            return h.Row == r ? null : Convert.ToString(h[r, "ISU_NB"]);
+        }
+
+        // Types a code into a code box and presses Enter: the code help checks it and fills the name.
+        static void TypeCode(L_Text box, string code)
+        {
+            box.AControl.Text = code;
+            box.AControl.Modified = true;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box.AControl, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        // Types text into a cell (a value list cell: picks the entry shown as text); false when the grid refused it.
+        static bool Type(FlexGrid g, int row, string col, string text)
+        {
+            g.Select(row, col);
+            Assert.True(g.StartEditing(), col);
+            if (g.Editor is ComboBox cb) cb.SelectedIndex = cb.Items.IndexOf(text);
+            else g.Editor.Text = text;
+            return g.FinishEditing();
         }
 
         [Fact]
@@ -105,7 +178,11 @@ namespace Tests
                 OnDialog<BBD0210_GetSO_Data>(f =>
                 {
                     Get<TabControl>(f, "tabControlExt1").SelectedIndex = 1;
+                    L_Text_Button_Text tr = Get<L_Text_Button_Text>(f, "oTR_CD");
+                    TypeCode(tr, "AP12R");
+                    Assert.Equal("AP12R 고객", tr.CControlText);
                     FlexGrid head = Search(f, "_flexSO_TAB2_H");
+                    Assert.Equal(1, head.RowCount);
                     head.StartEditing(RowOf(head, "TR_CD", "AP12R"), head.Cols["S"].Index);
                     Click(f, "_btnApply");
                 }, () => s.Find<ButtonVS>("LSO_LSAL_REQ").PerformClick());
@@ -142,34 +219,64 @@ namespace Tests
         [Fact]
         public void BulkOrderApply_CreatesOneShipmentPerCustomerAndShowsIt()
         {
-            Customer("AP14");
-            Item("AP14A", 1);
-            Session.Sql("REPLACE INTO MA_ITEM (ITEM_CD, ITEM_NM, LOT_FG) VALUES ('AP14L', 'LOT품목', '1')");
-            Session.Sql("REPLACE INTO SO_H (CO_CD, SO_NB, DIV_CD, DEPT_CD, EMP_CD, SO_DT, TR_CD) VALUES"
-                + " ('1000', 'AP14SO1', '1000', '1100', '20240001', '20200114', 'AP14'), ('1000', 'AP14SO2', '1000', '1100', '20240001', '20200114', 'AP14')");
-            Session.Sql("REPLACE INTO SO_D (CO_CD, SO_NB, SO_SQ, ITEM_CD, SO_QT, SO_UM) VALUES ('1000', 'AP14SO1', 1, 'AP14A', 2, 1000),"
-                + " ('1000', 'AP14SO1', 2, 'AP14L', 1, 1000), ('1000', 'AP14SO2', 1, 'AP14A', 3, 1000)");
+            BulkOrders("AP14", "20200114");
             using (Session s = Open(1))
             {
-                OnDialog<BBD0210_BulkLSO_Insert>(f =>
-                {
-                    L_Date_DateJp soDt = Get<L_Date_DateJp>(f, "oSO_DT");
-                    soDt.AControlText = soDt.BControlText = "20200114";
-                    Get<RadioButton>(f, "oRadioBulk1").Checked = true;
-                    Get<L_Text_Button_Text>(f, "oLC_CD").AControlText = "L100";
-                    Click(f, "_btnOK");
-                }, () => s.Find<ButtonVS>("BULK_LSO").PerformClick());
+                BulkApply(s, "20200114", "oRadioBulk1");
                 FlexGrid h = s.Find<FlexGrid>("_flexTab2_H");
                 string isuNb = (string)h[h.Rows.Count - 2, "ISU_NB"];
                 Assert.Equal("AP14", h[h.Rows.Count - 2, "TR_CD"]);
                 Assert.Equal(new[] { "건별 1건, 품목 내역 총 2건\n적용되었습니다." }, s.Messages);
                 DataTable lines = Select("SELECT SO_NB, SO_QT, ISUH_AM, LC_CD FROM ISU_D WHERE ISU_NB = ? ORDER BY ISU_SQ", isuNb);
-                Assert.Equal(new[] { "AP14SO1", "2", "2200", "L100", "AP14SO2", "3", "3300", "L100" }, lines.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).Select(v => v is decimal m ? m.ToString("0.######") : Convert.ToString(v)));
+                Assert.Equal(new[] { "AP14SO1", "2", "2200", "L100", "AP14SO2", "3", "3300", "L100" },
+                    lines.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).Select(v => v is decimal m ? m.ToString("0.######") : Convert.ToString(v)));
             }
         }
 
         [Fact]
-        public void Apply_RefusedBeforeSearchWithNothingTickedAndForAnotherCustomer()
+        public void BulkOrderApply_ByOrderForCustomer35461_CountsAndSearchesAgain()
+        {
+            BulkOrders("AP17", "20200117");
+            Session.Sql("UPDATE SDB_CFG SET CFG_VALUE = '35461' WHERE CFG_CD = 'CUST_CODE'");
+            Session s;
+            try { s = Open(1); }
+            finally { Session.Sql("UPDATE SDB_CFG SET CFG_VALUE = '' WHERE CFG_CD = 'CUST_CODE'"); }
+            using (s)
+            {
+                BulkApply(s, "20200117", "oRadioBulk2");
+                Assert.Equal(new[] { "건별 2건, 품목 내역 총 2건\n적용되었습니다." }, s.Messages);
+                FlexGrid h = s.Find<FlexGrid>("_flexTab2_H");
+                Assert.Equal(2, Enumerable.Range(h.Rows.Fixed, h.RowCount).Count(r => Equals(h[r, "TR_CD"], "AP17")));
+            }
+        }
+
+        // Customer <tr> with orders <tr>SO1 (2 of an item, 1 of a LOT item) and <tr>SO2 (3 of the item) of the day.
+        static void BulkOrders(string tr, string day)
+        {
+            Customer(tr);
+            Item(tr + "A", 1);
+            Session.Sql("REPLACE INTO MA_ITEM (ITEM_CD, ITEM_NM, LOT_FG) VALUES (?, 'LOT품목', '1')", tr + "L");
+            foreach (string so in new[] { "SO1", "SO2" })
+                Session.Sql("REPLACE INTO SO_H (CO_CD, SO_NB, DIV_CD, DEPT_CD, EMP_CD, SO_DT, TR_CD) VALUES ('1000', ?, '1000', '1100', '20240001', ?, ?)", tr + so, day, tr);
+            Session.Sql("REPLACE INTO SO_D (CO_CD, SO_NB, SO_SQ, ITEM_CD, SO_QT, SO_UM) VALUES ('1000', ?, 1, ?, 2, 1000), ('1000', ?, 2, ?, 1, 1000),"
+                + " ('1000', ?, 1, ?, 3, 1000)", tr + "SO1", tr + "A", tr + "SO1", tr + "L", tr + "SO2", tr + "A");
+        }
+
+        // 주문일괄적용 on the orders of the day, by customer (oRadioBulk1) or by order (oRadioBulk2), to location L100.
+        static void BulkApply(Session s, string day, string radio)
+        {
+            OnDialog<BBD0210_BulkLSO_Insert>(f =>
+            {
+                L_Date_DateJp soDt = Get<L_Date_DateJp>(f, "oSO_DT");
+                soDt.AControlText = soDt.BControlText = day;
+                Get<RadioButton>(f, radio).Checked = true;
+                Get<L_Text_Button_Text>(f, "oLC_CD").AControlText = "L100";
+                Click(f, "_btnOK");
+            }, () => s.Find<ButtonVS>("BULK_LSO").PerformClick());
+        }
+
+        [Fact]
+        public void ApplyRules_SearchFirstTickSomethingOneCustomerPerShipment()
         {
             Customer("AP15A");
             Customer("AP15B");
@@ -203,6 +310,17 @@ namespace Tests
                 FlexGrid d = s.Find<FlexGrid>("_flexTab1_D");
                 Assert.Equal(d.Rows.Fixed + 1, d.Rows.Count);
                 Assert.Equal("AP15A", d[d.Rows.Fixed, "ISU_NB_ORG"]);
+
+                L_Text_Button_Text tr = null;
+                OnDialog<BBD0210_GetISU_Data>(f =>
+                {
+                    tr = Get<L_Text_Button_Text>(f, "oTR_CD");
+                    Click(f, "_btnCancel");
+                }, () => s.Find<ButtonVS>("LDELIVER").PerformClick());
+                Assert.Equal("AP15A", tr.AControlText);
+                Assert.False(tr.Enabled);
+                Assert.Equal(d.Rows.Fixed + 1, d.Rows.Count);
+                Assert.Equal(3, s.Messages.Count);
             }
         }
 
@@ -218,7 +336,6 @@ namespace Tests
         // Opens the page with the settings L/<on> set to 1 (reset when the test is done), on tab, searched.
         static Session Open(int tab, params string[] on)
         {
-            Session.Sql("REPLACE INTO MA_WH (WH_CD, WH_NM, DIV_CD, BASELOC_FG) VALUES ('W100', '제품창고', '1000', '0')");
             foreach (string cfg in on) Session.Sql("UPDATE SYS_CFG SET CFG_VALUE = '1' WHERE MODULE_CD = 'L' AND CFG_CD = ?", cfg);
             try
             {
@@ -257,21 +374,27 @@ namespace Tests
         }
 
         // The apply dialogs are modal: act runs on the dialog of type T that open shows (from a timer of the UI thread);
-        // a dialog act leaves open is cancelled.
+        // a dialog act leaves open is cancelled, and what act throws is thrown here.
         static void OnDialog<T>(Action<T> act, Action open) where T : Form
         {
+            Exception failed = null;
+            bool shown = false;
             var timer = new Timer { Interval = 20 };
             timer.Tick += (s, e) =>
             {
                 T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
                 if (f == null) return;
-                timer.Dispose();
+                timer.Stop();
+                shown = true;
                 try { act(f); }
+                catch (Exception ex) { failed = ex; }
                 finally { if (f.Visible) f.Close(); }
             };
             timer.Start();
             try { open(); }
             finally { timer.Dispose(); }
+            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
+            Assert.True(shown, typeof(T).Name + " was not shown");
         }
 
         static void Click(Control root, string name) { Get<Button>(root, name).PerformClick(); }
