@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Xunit;
+using static Tests.Work;
 
 namespace Tests
 {
@@ -288,40 +289,6 @@ namespace Tests
             return new[] { "ISUG_AM", "ISUV_AM", "ISUH_AM" }.Select(c => Convert.ToDecimal(d[r, c])).ToArray();
         }
 
-        // A warehouse WH with location L01, customer TR, item IT at unit price 1000 from 2020-01-01.
-        static void Masters(string wh, string tr, string item)
-        {
-            Session.Sql("REPLACE INTO MA_WH (WH_CD, WH_NM, DIV_CD, BASELOC_FG) VALUES (?, '출하창고', '1000', '0')", wh);
-            Session.Sql("REPLACE INTO MA_LOC (BASELOC_CD, LC_CD, LC_NM) VALUES (?, 'L01', '출고장')", wh);
-            Session.Sql("REPLACE INTO MA_TRADE (TR_CD, TR_NM) VALUES (?, '대한상사')", tr);
-            Session.Sql("REPLACE INTO MA_ITEM (ITEM_CD, ITEM_NM, ITEM_DC, UNIT_DC, UNITMANG_DC) VALUES (?, '볼트', 'M8', 'EA', 'EA')", item);
-            Session.Sql("REPLACE INTO BPM_SALE_PRICE (ITEM_CD, START_DT, SALE_UM) VALUES (?, '20200101', 1000)", item);
-        }
-
-        // A saved shipment of the login (business area 1000) with lines of item: line i has quantity i at 1000.
-        static void Shipment(string nb, string date, string wh, string tr, string item, int lines)
-        {
-            Session.Sql("DELETE FROM ISU_D WHERE ISU_NB = ?", nb);
-            Session.Sql("REPLACE INTO ISU_H (CO_CD, ISU_NB, TR_CD, ISU_DT, WH_CD, SO_FG, EXCH_CD, EXCH_RT, EMP_CD, DEPT_CD, DIV_CD, VAT_FG, MAP_FG, PROC_FG, UMVAT_FG)" +
-                " VALUES ('1000', ?, ?, ?, ?, '0', 'KRW', 1, '20240001', '1100', '1000', '0', '0', '1', '0')", nb, tr, date, wh);
-            for (int i = 1; i <= lines; i++)
-                Session.Sql("INSERT INTO ISU_D (CO_CD, ISU_NB, ISU_SQ, ITEM_CD, LC_CD, SO_QT, ISU_QT, ISU_UM, VAT_UM, ISUG_AM, ISUV_AM, ISUH_AM, EXCH_CD, EXCH_RT)" +
-                    " VALUES ('1000', ?, ?, ?, 'L01', ?, ?, 1000, 1100, ?, ?, ?, 'KRW', 1)", nb, i, item, i, i, i * 1000, i * 100, i * 1100);
-        }
-
-        // Opens the page (customer settings first when given) on tab 1 with warehouse wh and dates from..to, presses 조회.
-        static Session Search(string wh, string from, string to)
-        {
-            var s = new Session();
-            s.Find<TabControl>("_tabMain").SelectedIndex = 0;
-            s.Find<L_Text_Button_Text>("oWH_CD").AControlText = wh;
-            var dt = s.Find<L_Date_DateJp>("oISU_DT");
-            dt.AControlText = from;
-            dt.BControlText = to;
-            s.Shell.SelectButton.PerformClick();
-            return s;
-        }
-
         // Sets a site setting (SDB_CFG) or, with a module, a company setting (SYS_CFG) until disposed.
         static IDisposable Setting(string cfg, string value, string module = null)
         {
@@ -356,35 +323,5 @@ namespace Tests
             return r;
         }
 
-        // Types a value into a box of the line panel and presses Enter.
-        static void TypeCode(L_Text box, string text)
-        {
-            box.AControl.Text = text;
-            box.AControl.Modified = true;
-            Press(box.AControl, Keys.Enter);
-        }
-
-        static void Press(Control c, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
-        }
-
-        static FlexGrid H(Session s) { return s.Find<FlexGrid>("_flexTab1_H"); }
-        static FlexGrid D(Session s) { return s.Find<FlexGrid>("_flexTab1_D"); }
-
-        // Types text into a cell (a value list cell: picks the entry shown as text); false when the grid refused it.
-        static bool Type(FlexGrid g, int row, string col, string text)
-        {
-            g.Select(row, col);
-            Assert.True(g.StartEditing(), col);
-            if (g.Editor is ComboBox cb) cb.SelectedIndex = cb.Items.IndexOf(text);
-            else g.Editor.Text = text;
-            return g.FinishEditing();
-        }
-
-        static DataRow Db(string sql, params object[] args)
-        {
-            return Melralia.SELNEZA.ICube.Service.ICubeService.Select(sql, args).Rows.Cast<DataRow>().Single();
-        }
     }
 }
