@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Selneza.Asp.Pages.Business;
 using Selneza.Asp.Windows.Base.TitleBar;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Xunit;
+using static Tests.Work;
 
 namespace Tests
 {
@@ -146,24 +146,6 @@ namespace Tests
             }
             h.Select(h.Rows.Count - 1, "ISU_DT");
             return h.Row == r ? null : Convert.ToString(h[r, "ISU_NB"]);
-        }
-
-        // Types a code into a code box and presses Enter: the code help checks it and fills the name.
-        static void TypeCode(L_Text box, string code)
-        {
-            box.AControl.Text = code;
-            box.AControl.Modified = true;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box.AControl, new object[] { new KeyEventArgs(Keys.Enter) });
-        }
-
-        // Types text into a cell (a value list cell: picks the entry shown as text); false when the grid refused it.
-        static bool Type(FlexGrid g, int row, string col, string text)
-        {
-            g.Select(row, col);
-            Assert.True(g.StartEditing(), col);
-            if (g.Editor is ComboBox cb) cb.SelectedIndex = cb.Items.IndexOf(text);
-            else g.Editor.Text = text;
-            return g.FinishEditing();
         }
 
         [Fact]
