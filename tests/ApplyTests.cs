@@ -91,7 +91,7 @@ namespace Tests
                 Assert.Equal(new[] { "AP12", "0", "0" }, Cells(h, h.Row, "TR_CD", "VAT_FG", "UMVAT_FG"));
                 Assert.Equal(new[] { "적용되었습니다. 출고일자 및 마감구분을 입력하고 저장하십시오." }, s.Messages);
                 string nb = Save(s, 1);
-                Assert.Equal(new object[] { "AP12SO", 6m, 660m }, Select("SELECT SO_NB, SO_QT, ISUH_AM FROM ISU_D WHERE ISU_NB = ?", nb).Rows[0].ItemArray);
+                Assert.Equal(new object[] { "AP12SO", 6m, 660m }, Db("SELECT SO_NB, SO_QT, ISUH_AM FROM ISU_D WHERE ISU_NB = ?", nb).ItemArray);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Tests
                 Assert.True(Type(d, d.Rows.Fixed, "SO_QT", "7"));
                 Assert.Null(Save(s, 1));
                 Assert.Equal("주문 AP16SO-1 의 잔량을 초과하여 출고할 수 없습니다.", s.Messages.Last());
-                Assert.Equal(0, Select("SELECT * FROM ISU_H WHERE TR_CD = 'AP16'").Rows.Count);
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM ISU_H WHERE TR_CD = 'AP16'"));
             }
         }
 
