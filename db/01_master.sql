@@ -41,7 +41,8 @@ CREATE TABLE IF NOT EXISTS MA_TRADE (
     EMP_CD VARCHAR(10) NULL,
     DISCNT_RT DECIMAL(19, 6) NOT NULL DEFAULT 0,
     CUST_CLS_RT DECIMAL(19, 6) NOT NULL DEFAULT 0,
-    STRADE_USE_YN CHAR(1) NOT NULL DEFAULT '1'
+    STRADE_USE_YN CHAR(1) NOT NULL DEFAULT '1',
+    AREA_GRP VARCHAR(20) NULL                       -- area group (MA_CODE AG, a bulk apply condition)
 );
 -- Delivery places of a customer (code help Code2 = TR_CD).
 CREATE TABLE IF NOT EXISTS MA_SHIP (
@@ -95,7 +96,9 @@ CREATE TABLE IF NOT EXISTS MA_ITEM (
     USER_DEF_DC10 VARCHAR(20) NULL,
     WEB_DC_UNIT_MGMT CHAR(1) NOT NULL DEFAULT '0',
     SALE_UM DECIMAL(19, 6) NOT NULL DEFAULT 0,      -- standard sales price without / with VAT (item helps)
-    SALEVAT_UM DECIMAL(19, 6) NOT NULL DEFAULT 0
+    SALEVAT_UM DECIMAL(19, 6) NOT NULL DEFAULT 0,
+    PLN_CD VARCHAR(20) NULL,                        -- person in charge (the apply lists' 품목담당 filter)
+    QC_YN CHAR(1) NOT NULL DEFAULT '0'              -- '1': passes an inspection before shipment (L/45)
 );
 CREATE TABLE IF NOT EXISTS MA_PJT (
     PJT_CD VARCHAR(20) NOT NULL PRIMARY KEY,

@@ -62,10 +62,6 @@ CREATE TABLE IF NOT EXISTS QC_D (
     PJT_CD VARCHAR(20), REMARK_DC VARCHAR(200),
     PRIMARY KEY (CO_CD, QC_NB, QC_SQ)
 );
--- The item's person in charge (the lists' 품목담당 filter), items that must pass an inspection before shipment (left
--- out of the bulk apply under L/45) and the customer's area group (MA_CODE AG, a bulk apply condition).
-ALTER TABLE MA_ITEM ADD COLUMN IF NOT EXISTS PLN_CD VARCHAR(20), ADD COLUMN IF NOT EXISTS QC_YN CHAR(1) NOT NULL DEFAULT '0';
-ALTER TABLE MA_TRADE ADD COLUMN IF NOT EXISTS AREA_GRP VARCHAR(20);
 
 DELIMITER //
 
