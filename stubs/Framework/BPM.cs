@@ -237,12 +237,12 @@ namespace Selneza.Asp.Pages.Common.BPM
             foreach (object[] p in pairs) BpmDb.Set(target, (string)p[0], p[1] ?? DBNull.Value);
         }
 
-        /// <summary>Tab moves the focus to the next control of the focused control's tab group (three per tab:
-        /// header, lines, line panel; Shift+Tab goes back). Returns the control now focused, or null when the key
-        /// is not a grid move.</summary>
+        /// <summary>Ctrl+Tab moves the focus to the next control of the focused control's tab group (three per tab:
+        /// header, lines, line panel; Ctrl+Shift+Tab goes back); a plain Tab stays the grid's own next-cell key.
+        /// Returns the control now focused, or null when the key is not a grid move.</summary>
         public static Control TabMoveGridMove(UIKeyEventArgs key, Control focused, Control[] grids)
         {
-            if ((key.Key & Keys.KeyCode) != Keys.Tab || (key.Key & (Keys.Control | Keys.Alt)) != 0 || focused == null) return null;
+            if ((key.Key & Keys.KeyCode) != Keys.Tab || (key.Key & (Keys.Control | Keys.Alt)) != Keys.Control || focused == null) return null;
             int at = Array.IndexOf(grids, focused);
             if (at < 0) return null;
             int start = at / 3 * 3, step = (key.Key & Keys.Shift) != 0 ? 2 : 1;
