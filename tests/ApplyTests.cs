@@ -381,18 +381,6 @@ namespace Tests
 
         static void Click(Control root, string name) { Get<Button>(root, name).PerformClick(); }
 
-        static T Get<T>(Control root, string name) where T : Control
-        {
-            return All(root).OfType<T>().First(c => c.Name == name);
-        }
-
-        static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
-        }
+        static T Get<T>(Control root, string name) where T : Control { return Session.Find<T>(root, name); }
     }
 }

@@ -441,19 +441,7 @@ namespace Tests
             Assert.True(worked, "No " + typeof(T).Name + " opened.");
         }
 
-        static T Get<T>(Control root, string name) where T : Control
-        {
-            return All(root).OfType<T>().First(c => c.Name == name);
-        }
-
-        static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
-        }
+        static T Get<T>(Control root, string name) where T : Control { return Session.Find<T>(root, name); }
 
         /// <summary>Right-click on a cell, then a click on the menu entry named (or captioned) item.</summary>
         static void Menu(FlexGrid grid, int row, string item)

@@ -33,7 +33,13 @@ namespace Tests
         /// <summary>The control named name anywhere in the shell window (toolbar or page).</summary>
         public T Find<T>(string name) where T : Control
         {
-            return All(Shell).OfType<T>().First(c => c.Name == name);
+            return Find<T>(Shell, name);
+        }
+
+        /// <summary>The control named name anywhere in root (a window or a dialog).</summary>
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return All(root).OfType<T>().First(c => c.Name == name);
         }
 
         static IEnumerable<Control> All(Control root)
