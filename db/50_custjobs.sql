@@ -44,19 +44,6 @@ CREATE TABLE IF NOT EXISTS LSHIP_INFO (
 
 DELIMITER //
 
--- Element n of a JSON array as text; '' counts as no value.
-CREATE OR REPLACE FUNCTION BBD_JV(j LONGTEXT, n INT) RETURNS VARCHAR(200) DETERMINISTIC
-    RETURN NULLIF(JSON_VALUE(j, CONCAT('$[', n, ']')), '') //
-
--- value rounded to the decimal places and kind of logistics setting L/cfg (ROUND_FG 0 half up, 1 cut off, 2 up).
-CREATE OR REPLACE FUNCTION BBD_ROUND(co VARCHAR(10), cfg VARCHAR(10), v DECIMAL(38, 10)) RETURNS DECIMAL(19, 6)
-BEGIN
-    DECLARE d INT DEFAULT 0;
-    DECLARE fg CHAR(1) DEFAULT '0';
-    SELECT CAST(CFG_VALUE AS SIGNED), ROUND_FG INTO d, fg FROM SYS_CFG WHERE CO_CD = co AND MODULE_CD = 'L' AND CFG_CD = cfg;
-    RETURN CASE fg WHEN '1' THEN SIGN(v) * TRUNCATE(ABS(v), d) WHEN '2' THEN SIGN(v) * CEILING(ABS(v) * POW(10, d)) / POW(10, d) ELSE ROUND(v, d) END;
-END //
-
 -- VAT rate of a VAT kind as a fraction (VAT_FG_13 code rows).
 CREATE OR REPLACE FUNCTION BBD_VAT_RT(vat_fg VARCHAR(20)) RETURNS DECIMAL(19, 6)
     RETURN COALESCE((SELECT VAT_RT FROM MA_CODE WHERE FIELD_CD = 'VAT_FG_13' AND CTD_CD = vat_fg), 0) / 100 //
@@ -68,17 +55,12 @@ CREATE OR REPLACE FUNCTION BBD_SALE_UM(p_item VARCHAR(30), p_tr VARCHAR(20), p_e
     RETURN (SELECT SALE_UM FROM BPM_SALE_PRICE WHERE ITEM_CD = p_item AND TR_CD = p_tr AND EXCH_CD = COALESCE(NULLIF(p_exch, ''), 'KRW')
             AND UM_FG IN (COALESCE(p_um_fg, ''), '') AND START_DT <= p_dt ORDER BY UM_FG = COALESCE(p_um_fg, '') DESC, START_DT DESC LIMIT 1) //
 
--- Next number of a kind on a date: prefix + yyyyMMdd + 3 digits (IS shipments as USP_BBD0210_DML_H numbers them,
--- SA set adjustments).
-CREATE OR REPLACE FUNCTION BBD_NEW_NB(co VARCHAR(10), prefix VARCHAR(4), dt VARCHAR(8)) RETURNS VARCHAR(20)
+-- Next set adjustment number on a date: SA + yyyyMMdd + 3 digits.
+CREATE OR REPLACE FUNCTION BBD_NEW_NB(co VARCHAR(10), dt VARCHAR(8)) RETURNS VARCHAR(20)
 BEGIN
-    DECLARE p VARCHAR(12) DEFAULT CONCAT(prefix, COALESCE(NULLIF(dt, ''), DATE_FORMAT(NOW(), '%Y%m%d')));
+    DECLARE p VARCHAR(12) DEFAULT CONCAT('SA', COALESCE(NULLIF(dt, ''), DATE_FORMAT(NOW(), '%Y%m%d')));
     DECLARE n INT;
-    IF prefix = 'IS' THEN
-        SELECT MAX(CAST(SUBSTRING(ISU_NB, LENGTH(p) + 1) AS UNSIGNED)) INTO n FROM ISU_H WHERE CO_CD = co AND ISU_NB LIKE CONCAT(p, '___');
-    ELSE
-        SELECT MAX(CAST(SUBSTRING(SET_ADJUST_NB, LENGTH(p) + 1) AS UNSIGNED)) INTO n FROM BBD_SET_ADJUST WHERE CO_CD = co AND SET_ADJUST_NB LIKE CONCAT(p, '___');
-    END IF;
+    SELECT MAX(CAST(SUBSTRING(SET_ADJUST_NB, LENGTH(p) + 1) AS UNSIGNED)) INTO n FROM BBD_SET_ADJUST WHERE CO_CD = co AND SET_ADJUST_NB LIKE CONCAT(p, '___');
     RETURN CONCAT(p, LPAD(COALESCE(n, 0) + 1, 3, '0'));
 END //
 
@@ -95,7 +77,7 @@ BEGIN
            CASE WHEN UMVAT_FG = '1' THEN OLD_VAT_UM ELSE OLD_ISU_UM END AS OLD_UM,
            CASE WHEN UMVAT_FG = '1' THEN OLD_VAT_UM ELSE OLD_ISU_UM END AS NEW_UM
       FROM (SELECT u.*, COALESCE(PRICE_UM, ISU_UM) AS OLD_ISU_UM,
-                   CASE WHEN PRICE_UM IS NULL THEN VAT_UM ELSE BBD_ROUND(P_CO_CD, '03', PRICE_UM * (1 + BBD_VAT_RT(VAT_FG))) END AS OLD_VAT_UM
+                   CASE WHEN PRICE_UM IS NULL THEN VAT_UM ELSE FN_BBD0210_RND(P_CO_CD, '03', PRICE_UM * (1 + BBD_VAT_RT(VAT_FG))) END AS OLD_VAT_UM
       FROM (SELECT CONCAT(d.ISU_NB, '-', d.ISU_SQ) AS ISU_NB_SQ, d.ISU_NB, d.ISU_SQ, h.ISU_DT, h.TR_CD, tr.TR_NM AS ATTR_NM,
                    h.SO_FG, h.VAT_FG, h.UMVAT_FG, h.PLN_CD, d.ITEM_CD, i.ITEM_NM, i.ITEM_DC, i.UNITMANG_DC, d.SO_QT, d.ISU_QT,
                    d.MGMT_CD, d.PJT_CD, d.LOT_NB, d.ISU_UM, d.VAT_UM,
@@ -156,47 +138,25 @@ BEGIN
 END //
 
 -- 출고(소급)적용 save: P_HEADS = two header parameter lists (return, re-issue; the order of USP_BBD0210_DML_H),
--- P_LINES = their line lists ([{"object": [parameters of USP_BBD0210_DML_D]}]). Each becomes a new shipment in
--- one transaction; answers the new headers.
+-- P_LINES = their line lists ([{"object": [parameters of USP_BBD0210_DML_D]}]), all with action I. Each becomes a new
+-- shipment through the page's own save (BBD0210_SAVE_H / _SAVE_D) in one transaction; answers the new headers.
 CREATE OR REPLACE PROCEDURE USP_BBD0210_BULK_ISU_INSERT_UPDATE(IN P_LANG VARCHAR(10), IN P_CO_CD VARCHAR(10), IN P_HEADS LONGTEXT, IN P_LINES LONGTEXT)
 BEGIN
     DECLARE i INT DEFAULT 0;
-    DECLARE h LONGTEXT;
+    DECLARE k INT;
+    DECLARE v_lines LONGTEXT;
     DECLARE v_nb VARCHAR(20);
+    DECLARE v_sq INT;
     DECLARE v_nbs TEXT DEFAULT '';
     DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
     START TRANSACTION;
     WHILE i < JSON_LENGTH(P_HEADS) DO
-        SET h = JSON_EXTRACT(P_HEADS, CONCAT('$[', i, ']'));
-        SET v_nb = BBD_NEW_NB(P_CO_CD, 'IS', BBD_JV(h, 5));
-        INSERT INTO ISU_H (CO_CD, ISU_NB, TR_CD, ISU_DT, WH_CD, LC_CD, SO_FG, EXCH_CD, EXCH_RT, LC_YN, EMP_CD, DEPT_CD, DISCNT_RT,
-            DIV_CD, MGMT_CD, PJT_CD, VAT_FG, REMARK_DC, MAP_FG, DUMMY1, DUMMY2, DUMMY3, SHIP_CD, PLN_CD, DISCNT_YN, SHIP_FG, PROC_FG,
-            UMVAT_FG, INSERT_ID, INSERT_IP, CUST_DT, CUST_DC, USER_DEF_EXCH_CD, USER_DEF_EXCH_RT, YUSIN_FG, CARGE_AM, INSERT_DT)
-        VALUES (P_CO_CD, v_nb, BBD_JV(h, 4), BBD_JV(h, 5), BBD_JV(h, 6), BBD_JV(h, 7), BBD_JV(h, 8), BBD_JV(h, 9), BBD_JV(h, 10),
-            BBD_JV(h, 11), BBD_JV(h, 12), BBD_JV(h, 13), BBD_JV(h, 14), BBD_JV(h, 15), BBD_JV(h, 16), BBD_JV(h, 17), BBD_JV(h, 18),
-            BBD_JV(h, 19), BBD_JV(h, 20), BBD_JV(h, 21), BBD_JV(h, 22), BBD_JV(h, 23), BBD_JV(h, 24), BBD_JV(h, 25), BBD_JV(h, 26),
-            BBD_JV(h, 27), BBD_JV(h, 28), BBD_JV(h, 29), BBD_JV(h, 30), BBD_JV(h, 31), BBD_JV(h, 33), BBD_JV(h, 34), BBD_JV(h, 35),
-            BBD_JV(h, 36), BBD_JV(h, 37), BBD_JV(h, 38), NOW());
-        INSERT INTO ISU_D (CO_CD, ISU_NB, ISU_SQ, ITEM_CD, SO_QT, ISU_QT, ISU_UM, ISUG_AM, ISUV_AM, ISUH_AM, EXCH_CD, EXCH_RT, EXCH_UM,
-            EXCH_AM, LOT_NB, SO_NB, SO_SQ, REQ_NB, REQ_SQ, USE_YN, EXPIRE_YN, DUMMY1, DUMMY2, DUMMY3, OPTION_STR, TOOL_STR, SPEC_DC,
-            UM_FG, LC_CD, CONF_NB3, BISU_UM, BISUG_AM, BISUV_AM, BISUH_AM, COUNT_RT1, VAT_UM, RCV_NB1, RCV_SQ1, REMARK_DC, BAR_DT,
-            BAR_SQ, QC_NB, QC_SQ, ISUREQ_NB, ISUREQ_SQ, DUE_DT, RENT_QT, RENT_UM, RENT_AM, VAT_AM, HAP_AM, RETURN_DT, MGM_NB,
-            ITEMSET_CD, ISU_NB_ORG, ISU_SQ_ORG, MGMT_CD, PJT_CD, INSERT_ID, INSERT_IP, TMP_QT, USE_DEPT_CD, ISU_RT, CUST_FG,
-            BVAT_UM, BUNDLE_QT, PIECE_QT, CONVERSION_FACTOR, SET_ADJUST_NB, WEIGHT_QT, WEIGHT_UM, ISU_VOLUME_QT, EXPIRATION_DT,
-            INI_APPLY_RCV_NB, INI_APPLY_RCV_SQ, INI_APPLY_RCV_FG, ICM_RCV_UM, ICM_RCV_AM, UMUNIT_FG, CUST_UM, USER_DEF_EXCH_UM,
-            USER_DEF_EXCH_AM, USER_DEF_EXCHV_AM, USER_DEF_EXCHH_AM, LD_USER_DEF_DC1, LD_USER_DEF_DC2, LD_USER_DEF_DC3, RATE_RT, INSERT_DT)
-        SELECT P_CO_CD, v_nb, t.n, BBD_JV(o, 5), BBD_JV(o, 6), BBD_JV(o, 7), BBD_JV(o, 8), BBD_JV(o, 9), BBD_JV(o, 10), BBD_JV(o, 11),
-            BBD_JV(o, 12), BBD_JV(o, 13), BBD_JV(o, 14), BBD_JV(o, 15), BBD_JV(o, 16), BBD_JV(o, 17), BBD_JV(o, 18), BBD_JV(o, 19),
-            BBD_JV(o, 20), BBD_JV(o, 21), BBD_JV(o, 22), BBD_JV(o, 23), BBD_JV(o, 24), BBD_JV(o, 25), BBD_JV(o, 26), BBD_JV(o, 27),
-            BBD_JV(o, 28), BBD_JV(o, 29), BBD_JV(o, 30), BBD_JV(o, 31), BBD_JV(o, 32), BBD_JV(o, 33), BBD_JV(o, 34), BBD_JV(o, 35),
-            BBD_JV(o, 36), BBD_JV(o, 37), BBD_JV(o, 38), BBD_JV(o, 39), BBD_JV(o, 40), BBD_JV(o, 41), BBD_JV(o, 42), BBD_JV(o, 43),
-            BBD_JV(o, 44), BBD_JV(o, 45), BBD_JV(o, 46), BBD_JV(o, 47), BBD_JV(o, 48), BBD_JV(o, 49), BBD_JV(o, 50), BBD_JV(o, 51),
-            BBD_JV(o, 52), BBD_JV(o, 53), BBD_JV(o, 54), BBD_JV(o, 55), BBD_JV(o, 56), BBD_JV(o, 57), BBD_JV(o, 58), BBD_JV(o, 59),
-            BBD_JV(o, 60), BBD_JV(o, 61), BBD_JV(o, 63), BBD_JV(o, 64), BBD_JV(o, 65), BBD_JV(o, 66), BBD_JV(o, 67), BBD_JV(o, 68),
-            BBD_JV(o, 69), BBD_JV(o, 70), BBD_JV(o, 71), BBD_JV(o, 72), BBD_JV(o, 73), BBD_JV(o, 74), BBD_JV(o, 75), BBD_JV(o, 76),
-            BBD_JV(o, 77), BBD_JV(o, 78), BBD_JV(o, 79), BBD_JV(o, 80), BBD_JV(o, 81), BBD_JV(o, 82), BBD_JV(o, 83), BBD_JV(o, 84),
-            BBD_JV(o, 85), BBD_JV(o, 86), BBD_JV(o, 87), BBD_JV(o, 88), BBD_JV(o, 89), BBD_JV(o, 90), NOW()
-          FROM JSON_TABLE(JSON_EXTRACT(P_LINES, CONCAT('$[', i, ']')), '$[*]' COLUMNS (n FOR ORDINALITY, o JSON PATH '$.object')) t;
+        CALL BBD0210_SAVE_H(P_CO_CD, JSON_EXTRACT(P_HEADS, CONCAT('$[', i, ']')), v_nb);
+        SET v_lines = JSON_EXTRACT(P_LINES, CONCAT('$[', i, ']')), k = 0;
+        WHILE k < JSON_LENGTH(v_lines) DO
+            CALL BBD0210_SAVE_D(P_CO_CD, v_nb, JSON_EXTRACT(v_lines, CONCAT('$[', k, '].object')), v_sq);
+            SET k = k + 1;
+        END WHILE;
         SET v_nbs = CONCAT(v_nbs, IF(i > 0, ',', ''), v_nb), i = i + 1;
     END WHILE;
     COMMIT;
@@ -209,9 +169,9 @@ CREATE OR REPLACE PROCEDURE USP_BBD0210_N5918_BULK_UPDATE(IN P_LANG VARCHAR(10),
     IN P_ISU_DT_TO VARCHAR(8), IN P_TR_CD VARCHAR(20), IN P_UM_FG VARCHAR(20), OUT P_COUNT INT)
 BEGIN
     CREATE OR REPLACE TEMPORARY TABLE BBD_N5918 AS
-    SELECT y.*, IF(UMVAT_FG = '1', BBD_ROUND(P_CO_CD, '06', H / (1 + RT)), G0) AS G, IF(UMVAT_FG = '1', H, G0 + BBD_ROUND(P_CO_CD, '06', G0 * RT)) AS HH
-      FROM (SELECT x.*, BBD_ROUND(P_CO_CD, '03', UM * (1 + RT)) AS VUM, BBD_ROUND(P_CO_CD, '06', SO_QT * UM) AS G0,
-                   BBD_ROUND(P_CO_CD, '06', SO_QT * BBD_ROUND(P_CO_CD, '03', UM * (1 + RT))) AS H
+    SELECT y.*, IF(UMVAT_FG = '1', FN_BBD0210_RND(P_CO_CD, '06', H / (1 + RT)), G0) AS G, IF(UMVAT_FG = '1', H, G0 + FN_BBD0210_RND(P_CO_CD, '06', G0 * RT)) AS HH
+      FROM (SELECT x.*, FN_BBD0210_RND(P_CO_CD, '03', UM * (1 + RT)) AS VUM, FN_BBD0210_RND(P_CO_CD, '06', SO_QT * UM) AS G0,
+                   FN_BBD0210_RND(P_CO_CD, '06', SO_QT * FN_BBD0210_RND(P_CO_CD, '03', UM * (1 + RT))) AS H
               FROM (SELECT d.ISU_NB, d.ISU_SQ, d.SO_QT, h.UMVAT_FG, BBD_VAT_RT(h.VAT_FG) AS RT,
                            COALESCE(BBD_SALE_UM(d.ITEM_CD, h.TR_CD, h.EXCH_CD, P_UM_FG, h.ISU_DT), BBD_SALE_UM(d.ITEM_CD, '', h.EXCH_CD, P_UM_FG, h.ISU_DT)) AS UM
                       FROM ISU_H h JOIN ISU_D d ON d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB
@@ -248,7 +208,7 @@ BEGIN
     SELECT h.ISU_DT, h.WH_CD, d.LC_CD, d.ITEM_CD INTO v_dt, v_wh, v_lc, v_item
       FROM ISU_H h JOIN ISU_D d ON d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB WHERE h.CO_CD = P_CO_CD AND d.ISU_NB = P_ISU_NB AND d.ISU_SQ = P_ISU_SQ;
     START TRANSACTION;
-    SET P_NEW_NB = COALESCE(NULLIF(P_SET_ADJUST_NB, ''), BBD_NEW_NB(P_CO_CD, 'SA', v_dt));
+    SET P_NEW_NB = COALESCE(NULLIF(P_SET_ADJUST_NB, ''), BBD_NEW_NB(P_CO_CD, v_dt));
     INSERT INTO BBD_SET_ADJUST (CO_CD, SET_ADJUST_NB, DIV_CD, DEPT_CD, EMP_CD, ISU_NB, ISU_SQ, ITEM_CD, ADJUST_QT, ADJUST_AM, INSERT_ID, INSERT_IP, INSERT_DT)
     VALUES (P_CO_CD, P_NEW_NB, P_DIV_CD, P_DEPT_CD, P_EMP_CD, P_ISU_NB, P_ISU_SQ, v_item, P_QT, P_AM, P_USER_ID, P_USER_IP, NOW())
     ON DUPLICATE KEY UPDATE ADJUST_QT = P_QT, ADJUST_AM = P_AM;
