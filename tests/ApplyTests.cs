@@ -8,6 +8,7 @@ using Selneza.Asp.Windows.Base.TitleBar;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Xunit;
+using static Tests.Session;
 using static Tests.Work;
 
 namespace Tests
@@ -355,29 +356,8 @@ namespace Tests
             return cols.Select(c => g[row, c] is decimal m ? m.ToString("0.######") : Convert.ToString(g[row, c])).ToArray();
         }
 
-        // The apply dialogs are modal: act runs on the dialog of type T that open shows (from a timer of the UI thread);
-        // a dialog act leaves open is cancelled, and what act throws is thrown here.
-        static void OnDialog<T>(Action<T> act, Action open) where T : Form
-        {
-            Exception failed = null;
-            bool shown = false;
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                timer.Stop();
-                shown = true;
-                try { act(f); }
-                catch (Exception ex) { failed = ex; }
-                finally { if (f.Visible) f.Close(); }
-            };
-            timer.Start();
-            try { open(); }
-            finally { timer.Dispose(); }
-            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
-            Assert.True(shown, typeof(T).Name + " was not shown");
-        }
+        // The apply dialogs are modal: act runs on the dialog of type T that open shows.
+        static void OnDialog<T>(Action<T> act, Action open) where T : Form { Dialog(open, act); }
 
         static void Click(Control root, string name) { Get<Button>(root, name).PerformClick(); }
 

@@ -12,6 +12,7 @@ using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Pages.Business;
 using Xunit;
+using static Tests.Session;
 
 namespace Tests
 {
@@ -407,38 +408,6 @@ namespace Tests
         static Selneza.Asp.Windows.Base.TitleBar.ButtonVS ButtonVS(Session s, string name)
         {
             return s.Page.CustomButtonItems.Single(b => b.Name == name && b.Visible);
-        }
-
-        /// <summary>Runs open, which shows a modal form T, and works that form with work once it is on screen.</summary>
-        static void Dialog<T>(Action open, Action<T> work) where T : Form
-        {
-            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            bool worked = false;
-            Exception error = null;
-            var timer = new Timer { Interval = 50 };
-            DateTime until = DateTime.Now.AddSeconds(20);
-            timer.Tick += (o, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
-                Form other = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
-                if (form == null && other != null && DateTime.Now > until)
-                {
-                    timer.Stop();
-                    error = new Exception("Another dialog opened: " + other.Text);
-                    other.Close();
-                }
-                if (form == null) return;
-                timer.Stop();
-                worked = true;
-                try { work(form); }
-                catch (Exception ex) { error = ex; }
-                if (form.Visible && error != null) form.Close();
-            };
-            timer.Start();
-            try { open(); }
-            finally { timer.Dispose(); }
-            if (error != null) throw new Exception("In the dialog: " + error.Message, error);
-            Assert.True(worked, "No " + typeof(T).Name + " opened.");
         }
 
         static T Get<T>(Control root, string name) where T : Control { return Session.Find<T>(root, name); }

@@ -11,6 +11,7 @@ using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.Forms;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Xunit;
+using static Tests.Session;
 
 namespace Tests
 {
@@ -64,28 +65,6 @@ namespace Tests
 
         static void Click(Session s, string button) { s.Shell.ToolBar.Controls.OfType<ButtonVS>().Single(b => b.Name == button).PerformClick(); }
 
-        // Runs open, which shows a modal dialog T, while a timer lets drive work the dialog.
-        static void WithDialog<T>(Action open, Action<T> drive) where T : Form
-        {
-            bool seen = false;
-            Exception error = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (o, e) =>
-                {
-                    T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                    if (f == null) return;
-                    timer.Stop();
-                    seen = true;
-                    try { drive(f); } catch (Exception ex) { error = ex; f.Close(); }
-                };
-                timer.Start();
-                open();
-            }
-            if (error != null) throw error;
-            Assert.True(seen, typeof(T).Name + " was not shown");
-        }
-
         static T Ctl<T>(Control f, string name) where T : Control { return (T)f.Controls.Find(name, true).Single(); }
 
         // The files named in the last message that starts with head.
@@ -115,7 +94,7 @@ namespace Tests
             {
                 FlexGrid h = Search(s);
                 Check(h, "OT-P-1", "OT-P-2");
-                WithDialog<Selneza.Asp.Pages.Business.BBD3110_PrintSetup>(() => Click(s, "_btnPrintSet"), f =>
+                Dialog<Selneza.Asp.Pages.Business.BBD3110_PrintSetup>(() => Click(s, "_btnPrintSet"), f =>
                 {
                     Ctl<TextBox>(f, "txtTitle").Text = "출고명세서";
                     Ctl<CheckBox>(f, "chkDirect").Checked = false;
@@ -129,7 +108,7 @@ namespace Tests
                 Assert.Contains("OT-P-1", text);
                 Assert.Contains("다라무역", text);
 
-                WithDialog<Selneza.Asp.Pages.Business.BBD3110_PrintSetup>(() => Click(s, "_btnPrintSet"), f =>
+                Dialog<Selneza.Asp.Pages.Business.BBD3110_PrintSetup>(() => Click(s, "_btnPrintSet"), f =>
                 {
                     Assert.Equal("출고명세서", Ctl<TextBox>(f, "txtTitle").Text);
                     Ctl<CheckBox>(f, "chkDirect").Checked = true;
@@ -167,7 +146,7 @@ namespace Tests
             using (var s = new Session())
             {
                 Check(Search(s), "OT-S-2");
-                WithDialog<Selneza.Asp.Windows.SMS.HelpDlgSMS>(() => Click(s, "_btnSMS"), f => Send(f, "010-1234-5678"));
+                Dialog<Selneza.Asp.Windows.SMS.HelpDlgSMS>(() => Click(s, "_btnSMS"), f => Send(f, "010-1234-5678"));
                 string sms = File.ReadAllText(Files(s, "거래명세표 SMS 전송").Single());
                 Assert.Contains("To: 010-1234-5678 (TO02 다라무역)", sms);
                 Assert.Contains(Today, sms);
@@ -182,7 +161,7 @@ namespace Tests
             using (var s = new Session())
             {
                 Check(Search(s), "OT-F-1", "OT-F-2");
-                WithDialog<Selneza.Asp.Windows.FaxSms.HelpDlgFaxSms>(() => Click(s, "_btnOneShot"), f => Send(f, "02-111-1111", "02-222-2222"));
+                Dialog<Selneza.Asp.Windows.FaxSms.HelpDlgFaxSms>(() => Click(s, "_btnOneShot"), f => Send(f, "02-111-1111", "02-222-2222"));
                 string fax = File.ReadAllText(Files(s, "거래명세표 원샷 전송").Single());
                 Assert.Contains("To: 02-222-2222 (TO02 다라무역)", fax);
                 string attached = fax.Split('\n').Single(l => l.StartsWith("첨부:") && l.Contains("OT-F-2")).Substring(4).Trim();
@@ -224,7 +203,7 @@ namespace Tests
                 s.Shell.PrintButton.PerformClick();
                 Click(s, "_btnEmail");
                 Click(s, "_btnOneShot");
-                WithDialog<Selneza.Asp.Windows.SMS.HelpDlgSMS>(() => Click(s, "_btnSMS"), f =>
+                Dialog<Selneza.Asp.Windows.SMS.HelpDlgSMS>(() => Click(s, "_btnSMS"), f =>
                 {
                     Send(f);
                     Ctl<Button>(f, "btnCancel").PerformClick();

@@ -8,6 +8,7 @@ using Melralia.SELNEZA.ICube.Service;
 using Selneza.Asp.Pages.Business;
 using Selneza.Asp.Windows.Base;
 using Shell;
+using Xunit;
 
 namespace Tests
 {
@@ -49,6 +50,39 @@ namespace Tests
                 yield return c;
                 foreach (Control d in All(c)) yield return d;
             }
+        }
+
+        /// <summary>Runs open, which shows a modal form T, and works that form with work once it is on screen (from a
+        /// timer of the UI thread). A form work leaves open without a result is cancelled; what work throws is thrown here.</summary>
+        public static void Dialog<T>(Action open, Action<T> work) where T : Form
+        {
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            bool worked = false;
+            Exception error = null;
+            var timer = new Timer { Interval = 50 };
+            DateTime until = DateTime.Now.AddSeconds(20);
+            timer.Tick += (o, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
+                Form other = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
+                if (form == null && other != null && DateTime.Now > until)
+                {
+                    timer.Stop();
+                    error = new Exception("Another dialog opened: " + other.Text);
+                    other.Close();
+                }
+                if (form == null) return;
+                timer.Stop();
+                worked = true;
+                try { work(form); }
+                catch (Exception ex) { error = ex; }
+                if (form.Visible && (error != null || form.DialogResult == DialogResult.None)) form.Close();
+            };
+            timer.Start();
+            try { open(); }
+            finally { timer.Dispose(); }
+            if (error != null) throw new Exception("In the dialog: " + error.Message, error);
+            Assert.True(worked, "No " + typeof(T).Name + " opened.");
         }
 
         public static void Sql(string sql, params object[] args) { ICubeService.Execute(sql, args); }
