@@ -142,6 +142,16 @@ CREATE TABLE IF NOT EXISTS ISU_D (
 
 DELIMITER //
 
+-- The sequence of the last shipment numbered on a date ('IS' + date + 3 digits; 0 when none).
+-- The rows read are locked until the caller's transaction ends, so two saves do not take the same number.
+CREATE OR REPLACE FUNCTION FN_BBD0210_LAST_ISU_NB(p_co VARCHAR(10), p_dt VARCHAR(8)) RETURNS INT READS SQL DATA
+BEGIN
+    DECLARE n INT;
+    SELECT COALESCE(MAX(CAST(SUBSTRING(ISU_NB, 11) AS UNSIGNED)), 0) INTO n FROM ISU_H
+     WHERE CO_CD = p_co AND ISU_NB LIKE CONCAT('IS', p_dt, '___') FOR UPDATE;
+    RETURN n;
+END //
+
 -- Saves one header from the page's header parameter array (_flexH_MakeParam: [1] CO_CD, [2] I/U/D, [3] ISU_NB,
 -- [30] user, [31] IP). A new shipment is numbered 'IS' + its date + a 3-digit sequence of that date (IS20240105001).
 -- Deleting a shipment deletes its lines too. Columns other files add to ISU_H keep their values on update.
@@ -157,8 +167,7 @@ BEGIN
         DELETE FROM ISU_H WHERE CO_CD = p_co AND ISU_NB = o_isu_nb;
     ELSE
         IF v_dml = 'I' THEN
-            SELECT CONCAT('IS', v_dt, LPAD(COALESCE(MAX(CAST(SUBSTRING(ISU_NB, 11) AS UNSIGNED)), 0) + 1, 3, '0')) INTO o_isu_nb
-              FROM ISU_H WHERE CO_CD = p_co AND ISU_NB LIKE CONCAT('IS', v_dt, '___') FOR UPDATE;
+            SET o_isu_nb = CONCAT('IS', v_dt, LPAD(FN_BBD0210_LAST_ISU_NB(p_co, v_dt) + 1, 3, '0'));
         END IF;
         INSERT INTO ISU_H (CO_CD, ISU_NB,
             TR_CD, ISU_DT, WH_CD, LC_CD, SO_FG, EXCH_CD, EXCH_RT, LC_YN, EMP_CD, DEPT_CD, DISCNT_RT, DIV_CD,
