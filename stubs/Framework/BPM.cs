@@ -33,13 +33,10 @@ namespace Selneza.Asp.Pages.Common.BPM
         }
 
         /// <summary>A site setting (SDB_CFG), empty when missing.</summary>
-        internal static string Sdb(string code) { return Str(Scalar("SELECT CFG_VALUE FROM SDB_CFG WHERE CFG_CD = ?", code)); }
+        internal static string Sdb(string code) { return Str(IGlobal.InfoConfig.GetSdbCfg(code)); }
 
         /// <summary>A company setting (SYS_CFG) of a module, empty when missing.</summary>
-        internal static string Sys(string module, string code)
-        {
-            return Str(Scalar("SELECT CFG_VALUE FROM SYS_CFG WHERE CO_CD = ? AND MODULE_CD = ? AND CFG_CD = ?", Co, module, code));
-        }
+        internal static string Sys(string module, string code) { return Str(IGlobal.InfoConfig.GetSysCfg(module, code)); }
 
         internal static string Str(object v) { return v == null || v is DBNull ? string.Empty : Convert.ToString(v, CultureInfo.InvariantCulture).Trim(); }
 
@@ -72,28 +69,14 @@ namespace Selneza.Asp.Pages.Common.BPM
         }
     }
 
-    /// <summary>Decimal places and rounding kind of one settings module (SYS_CFG CFG_VALUE / ROUND_FG: 0 half up, 1 cut off, 2 round up).</summary>
-    // The page helper's SCalculator does the same; it is not in this tree, so the arithmetic is done here with System.Math.
+    /// <summary>Rounds as the decimal-places settings of one module say (IGlobal.InfoConfig.SCalculator).</summary>
     internal class BpmRounder
     {
-        readonly Dictionary<string, DataRow> rows;
+        readonly string module;
 
-        internal BpmRounder(string module)
-        {
-            rows = BpmDb.Select("SELECT CFG_CD, CFG_VALUE, ROUND_FG FROM SYS_CFG WHERE CO_CD = ? AND MODULE_CD = ?", BpmDb.Co, module)
-                .Rows.Cast<DataRow>().ToDictionary(r => r["CFG_CD"].ToString());
-        }
+        internal BpmRounder(string module) { this.module = module; }
 
-        internal decimal Round(string no, decimal value)
-        {
-            DataRow r;
-            int digits = rows.TryGetValue(no, out r) ? BpmDb.Int(r["CFG_VALUE"].ToString()) : 0;
-            string fg = r == null ? "0" : r["ROUND_FG"].ToString();
-            decimal scale = (decimal)Math.Pow(10, digits);
-            if (fg == "1") return Math.Sign(value) * Math.Floor(Math.Abs(value) * scale) / scale;
-            if (fg == "2") return Math.Sign(value) * Math.Ceiling(Math.Abs(value) * scale) / scale;
-            return Math.Round(value, digits, MidpointRounding.AwayFromZero);
-        }
+        internal decimal Round(string no, decimal value) { return IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(module, no, value); }
     }
 
     public class BPM_Functions
