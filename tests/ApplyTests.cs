@@ -220,10 +220,8 @@ namespace Tests
         public void BulkOrderApply_ByOrderForCustomer35461_CountsAndSearchesAgain()
         {
             BulkOrders("AP17", "20200117");
-            Session.Sql("UPDATE SDB_CFG SET CFG_VALUE = '35461' WHERE CFG_CD = 'CUST_CODE'");
             Session s;
-            try { s = Open(1); }
-            finally { Session.Sql("UPDATE SDB_CFG SET CFG_VALUE = '' WHERE CFG_CD = 'CUST_CODE'"); }
+            using (Setting("CUST_CODE", "35461")) s = Open(1);
             using (s)
             {
                 BulkApply(s, "20200117", "oRadioBulk2");
@@ -319,14 +317,14 @@ namespace Tests
         // Opens the page with the settings L/<on> set to 1 (reset when the test is done), on tab, searched.
         static Session Open(int tab, params string[] on)
         {
-            foreach (string cfg in on) Session.Sql("UPDATE SYS_CFG SET CFG_VALUE = '1' WHERE MODULE_CD = 'L' AND CFG_CD = ?", cfg);
+            var settings = on.Select(cfg => Setting(cfg, "1", "L")).ToList();
             try
             {
                 var s = new Session();
                 Search(s, tab);
                 return s;
             }
-            finally { foreach (string cfg in on) Session.Sql("UPDATE SYS_CFG SET CFG_VALUE = '0' WHERE MODULE_CD = 'L' AND CFG_CD = ?", cfg); }
+            finally { settings.ForEach(u => u.Dispose()); }
         }
 
         // Searches on the tab and goes to the header grid's blank new row, where an apply starts a new shipment.

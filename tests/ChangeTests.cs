@@ -9,6 +9,7 @@ using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Xunit;
 using static Tests.Work;
+using static Tests.Session;
 
 namespace Tests
 {
@@ -289,23 +290,6 @@ namespace Tests
             return new[] { "ISUG_AM", "ISUV_AM", "ISUH_AM" }.Select(c => Convert.ToDecimal(d[r, c])).ToArray();
         }
 
-        // Sets a site setting (SDB_CFG) or, with a module, a company setting (SYS_CFG) until disposed.
-        static IDisposable Setting(string cfg, string value, string module = null)
-        {
-            string where = module == null ? "SDB_CFG WHERE CFG_CD = ?" : "SYS_CFG WHERE CO_CD = '1000' AND MODULE_CD = ? AND CFG_CD = ?";
-            object[] key = module == null ? new object[] { cfg } : new object[] { module, cfg };
-            string old = Convert.ToString(Db("SELECT CFG_VALUE FROM " + where, key)[0]);
-            Session.Sql("UPDATE " + where.Replace(" WHERE ", " SET CFG_VALUE = ? WHERE "), new object[] { value }.Concat(key).ToArray());
-            return new Undo(() => Session.Sql("UPDATE " + where.Replace(" WHERE ", " SET CFG_VALUE = ? WHERE "), new object[] { old }.Concat(key).ToArray()));
-        }
-
-        sealed class Undo : IDisposable
-        {
-            readonly Action undo;
-            public Undo(Action undo) { this.undo = undo; }
-            public void Dispose() { undo(); }
-        }
-
         // A new shipment in the blank header row: date, customer, 일반판매 / 일괄 / 과세 / 부가세별도, a remark, and Enter
         // through the last columns to the first line.
         static int EnterHeader(Session s, string date, string tr)
@@ -322,6 +306,5 @@ namespace Tests
             for (int i = 0; i < 10 && D(s).RowCount == 0; i++) Press(h, Keys.Enter);
             return r;
         }
-
     }
 }

@@ -358,14 +358,15 @@ namespace Tests
         /// and empties the ini keys the customer dialogs keep.</summary>
         static void WithSettings(Action test, string keyLock = "", string custCode = "", string icm = "0")
         {
-            Session.Sql("UPDATE SDB_CFG SET CFG_VALUE = ? WHERE CFG_CD = 'KEYLOCK_NO'", keyLock);
-            Session.Sql("UPDATE SDB_CFG SET CFG_VALUE = ? WHERE CFG_CD = 'CUST_CODE'", custCode);
-            Session.Sql("UPDATE SYS_CFG SET CFG_VALUE = ? WHERE CO_CD = '1000' AND MODULE_CD = 'L' AND CFG_CD = 'ICM_FG'", icm);
-            try { test(); }
+            try
+            {
+                using (Setting("KEYLOCK_NO", keyLock))
+                using (Setting("CUST_CODE", custCode))
+                using (Setting("ICM_FG", icm, "L"))
+                    test();
+            }
             finally
             {
-                Session.Sql("UPDATE SDB_CFG SET CFG_VALUE = '' WHERE CFG_CD IN ('KEYLOCK_NO', 'CUST_CODE')");
-                Session.Sql("UPDATE SYS_CFG SET CFG_VALUE = '0' WHERE CO_CD = '1000' AND MODULE_CD = 'L' AND CFG_CD = 'ICM_FG'");
                 foreach (string key in new[] { "BULK_ISU_OPTION_0", "BULK_ISU_OPTION_1", "BULK_ISU_OPTION_2", "oMGMT_CD_OLD", "oMGMT_CD_NEW", "N5825_MGMT_CD", "N5825_MGMT_NM", "N5825_MGMT_NMK" })
                     Ini.Write(key, "");
             }

@@ -85,6 +85,23 @@ namespace Tests
             Assert.True(worked, "No " + typeof(T).Name + " opened.");
         }
 
+        // Sets a site setting (SDB_CFG) or, with a module, a company setting (SYS_CFG) until disposed.
+        public static IDisposable Setting(string cfg, string value, string module = null)
+        {
+            string where = module == null ? "SDB_CFG WHERE CFG_CD = ?" : "SYS_CFG WHERE CO_CD = '1000' AND MODULE_CD = ? AND CFG_CD = ?";
+            object[] key = module == null ? new object[] { cfg } : new object[] { module, cfg };
+            string old = Convert.ToString(Work.Db("SELECT CFG_VALUE FROM " + where, key)[0]);
+            Session.Sql("UPDATE " + where.Replace(" WHERE ", " SET CFG_VALUE = ? WHERE "), new object[] { value }.Concat(key).ToArray());
+            return new Undo(() => Session.Sql("UPDATE " + where.Replace(" WHERE ", " SET CFG_VALUE = ? WHERE "), new object[] { old }.Concat(key).ToArray()));
+        }
+
+        sealed class Undo : IDisposable
+        {
+            readonly Action undo;
+            public Undo(Action undo) { this.undo = undo; }
+            public void Dispose() { undo(); }
+        }
+
         public static void Sql(string sql, params object[] args) { ICubeService.Execute(sql, args); }
 
         public void Dispose()
