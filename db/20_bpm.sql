@@ -30,7 +30,8 @@ CREATE TABLE IF NOT EXISTS BPM_INV_IO (
     LOT_NB VARCHAR(30) NOT NULL DEFAULT '',
     IO_DT CHAR(8) NOT NULL,
     IO_QT DECIMAL(19, 6) NOT NULL,
-    REF_NB VARCHAR(20) NULL,                    -- the SET adjustment a row belongs to
+    REF_NB VARCHAR(20) NULL,                    -- the SET adjustment or the shipment a row belongs to
+    REF_SQ INT NULL,                            -- the shipment line (BBD_ISU_STOCK)
     KEY (ITEM_CD, WH_CD, LC_CD)
 );
 

@@ -407,7 +407,8 @@ CREATE OR REPLACE PROCEDURE USP_BBD0210_SELECT_H(p_lang VARCHAR(10), p_co VARCHA
     p_item_fg VARCHAR(20), p_item_like VARCHAR(100), p_etc_fg VARCHAR(20), p_etc_like VARCHAR(200))
 BEGIN
     SELECT 0 AS S, h.*, t.TR_NM AS ATTR_NM, s.SHIP_NM, p.PLN_NM, sf.CTD_NM AS SHIP_FG_NM, am.CTD_NM AS AREA_NM,
-           dv.DIV_NM, dp.DEPT_NM, e.EMP_NM, mg.MGMT_NM, pj.PJT_NM, w.WH_NM, 0 AS PRT_NB, 0 AS SETITEM_PROCESS_CT,
+           dv.DIV_NM, dp.DEPT_NM, e.EMP_NM, mg.MGMT_NM, pj.PJT_NM, w.WH_NM, 0 AS PRT_NB,
+           (SELECT COUNT(*) FROM ISU_D d WHERE d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB AND d.SET_ADJUST_NB <> '') AS SETITEM_PROCESS_CT,
            CAST(NULL AS CHAR(100)) AS USER_DEF_DC1_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC2_NM,
            CAST(NULL AS CHAR(100)) AS USER_DEF_DC3_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC4_NM,
            CAST(NULL AS CHAR(100)) AS USER_DEF_DC5_NM, CAST(NULL AS CHAR(100)) AS USER_DEF_DC6_NM,
@@ -455,6 +456,7 @@ BEGIN
            i.PACK_PO_QT, i.PACK_PO_RT, i.PACK_SO_QT, i.PACK_SO_RT, i.USER_DEF_DC2, i.USER_DEF_DC3, i.USER_DEF_DC4,
            i.USER_DEF_DC5, i.USER_DEF_DC6, i.USER_DEF_DC7, i.USER_DEF_DC8, i.USER_DEF_DC9,
            IF(h.UMVAT_FG = '1', d.VAT_UM, d.ISU_UM) AS DSP_UM, l.LC_NM, pj.PJT_NM, mg.MGMT_NM,
+           mg.MGMT_NM AS MGMT_NMK,
            st.ITEM_NM AS ITEMSET_NM, um.CTD_NM AS UM_NM, ud.DEPT_NM AS USE_DEPT_NM, sp.CTD_NM AS SPEC_DC_NM,
            i.WEIGHT_UM AS SITEM_WEIGHT_UM, i.WEIGHT_QT AS SITEM_WEIGHT_QT, d.SO_QT * i.WEIGHT_QT AS SO_WEIGHT_QT,
            i.WIDTH_QT AS SITEM_WIDTH_QT, i.VOLUME_QT AS SITEM_VOLUME_QT, d.DUMMY1 AS SIPPY_DUMMY1,
@@ -483,18 +485,34 @@ BEGIN
 END //
 
 -- LOT help (src/BBD0210_LotHelper.cs): the LOT stock of an item at a warehouse location up to the shipment date
--- (BPM_INV_IO), the earliest receipt first; stock kind '1' lists only LOTs with stock. Shipments write no stock
--- rows, so the shipment's own number and line do not change the list.
+-- (BPM_INV_IO), the earliest receipt first; stock kind '1' lists only LOTs with stock. The line being edited
+-- (p_isu_nb / p_isu_sq) is left out.
 CREATE OR REPLACE PROCEDURE USP_BBD0210_LOT_HELP_SELECT(p_co VARCHAR(10), p_div VARCHAR(20), p_isu_dt VARCHAR(8),
     p_item VARCHAR(30), p_wh VARCHAR(20), p_lc VARCHAR(20), p_stock_fg VARCHAR(1), p_isu_nb VARCHAR(20), p_isu_sq INT)
 BEGIN
     SELECT LOT_NB, SUM(IO_QT) AS INV_QT, MIN(CASE WHEN IO_QT > 0 THEN IO_DT END) AS RCV_DT
       FROM BPM_INV_IO
      WHERE DIV_CD = p_div AND WH_CD = p_wh AND LC_CD = p_lc AND ITEM_CD = p_item AND LOT_NB <> '' AND IO_DT <= p_isu_dt
+       AND NOT (REF_NB <=> p_isu_nb AND REF_SQ <=> p_isu_sq)
      GROUP BY LOT_NB
     HAVING IFNULL(p_stock_fg, '') <> '1' OR SUM(IO_QT) > 0
      ORDER BY RCV_DT, LOT_NB;
 END //
 
+-- Stock: a saved shipment line issues its quantity at its header's business area, warehouse and date (one BPM_INV_IO
+-- row with REF_NB / REF_SQ = the line); written again when the line or its header changes, gone with the line.
+CREATE OR REPLACE PROCEDURE BBD_ISU_STOCK(p_co VARCHAR(10), p_nb VARCHAR(20), p_sq INT)
+BEGIN
+    DELETE FROM BPM_INV_IO WHERE REF_NB = p_nb AND REF_SQ = IFNULL(p_sq, REF_SQ);
+    INSERT INTO BPM_INV_IO (DIV_CD, WH_CD, LC_CD, ITEM_CD, LOT_NB, IO_DT, IO_QT, REF_NB, REF_SQ)
+    SELECT h.DIV_CD, h.WH_CD, IFNULL(d.LC_CD, ''), d.ITEM_CD, IFNULL(d.LOT_NB, ''), h.ISU_DT, -d.ISU_QT, d.ISU_NB, d.ISU_SQ
+      FROM ISU_H h JOIN ISU_D d ON d.CO_CD = h.CO_CD AND d.ISU_NB = h.ISU_NB
+     WHERE h.CO_CD = p_co AND h.ISU_NB = p_nb AND d.ISU_SQ = IFNULL(p_sq, d.ISU_SQ) AND d.ISU_QT <> 0;
+END //
+
+CREATE OR REPLACE TRIGGER TRG_BBD0210_STOCK_D_INS AFTER INSERT ON ISU_D FOR EACH ROW CALL BBD_ISU_STOCK(NEW.CO_CD, NEW.ISU_NB, NEW.ISU_SQ) //
+CREATE OR REPLACE TRIGGER TRG_BBD0210_STOCK_D_UPD AFTER UPDATE ON ISU_D FOR EACH ROW CALL BBD_ISU_STOCK(NEW.CO_CD, NEW.ISU_NB, NEW.ISU_SQ) //
+CREATE OR REPLACE TRIGGER TRG_BBD0210_STOCK_D_DEL AFTER DELETE ON ISU_D FOR EACH ROW CALL BBD_ISU_STOCK(OLD.CO_CD, OLD.ISU_NB, OLD.ISU_SQ) //
+CREATE OR REPLACE TRIGGER TRG_BBD0210_STOCK_H_UPD AFTER UPDATE ON ISU_H FOR EACH ROW CALL BBD_ISU_STOCK(NEW.CO_CD, NEW.ISU_NB, NULL) //
 
 DELIMITER ;

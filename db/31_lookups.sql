@@ -138,7 +138,8 @@ BEGIN
     LIMIT n;
 END //
 
--- LOT stock of an item at a location up to the end of the shipment's year (all dates without a year).
+-- LOT stock of an item at a location up to the end of the shipment's year (all dates without a year), the line being
+-- checked left out.
 CREATE OR REPLACE PROCEDURE USP_BBD0210_LOT_CHECK_SELECT(IN P_LANG VARCHAR(5), IN P_CO_CD VARCHAR(10), IN P_DIV_CD VARCHAR(10),
     IN P_YEAR VARCHAR(4), IN P_ITEM_CD VARCHAR(30), IN P_WH_CD VARCHAR(10), IN P_LC_CD VARCHAR(10), IN P_LOT_NB VARCHAR(30),
     IN P_ISU_NB VARCHAR(20), IN P_ISU_SQ INT)
@@ -146,7 +147,7 @@ BEGIN
     SELECT P_ITEM_CD AS ITEM_CD, P_LOT_NB AS LOT_NB, COALESCE(SUM(IO_QT), 0) AS INV_QT
     FROM BPM_INV_IO
     WHERE DIV_CD = P_DIV_CD AND ITEM_CD = P_ITEM_CD AND WH_CD = P_WH_CD AND LC_CD = P_LC_CD AND LOT_NB = P_LOT_NB
-      AND (COALESCE(P_YEAR, '') = '' OR IO_DT <= CONCAT(P_YEAR, '1231'));
+      AND (COALESCE(P_YEAR, '') = '' OR IO_DT <= CONCAT(P_YEAR, '1231')) AND NOT (REF_NB <=> P_ISU_NB AND REF_SQ <=> P_ISU_SQ);
 END //
 
 -- garvovel: the item's user-defined codes 1..10 with their names.

@@ -200,19 +200,21 @@ namespace Tests
         }
 
         [Fact]
-        public void BulkOrderApply_CreatesOneShipmentPerCustomerAndShowsIt()
+        public void BulkOrderApply_CreatesOneShipmentPerCustomerAndShowsEach()
         {
             BulkOrders("AP14", "20200114");
+            BulkOrders("AP14B", "20200114");
             using (Session s = Open(1))
             {
                 BulkApply(s, "20200114", "oRadioBulk1");
                 FlexGrid h = s.Find<FlexGrid>("_flexTab2_H");
-                string isuNb = (string)h[h.Rows.Count - 2, "ISU_NB"];
-                Assert.Equal("AP14", h[h.Rows.Count - 2, "TR_CD"]);
-                Assert.Equal(new[] { "건별 1건, 품목 내역 총 2건\n적용되었습니다." }, s.Messages);
-                DataTable lines = Select("SELECT SO_NB, SO_QT, ISUH_AM, LC_CD FROM ISU_D WHERE ISU_NB = ? ORDER BY ISU_SQ", isuNb);
+                Assert.Equal(new[] { "건별 2건, 품목 내역 총 4건\n적용되었습니다." }, s.Messages);
+                Assert.Equal(new[] { "", "AP14", "AP14B" }, Enumerable.Range(h.Rows.Count - 3, 3).Select(r => Convert.ToString(h[r, "TR_CD"])).OrderBy(t => t));
+                Assert.Equal(h.Rows.Count - 1, h.Row);
+                DataTable lines = Select("SELECT SO_NB, SO_QT, ISUH_AM, LC_CD FROM ISU_D WHERE ISU_NB = ? ORDER BY ISU_SQ", h[RowOf(h, "TR_CD", "AP14"), "ISU_NB"]);
                 Assert.Equal(new[] { "AP14SO1", "2", "2200", "L100", "AP14SO2", "3", "3300", "L100" },
                     lines.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).Select(v => v is decimal m ? m.ToString("0.######") : Convert.ToString(v)));
+                Assert.Equal(2, Select("SELECT * FROM ISU_D WHERE ISU_NB = ?", h[RowOf(h, "TR_CD", "AP14B"), "ISU_NB"]).Rows.Count);
             }
         }
 

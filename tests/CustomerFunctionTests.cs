@@ -166,6 +166,8 @@ namespace Tests
                     Assert.Equal(adjust, s.Find<FlexGrid>("_flexTab1_D")[2, "SET_ADJUST_NB"]);
                     DataTable io = Query("SELECT ITEM_CD, IO_QT FROM BPM_INV_IO WHERE REF_NB = ? ORDER BY ITEM_CD", adjust);
                     Assert.Equal(new object[] { "CF17C", -3m, "CF17S", 1m }, io.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).ToArray());
+                    s.Shell.SelectButton.PerformClick();
+                    Assert.Equal(1, Convert.ToInt32(head[1, "SETITEM_PROCESS_CT"]));
                 }
             });
         }
@@ -305,8 +307,8 @@ namespace Tests
         {
             Shipment("CF20C", "CF20M", ("CF20I", 1m, 100m));
             Session.Sql("INSERT IGNORE INTO MA_MGMT (MGMT_CD, MGMT_NM) VALUES ('CF20G', '관리20')");
-            Session.Sql("REPLACE INTO MA_ITEM (ITEM_CD, ITEM_NM, UNIT_DC, UNITMANG_DC, SALE_UM, SALEVAT_UM) VALUES ('CF20N', 'SET', 'EA', 'EA', 0, 0), ('CF20E', '구성', 'EA', 'EA', 2000, 2200)");
-            Session.Sql("REPLACE INTO BPM_SITEM_SET (SET_CD, ITEM_CD, SET_QT) VALUES ('CF20N', 'CF20E', 2)");
+            Session.Sql("REPLACE INTO MA_ITEM (ITEM_CD, ITEM_NM, UNIT_DC, UNITMANG_DC, SALE_UM, SALEVAT_UM) VALUES ('CF20N', 'SET', 'EA', 'EA', 0, 0), ('CF20E', '구성', 'EA', 'EA', 2000, 2200), ('CF20F', '구성2', 'EA', 'EA', 500, 550)");
+            Session.Sql("REPLACE INTO BPM_SITEM_SET (SET_CD, ITEM_CD, SET_QT) VALUES ('CF20N', 'CF20E', 2), ('CF20N', 'CF20F', 1)");
             WithSettings(custCode: "N5825", test: () =>
             {
                 using (Session s = Open("CF20M"))
@@ -323,7 +325,9 @@ namespace Tests
                         });
                         Assert.Equal(new[] { "CF20G", "관리20" }, new[] { Ini.ReadString("N5825_MGMT_CD"), Ini.ReadString("N5825_MGMT_NM") });
                         Menu(lines, 2, "BPM_SITEM_SET_HELP");
-                        Assert.Equal(new object[] { "CF20E", "CF20G", 2000m }, Values(lines.GetDataRow(2), "ITEM_CD", "MGMT_CD", "CUST_UM1"));
+                        Assert.Equal(new object[] { "CF20E", "CF20G", 2000m, "CF20F", "CF20G", 500m },
+                            Enumerable.Range(2, 2).SelectMany(r => Values(lines.GetDataRow(r), "ITEM_CD", "MGMT_CD", "CUST_UM1")).ToArray());
+                        Assert.Empty(s.Messages);
                     }
                     finally
                     {

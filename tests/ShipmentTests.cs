@@ -223,14 +223,20 @@ namespace Tests
         public void StockCheck_ShowsTheLinesStockAtItsLocation()
         {
             Masters("WJ7", "TJ7", "IJ7");
-            Shipment("SJ7-1", "20200410", "WJ7", "TJ7", "IJ7", 1);
             Session.Sql("DELETE FROM BPM_INV_IO WHERE ITEM_CD = 'IJ7'");
             Session.Sql("INSERT INTO BPM_INV_IO (DIV_CD, WH_CD, LC_CD, ITEM_CD, IO_DT, IO_QT) VALUES ('1000', 'WJ7', 'L01', 'IJ7', '20200401', 10), ('1000', 'WJ7', 'L01', 'IJ7', '20200405', -3), ('1000', 'WJ7', 'L01', 'IJ7', '20200420', -1)");
+            Shipment("SJ7-1", "20200410", "WJ7", "TJ7", "IJ7", 1);
             using (var s = Search("WJ7", "20200401", "20200430"))
             {
                 s.Find<Button>("_btnJaego").PerformClick();
                 Assert.Empty(s.Messages);
-                Assert.Equal(7m, decimal.Parse(s.Find<L_CurrencyText>("oJaego_1").AControlText));
+                Assert.Equal(6m, decimal.Parse(s.Find<L_CurrencyText>("oJaego_1").AControlText));
+                FlexGrid h = H(s), d = D(s);
+                Assert.True(Type(d, d.Rows.Fixed, "SO_QT", "4"));
+                h.Select(h.Rows.Count - 1, "ISU_DT");
+                h.Select(h.Rows.Fixed, "ISU_DT");
+                s.Find<Button>("_btnJaego").PerformClick();
+                Assert.Equal(3m, decimal.Parse(s.Find<L_CurrencyText>("oJaego_1").AControlText));
             }
         }
 

@@ -1,7 +1,7 @@
 // Stand-in for the ERP framework's FlexGrid (Selneza.Asp.Windows.OneControls.FlexGrids) on C1FlexGrid:
 // column definitions, DataTable binding, row CHECK_STATEs and the DBHandler raised when the cursor leaves a changed row.
 // Row states: a row loaded by SetDataSource (or saved) is CHECKED; the blank row added by AddDataRow/AddFinished is
-// None; a value written into a row (by the user or by code) makes None -> INSERT and CHECKED -> UPDATE.
+// None; a value written into a row (by the user or by code) makes None -> INSERT and CHECKED (or Checked) -> UPDATE.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,7 +23,10 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
         /// <summary>The blank new row: nothing typed yet.</summary>
         None, UNCHECKED = None, UnChecked = None, Unchecked = None, _NONE = None,
         /// <summary>A row as it is in the database (loaded or saved), unchanged.</summary>
-        CHECKED, Checked = CHECKED, Check = CHECKED, _CHECK = CHECKED, _CHECKED = CHECKED, SELECTED = CHECKED, Saved = CHECKED, ALLCHECKED = CHECKED,
+        CHECKED, Check = CHECKED, _CHECK = CHECKED, _CHECKED = CHECKED, SELECTED = CHECKED, Saved = CHECKED, ALLCHECKED = CHECKED,
+        /// <summary>A row the code marks as saved (rows a procedure saved in bulk): unchanged like CHECKED, but not CHECKED,
+        /// so _flex_AddNewRow moves the cursor on to the new blank row after it.</summary>
+        Checked,
         /// <summary>A new row with values, not saved yet.</summary>
         INSERT, CheckNew = INSERT,
         /// <summary>A saved row changed since.</summary>
@@ -394,7 +397,7 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             if (_loading || _checkCols.Contains(e.Column.ColumnName) || !_info.TryGetValue(e.Row, out ri) || ri.Pending || e.Row.RowState == DataRowState.Detached) return;
             if (Same(e.Row[e.Column], e.ProposedValue)) return;
             if (ri.State == CHECK_STATE.None) ri.State = CHECK_STATE.INSERT;
-            else if (ri.State == CHECK_STATE.CHECKED) ri.State = CHECK_STATE.UPDATE;
+            else if (ri.State == CHECK_STATE.CHECKED || ri.State == CHECK_STATE.Checked) ri.State = CHECK_STATE.UPDATE;
         }
 
         // A value written into the cursor row shows in the bound OneGrids at once.
@@ -434,7 +437,7 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             if (ri == null) return;
             ri.Pending = false;
             if (state == CHECK_STATE.Modified) state = ri.Saved ? CHECK_STATE.UPDATE : CHECK_STATE.INSERT;
-            if (state == CHECK_STATE.CHECKED) ri.Saved = true;
+            if (state == CHECK_STATE.CHECKED || state == CHECK_STATE.Checked) ri.Saved = true;
             ri.State = state;
             Invalidate();
         }
