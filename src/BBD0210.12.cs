@@ -20,10 +20,6 @@ namespace Selneza.Asp.Pages.Business
 	{
         #region 전역변수
 
-        /// <summary>
-        /// These fields are static, so every open instance of this page shares the same values. A
-        /// null value would throw in the code below that calls StartsWith or Equals on it.
-        /// </summary>
         #endregion
 
         #region 일괄출고등록

@@ -589,9 +589,6 @@ namespace Selneza.Asp.Pages.Business
 
 
 
-        /// <summary>
-        /// Static fields, so the value is shared by every instance of this page.
-        /// </summary>
 		#endregion
 
 		#region 공통메서드

@@ -25,10 +25,6 @@ namespace Selneza.Asp.Pages.Business
 
         #region  내부 선언
 
-        /// <summary>
-        /// Static, so one value is shared by every open instance of this screen.
-        /// </summary>
-
         #endregion 내부 선언
 
 

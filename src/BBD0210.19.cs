@@ -42,7 +42,6 @@ namespace Selneza.Asp.Pages.Business
             pelvonix = 18,
             핵심ERP = 19,
             금호NT = 20,
-            참조은SF = 21,
             rensafen = 22,
         }
 

@@ -24,11 +24,6 @@ namespace Selneza.Asp.Pages.Business
 {
     public partial class BBD0210 : PageBase
     {
-        /// <summary>
-        /// This is static, so it is shared by every instance of this screen and read by the static
-        /// AddItemColumns overloads. It must be set before any detail data is loaded.
-        /// </summary>
-
         #region ♣ 툴바 처리
         protected override void OnToolBarSelect()
         {

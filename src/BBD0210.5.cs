@@ -21,10 +21,6 @@ namespace Selneza.Asp.Pages.Business
     public partial class BBD0210 : Selneza.Asp.Windows.Forms.PageBase
     {
         /// <summary>
-        /// Static field, so its value is shared by every instance of this page.
-        /// </summary>
-
-        /// <summary>
         /// 도움창 이벤트
         /// </summary>
         /// <param name="sender"></param>

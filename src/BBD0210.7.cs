@@ -19,7 +19,6 @@ namespace Selneza.Asp.Pages.Business
     public partial class BBD0210 : Selneza.Asp.Windows.Forms.PageBase
     {
         #region FIELD ▩
-        /// <summary> 고객 </summary>
         #endregion
 
         #region ♣ EVENT AREA: Form Event

@@ -22,10 +22,6 @@ namespace Selneza.Asp.Pages.Business {
 	public partial class BBD0210 : PageBase {
 		const string ICM_KEY = "ICM_KEY";
 		#region 멤버
-		/// <summary>
-		/// Package is the fallback layout when no customer or key-lock code matches in the
-		/// constructor.
-		/// </summary>
 		#endregion
 		#region 글로벌 변수
 		string m_strKRW = string.Empty;
@@ -69,10 +65,6 @@ namespace Selneza.Asp.Pages.Business {
 		int _nCurrentSaveHeaderRow = -100;
 		System.Windows.Forms.Control m_lastFocusedCtrl;
 		Dictionary<string, object> _icmSavedData;
-		/// <summary>
-		/// Static, so every BBD0210 instance shares the value set by the most recently constructed
-		/// page. TR_WhereEtc reads it.
-		/// </summary>
 		readonly string m_sItemCodeReplace = "qerbn@u#oblb;nchu$hbqknn,zfgjo.q";
 		#endregion
 		#region 아이템 객체

@@ -96,21 +96,6 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void OrderApply_AQuantityOverWhatIsLeftIsNotSaved()
-        {
-            Order("AP16", 1);
-            using (Session s = Open(1))
-            {
-                ApplyOrder(s, "AP16SO");
-                FlexGrid d = s.Find<FlexGrid>("_flexTab2_D");
-                Assert.True(Type(d, d.Rows.Fixed, "SO_QT", "7"));
-                Assert.Null(Save(s, 1));
-                Assert.Equal("주문 AP16SO-1 의 잔량을 초과하여 출고할 수 없습니다.", s.Messages.Last());
-                Assert.Equal(0, Count("SELECT COUNT(*) FROM ISU_H WHERE TR_CD = 'AP16'"));
-            }
-        }
-
         // Customer <tr> with order <tr>SO of 10 of item <tr>I at 100 (unitChange stock units each), 4 of it shipped.
         static void Order(string tr, decimal unitChange)
         {

@@ -9,7 +9,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Selneza.Asp.Windows.BpControls;
+using Selneza.Asp.Windows.OneControls.Context;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
+using Selneza.Asp.Pages.Common.BPM;
 using Selneza.Asp.Pages.Business;
 using Xunit;
 using static Tests.Session;
@@ -179,18 +181,13 @@ namespace Tests
             using (Session s = Open("CF18"))
             {
                 FlexGrid head = s.Find<FlexGrid>("_flexTab1_H");
-                CodeHelpLookup.AutoAnswer = t => t.Rows.Cast<DataRow>().First(r => Equals(r[0], "02"));
-                try
+                Dialog<BBD0210_ShipInfo>(() => Menu(head, 1, "배송정보 조회/편집"), d =>
                 {
-                    Dialog<BBD0210_ShipInfo>(() => Menu(head, 1, "배송정보 조회/편집"), d =>
-                    {
-                        Get<L_Text_Button_Text>(d, "SHIP_FG").BControl.PerformClick();
-                        Get<L_Text>(d, "CAR_NB").AControlText = "12가3456";
-                        Get<L_CurrencyText>(d, "PALLET_QT").AControlText = "2";
-                        Get<Button>(d, "_btnSave").PerformClick();
-                    });
-                }
-                finally { CodeHelpLookup.AutoAnswer = null; }
+                    Dialog<CustomHelpDialog>(() => Get<L_Text_Button_Text>(d, "SHIP_FG").BControl.PerformClick(), h => Pick(h, "02"));
+                    Get<L_Text>(d, "CAR_NB").AControlText = "12가3456";
+                    Get<L_CurrencyText>(d, "PALLET_QT").AControlText = "2";
+                    Get<Button>(d, "_btnSave").PerformClick();
+                });
                 Assert.Equal(new object[] { "02", "택배" }, new[] { head[1, "SHIP_FG"], head[1, "SHIP_FG_NM"] });
                 Assert.Equal(CHECK_STATE.CHECKED, head.GetCheckState(1));
                 Assert.Equal(new object[] { "02", "12가3456", 2m }, Values(Query("SELECT h.SHIP_FG, s.CAR_NB, s.PALLET_QT FROM ISU_H h JOIN LSHIP_INFO s ON s.CO_CD = h.CO_CD AND s.ISU_NB = h.ISU_NB WHERE h.ISU_NB = 'CF18A'").Rows[0], "SHIP_FG", "CAR_NB", "PALLET_QT"));
@@ -251,27 +248,17 @@ namespace Tests
                 {
                     Ini.Write("BEFORE_ITEM_COPY", false);
                     FlexGrid lines = s.Find<FlexGrid>("_flexTab1_D");
-                    Selneza.Asp.Pages.Common.BPM.BPM_ListDialog.Opened = d =>
-                    {
-                        d.SearchBox.Text = "CF20S";
-                        d.SearchButton.PerformClick();
-                        d.OkButton.PerformClick();
-                    };
-                    Menu(lines, 2, "BPM_SITEM_SET_HELP");
+                    Dialog<BPM_ListDialog>(() => Menu(lines, 2, "BPM_SITEM_SET_HELP"), d => SearchAndOk(d, "CF20S"));
                     Assert.Equal(new object[] { "CF20C", 2m, "CF20S", "CF20D", 1m, "CF20S" },
                         Enumerable.Range(2, 2).SelectMany(r => Values(lines.GetDataRow(r), "ITEM_CD", "SO_QT", "ITEMSET_CD")).ToArray());
                     Menu(lines, 1, "BEFORE_ITEM_COPY");
                     Assert.True(Ini.ReadBoolean("BEFORE_ITEM_COPY"));
-                    Click(lines, 1, "ITEM_CD", MouseButtons.Right);
-                    Assert.True(Item(lines, "BEFORE_ITEM_COPY").Checked);
-                    lines.ShownContextMenu.Close();
+                    ContextMenuStrip menu = RightClick(lines, 1);
+                    Assert.True(Item(menu, "BEFORE_ITEM_COPY").Checked);
+                    menu.Close();
                 }
             }
-            finally
-            {
-                Selneza.Asp.Pages.Common.BPM.BPM_ListDialog.Opened = null;
-                Ini.Write("BEFORE_ITEM_COPY", false);
-            }
+            finally { Ini.Write("BEFORE_ITEM_COPY", false); }
         }
 
         [Fact]
@@ -282,24 +269,15 @@ namespace Tests
             Session.Sql("REPLACE INTO BPM_SITEM_SET (SET_CD, ITEM_CD, SET_QT) VALUES ('CF20T', 'CF20L', 5)");
             Session.Sql("DELETE FROM BPM_INV_IO WHERE ITEM_CD = 'CF20L'");
             Session.Sql("INSERT INTO BPM_INV_IO (DIV_CD, WH_CD, LC_CD, ITEM_CD, LOT_NB, IO_DT, IO_QT) VALUES ('1000', 'CFW', 'L1', 'CF20L', 'LOTA', '20000101', 2), ('1000', 'CFW', 'L1', 'CF20L', 'LOTB', '20000102', 9)");
-            try
+            using (Session s = Open("CF20L"))
             {
-                using (Session s = Open("CF20L"))
-                {
-                    FlexGrid lines = s.Find<FlexGrid>("_flexTab1_D");
-                    Selneza.Asp.Pages.Common.BPM.BPM_ListDialog.Opened = d =>
-                    {
-                        if (d.Text == "SET품 적용") { d.SearchBox.Text = "CF20T"; d.SearchButton.PerformClick(); }
-                        d.OkButton.PerformClick();
-                    };
-                    Menu(lines, 2, "BPM_SITEM_SET_HELP");
-                    Assert.Equal(new object[] { "CF20L", "1", 5m }, Values(lines.GetDataRow(2), "ITEM_CD", "LOT_FG", "ISU_QT"));
-                    Menu(lines, 2, "BULK_LOT_HELPER");
-                    Assert.Equal(new object[] { "LOTA", 2m, "L1", "LOTB", 3m, "L1" },
-                        Enumerable.Range(2, 2).SelectMany(r => Values(lines.GetDataRow(r), "LOT_NB", "ISU_QT", "LC_CD")).ToArray());
-                }
+                FlexGrid lines = s.Find<FlexGrid>("_flexTab1_D");
+                Dialog<BPM_ListDialog>(() => Menu(lines, 2, "BPM_SITEM_SET_HELP"), d => SearchAndOk(d, "CF20T"));
+                Assert.Equal(new object[] { "CF20L", "1", 5m }, Values(lines.GetDataRow(2), "ITEM_CD", "LOT_FG", "ISU_QT"));
+                Dialog<BPM_ListDialog>(() => Menu(lines, 2, "BULK_LOT_HELPER"), d => d.OkButton.PerformClick());
+                Assert.Equal(new object[] { "LOTA", 2m, "L1", "LOTB", 3m, "L1" },
+                    Enumerable.Range(2, 2).SelectMany(r => Values(lines.GetDataRow(r), "LOT_NB", "ISU_QT", "LC_CD")).ToArray());
             }
-            finally { Selneza.Asp.Pages.Common.BPM.BPM_ListDialog.Opened = null; }
         }
 
         [Fact]
@@ -314,26 +292,16 @@ namespace Tests
                 using (Session s = Open("CF20M"))
                 {
                     FlexGrid lines = s.Find<FlexGrid>("_flexTab1_D");
-                    CodeHelpLookup.AutoAnswer = t => t.Rows.Cast<DataRow>().First(r => Equals(r[0], "CF20G"));
-                    Selneza.Asp.Pages.Common.BPM.BPM_ListDialog.Opened = d => { d.SearchBox.Text = "CF20N"; d.SearchButton.PerformClick(); d.OkButton.PerformClick(); };
-                    try
+                    Dialog<BBD0210_MgmtCd>(() => Menu(lines, 1, "N5825_MGMT_CD"), d =>
                     {
-                        Dialog<BBD0210_MgmtCd>(() => Menu(lines, 1, "N5825_MGMT_CD"), d =>
-                        {
-                            Get<L_Text_Button_Text>(d, "oMGMT_CD").BControl.PerformClick();
-                            Get<Button>(d, "_btnOK").PerformClick();
-                        });
-                        Assert.Equal(new[] { "CF20G", "관리20" }, new[] { Ini.ReadString("N5825_MGMT_CD"), Ini.ReadString("N5825_MGMT_NM") });
-                        Menu(lines, 2, "BPM_SITEM_SET_HELP");
-                        Assert.Equal(new object[] { "CF20E", "CF20G", 2000m, "CF20F", "CF20G", 500m },
-                            Enumerable.Range(2, 2).SelectMany(r => Values(lines.GetDataRow(r), "ITEM_CD", "MGMT_CD", "CUST_UM1")).ToArray());
-                        Assert.Empty(s.Messages);
-                    }
-                    finally
-                    {
-                        CodeHelpLookup.AutoAnswer = null;
-                        Selneza.Asp.Pages.Common.BPM.BPM_ListDialog.Opened = null;
-                    }
+                        Dialog<CustomHelpDialog>(() => Get<L_Text_Button_Text>(d, "oMGMT_CD").BControl.PerformClick(), h => Pick(h, "CF20G"));
+                        Get<Button>(d, "_btnOK").PerformClick();
+                    });
+                    Assert.Equal(new[] { "CF20G", "관리20" }, new[] { Ini.ReadString("N5825_MGMT_CD"), Ini.ReadString("N5825_MGMT_NM") });
+                    Dialog<BPM_ListDialog>(() => Menu(lines, 2, "BPM_SITEM_SET_HELP"), d => SearchAndOk(d, "CF20N"));
+                    Assert.Equal(new object[] { "CF20E", "CF20G", 2000m, "CF20F", "CF20G", 500m },
+                        Enumerable.Range(2, 2).SelectMany(r => Values(lines.GetDataRow(r), "ITEM_CD", "MGMT_CD", "CUST_UM1")).ToArray());
+                    Assert.Empty(s.Messages);
                 }
             });
         }
@@ -420,18 +388,37 @@ namespace Tests
         /// <summary>Right-click on a cell, then a click on the menu entry named (or captioned) item.</summary>
         static void Menu(FlexGrid grid, int row, string item)
         {
-            Click(grid, row, grid.Cols.Contains("ITEM_CD") ? "ITEM_CD" : "ISU_NB", MouseButtons.Right);
-            ToolStripMenuItem entry = Item(grid, item);
-            grid.ShownContextMenu.Close();
+            ContextMenuStrip menu = RightClick(grid, row);
+            ToolStripMenuItem entry = Item(menu, item);
+            menu.Close();
             Assert.True(entry.Enabled, item + " is disabled.");
             entry.PerformClick();
         }
 
-        static ToolStripMenuItem Item(FlexGrid grid, string item)
+        /// <summary>Right-click on a row; the context menu it opens, as the grid's handlers built it.</summary>
+        static ContextMenuStrip RightClick(FlexGrid grid, int row)
+        {
+            ContextMenuStrip shown = null;
+            GridContextEventHandler seen = (o, e) => shown = e.GridContext;
+            grid.ContextMenuCustomAdd += seen;
+            Click(grid, row, grid.Cols.Contains("ITEM_CD") ? "ITEM_CD" : "ISU_NB", MouseButtons.Right);
+            grid.ContextMenuCustomAdd -= seen;
+            return shown;
+        }
+
+        static ToolStripMenuItem Item(ContextMenuStrip menu, string item)
         {
             Func<ToolStripItemCollection, IEnumerable<ToolStripMenuItem>> all = null;
             all = items => items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(all(i.DropDownItems)));
-            return all(grid.ShownContextMenu.Items).First(i => i.Name == item || i.Text == item);
+            return all(menu.Items).First(i => i.Name == item || i.Text == item);
+        }
+
+        /// <summary>In a BPM help list: the search text, 조회, 확인.</summary>
+        static void SearchAndOk(BPM_ListDialog d, string text)
+        {
+            d.SearchBox.Text = text;
+            d.SearchButton.PerformClick();
+            d.OkButton.PerformClick();
         }
 
         /// <summary>Types text into a cell and commits it.</summary>

@@ -2,9 +2,11 @@
 // boxes, find controls on screen by name, and put rows into the database.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Melralia.SELNEZA.ICube.Service;
+using MySqlConnector;
 using Selneza.Asp.Pages.Business;
 using Selneza.Asp.Windows.Base;
 using Shell;
@@ -102,7 +104,25 @@ namespace Tests
             public void Dispose() { undo(); }
         }
 
-        public static void Sql(string sql, params object[] args) { ICubeService.Execute(sql, args); }
+        /// <summary>Runs a statement of a test's own (values bound in order to ?) on the program's database.</summary>
+        public static void Sql(string sql, params object[] args)
+        {
+            using (var con = new MySqlConnection(ICubeService.ConnectionString))
+            using (var cmd = new MySqlCommand(sql, con))
+            {
+                con.Open();
+                foreach (object v in args) cmd.Parameters.Add(new MySqlParameter { Value = v ?? DBNull.Value });
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>In an open help list, clicks the row whose first column holds code, then 확인.</summary>
+        public static void Pick(Form help, string code)
+        {
+            DataGridView grid = All(help).OfType<DataGridView>().Single();
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(((DataRowView)r.DataBoundItem)[0], code)).Cells[0];
+            All(help).OfType<Button>().Single(b => b.Text == "확인").PerformClick();
+        }
 
         public void Dispose()
         {

@@ -269,21 +269,16 @@ namespace Tests
             Session.Sql("UPDATE ISU_D SET SO_QT = 10, ISU_QT = 10 WHERE ISU_NB = 'SJ8-1'");
             Session.Sql("DELETE FROM BPM_INV_IO WHERE ITEM_CD = 'IJ8'");
             Session.Sql("INSERT INTO BPM_INV_IO (DIV_CD, WH_CD, LC_CD, ITEM_CD, LOT_NB, IO_DT, IO_QT) VALUES ('1000', 'WJ8', 'L01', 'IJ8', 'LOT-A', '20200501', 6)");
-            CodeHelpLookup.AutoAnswer = t => t.Rows.Cast<DataRow>().First(r => (string)r["LOT_NB"] == "LOT-A");
-            try
+            using (var s = Search("WJ8", "20200501", "20200531"))
             {
-                using (var s = Search("WJ8", "20200501", "20200531"))
-                {
-                    FlexGrid d = D(s);
-                    s.Find<L_Text_Button>("oLOT_NB_Tab1").BControl.PerformClick();
-                    Assert.StartsWith("입력한 수량보다 LOT재고가 더 적습니다.", s.Messages.Single());
-                    Assert.Equal("LOT-A", d[d.Rows.Fixed, "LOT_NB"]);
-                    Assert.Equal(6m, d[d.Rows.Fixed, "ISU_QT"]);
-                    Assert.Equal(4m, d[d.Rows.Fixed + 1, "ISU_QT"]);
-                    Assert.Equal("LOT-A", Db("SELECT LOT_NB FROM ISU_D WHERE ISU_NB = 'SJ8-1' AND ISU_SQ = 1")[0]);
-                }
+                FlexGrid d = D(s);
+                Session.Dialog<CustomHelpDialog>(() => s.Find<L_Text_Button>("oLOT_NB_Tab1").BControl.PerformClick(), h => Session.Pick(h, "LOT-A"));
+                Assert.StartsWith("입력한 수량보다 LOT재고가 더 적습니다.", s.Messages.Single());
+                Assert.Equal("LOT-A", d[d.Rows.Fixed, "LOT_NB"]);
+                Assert.Equal(6m, d[d.Rows.Fixed, "ISU_QT"]);
+                Assert.Equal(4m, d[d.Rows.Fixed + 1, "ISU_QT"]);
+                Assert.Equal("LOT-A", Db("SELECT LOT_NB FROM ISU_D WHERE ISU_NB = 'SJ8-1' AND ISU_SQ = 1")[0]);
             }
-            finally { CodeHelpLookup.AutoAnswer = null; }
         }
 
         // Clicks the check box of a row.

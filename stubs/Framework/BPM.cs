@@ -534,11 +534,12 @@ namespace Selneza.Asp.Pages.Common.BPM
             return true;
         }
 
-        /// <summary>Adds the employee's warehouse restriction (WH_ONLY_YN) to a warehouse help filter.</summary>
+        /// <summary>Adds the employee's warehouse restriction (WH_ONLY_YN) to a warehouse help filter; the help binds the
+        /// login's employee to its ?.</summary>
         public string GetWarehouseEtcWhere(string where, bool byEmployee)
         {
             if (!byEmployee || BpmDb.Str(Emp["WH_ONLY_YN"]) != "1") return where;
-            return where + string.Format(" AND WH_CD = '{0}'", BpmDb.Str(Emp["WH_CD"]).Replace("'", "''"));
+            return where + " AND WH_CD = (SELECT WH_CD FROM BPM_EMP_CTRL WHERE EMP_CD = ?)";
         }
     }
 

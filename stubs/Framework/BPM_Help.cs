@@ -21,9 +21,6 @@ namespace Selneza.Asp.Pages.Common.BPM
     /// column when rows are picked by ticking), OK and Cancel.</summary>
     public class BPM_ListDialog : Form
     {
-        /// <summary>Runs each time a BPM dialog is on screen, so a test can work it (tick rows, type, click OK).</summary>
-        public static Action<BPM_ListDialog> Opened;
-
         public readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false };
         public readonly FlowLayoutPanel Inputs = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, WrapContents = false };
         public readonly TextBox SearchBox = new TextBox { Width = 160 };
@@ -87,12 +84,6 @@ namespace Selneza.Asp.Pages.Common.BPM
         public DataRow[] CheckedRows => Table.Rows.Cast<DataRow>().Where(r => r["S"] is bool b && b).ToArray();
 
         public DataRow CurrentRow => Grid.CurrentRow == null ? null : ((DataRowView)Grid.CurrentRow.DataBoundItem).Row;
-
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            Opened?.Invoke(this);
-        }
 
         internal static void Info(string title, DataTable rows)
         {

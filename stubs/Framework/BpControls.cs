@@ -642,9 +642,6 @@ namespace Selneza.Asp.Windows.BpControls
     /// <summary>The code help list behind a CODEHELP_DEF: used by the L_* controls and by FlexGrid columns.</summary>
     public static class CodeHelpLookup
     {
-        /// <summary>Test hook: when set, answers every help list and CustomHelpDialog with the row it picks (null = cancel) instead of showing it.</summary>
-        public static Func<DataTable, DataRow> AutoAnswer;
-
         sealed class Def
         {
             public string Title, Table, Code, Name, Extra, Code2Col, UseCol;
@@ -684,7 +681,8 @@ namespace Selneza.Asp.Windows.BpControls
         public static bool IsLot(CODEHELP_DEF helpId) { return Defs.TryGetValue(helpId, out Def d) && d.Table == null; }
         internal static string Title(CODEHELP_DEF helpId) { return Defs[helpId].Title + " 도움"; }
 
-        /// <summary>The rows behind helpId: code, name, then extra columns; text and the keys are parameters, the where clause is appended as given.</summary>
+        /// <summary>The rows behind helpId: code, name, then extra columns; text and the keys are parameters, the where clause is appended as given
+        /// (a ? in it is the login's employee).</summary>
         public static DataTable Load(CODEHELP_DEF helpId, string text, string whereClause, string code2 = null, string useYn = null)
         {
             Def d = Defs[helpId];
@@ -696,6 +694,7 @@ namespace Selneza.Asp.Windows.BpControls
             if (d.UseCol != null && !string.IsNullOrEmpty(useYn)) { sql.Append(" AND " + d.UseCol + " = ?"); args.Add(useYn); }
             // The page writes SQL Server's two-argument ISNULL; MariaDB names it IFNULL.
             if (!string.IsNullOrWhiteSpace(whereClause)) sql.Append(" AND (" + Regex.Replace(whereClause, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase) + ")");
+            foreach (Match m in Regex.Matches(whereClause ?? "", @"\?")) args.Add(Base.IGlobal.InfoUser.EmpCode);
             return ICubeService.Select(sql.Append(" ORDER BY " + d.Code).ToString(), args.ToArray());
         }
 
@@ -770,16 +769,6 @@ namespace Selneza.Asp.Windows.BpControls
             int h = s.StartsWith("Center") ? 2 : s.StartsWith("Right") ? 4 : 1;
             int v = s.EndsWith("Top") ? 1 : s.EndsWith("Bottom") ? 256 : 16;
             aligns[column] = (DataGridViewContentAlignment)(h * v);
-        }
-
-        public new DialogResult ShowDialog() { return ShowDialog(null); }
-
-        public new DialogResult ShowDialog(IWin32Window owner)
-        {
-            if (CodeHelpLookup.AutoAnswer == null) return base.ShowDialog(owner);
-            DataRow row = CodeHelpLookup.AutoAnswer(table);
-            DataRows = row == null ? new DataRow[0] : new[] { row };
-            return row == null ? DialogResult.Cancel : DialogResult.OK;
         }
 
         protected override void OnLoad(EventArgs e)

@@ -55,7 +55,6 @@ namespace C1.Win.C1FlexGrid
         internal C1FlexGrid Grid;
         private bool _visible = true;
         public bool Visible { get { return _visible; } set { _visible = value; Grid?.Changed(); } }
-        public object UserData { get; set; }
     }
 
     public class Column : RowCol

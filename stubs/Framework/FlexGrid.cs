@@ -144,7 +144,8 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
         public bool EnabledHeaderCheck { get; set; } = true;
         public string UniqueID { get; set; }
         public DataChecker DataChecker { get; } = new DataChecker();
-        public IList<string> ExceptPrintColumns { get { return _exceptPrint; } }
+        /// <summary>A column SetExceptPrintColumn leaves out of printing and Excel.</summary>
+        internal bool IsExceptPrint(string colName) { return _exceptPrint.Contains(colName); }
         public DataTable DataTable { get { return Table; } }
         public int RowCount { get { return DataRows.Count; } }
         public C1FlexGrid FlexGridV2 { get { return this; } }
@@ -620,13 +621,10 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             return string.CompareOrdinal(Convert.ToString(a), Convert.ToString(b));
         }
 
-        /// <summary>The menu the last right-click on a row built (shown when it has entries).</summary>
-        public ContextMenuStrip ShownContextMenu { get; private set; }
-
         protected override void OnContextMenu(Point location)
         {
             if (ContextMenuCustomAdd == null) return;
-            var menu = ShownContextMenu = new ContextMenuStrip();
+            var menu = new ContextMenuStrip();
             ContextMenuCustomAdd(this, new GridContextEventArgs(ContextMode.Custom, menu));
             if (menu.Items.Count > 0) menu.Show(this, location);
         }

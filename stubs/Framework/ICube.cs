@@ -87,18 +87,6 @@ namespace Melralia.SELNEZA.ICube.Service
             }
         }
 
-        /// <summary>Runs one parameterised statement (values bound in order to ?) and returns the rows affected.</summary>
-        public static int Execute(string sql, params object[] args)
-        {
-            using (var con = new MySqlConnection(ConnectionString))
-            using (var cmd = new MySqlCommand(sql, con))
-            {
-                con.Open();
-                foreach (object v in args ?? new object[0]) cmd.Parameters.Add(new MySqlParameter { Value = ToDb(v) });
-                return cmd.ExecuteNonQuery();
-            }
-        }
-
         static DataTable ReadTable(MySqlDataReader r)
         {
             var dt = new DataTable();

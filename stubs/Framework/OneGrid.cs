@@ -187,12 +187,6 @@ namespace Selneza.Asp.Windows.OneControls.OneGrids
             }
         }
 
-        /// <summary>Shows the bound row's fields again after code changed the row.</summary>
-        public void RefreshBinding()
-        {
-            Bind(BindingRow);
-        }
-
         private void ShowValues(IBindingControl b, DataRow row)
         {
             bool readable = row != null && row.RowState != DataRowState.Deleted;

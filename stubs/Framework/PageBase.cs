@@ -54,7 +54,6 @@ namespace Selneza.Asp.Windows.Forms
         public void ToolBarSelect() { OnToolBarSelect(); }
         public void ToolBarDelete() { OnToolBarDelete(); }
         public void ToolBarPrint() { OnToolBarPrint(); }
-        public void ToolBarCustom(object sender) { OnToolBarCustom(sender, EventArgs.Empty); }
         public bool ToolBarClose() { return OnToolBarClose(); }
         /// <summary>Hands a key to the page; true when the page marked it handled (Cancel).</summary>
         public bool UIKeyDown(Keys key) { var e = new UIKeyEventArgs(key); OnUIKeyDown(e); return e.Cancel; }

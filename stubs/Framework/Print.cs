@@ -77,12 +77,13 @@ namespace Selneza.Asp.Windows.Print
             return "<html><head><meta charset=\"utf-8\"><title>" + H(title) + "</title></head><body>\n" + body + "</body></html>\n";
         }
 
-        // Visible grid columns other than the check column "S", in grid order; only those in dt when dt is given.
+        // Visible grid columns other than the check column "S" and those left out of printing, in grid order; only those in
+        // dt when dt is given.
         public static List<int> Columns(FlexGrid grid, DataTable dt)
         {
             var cols = new List<int>();
             for (int c = 0; c < grid.Cols.Count; c++)
-                if (grid.Cols[c].Visible && grid.Cols[c].Name != "S" && !string.IsNullOrEmpty(grid.Cols[c].Name)
+                if (grid.Cols[c].Visible && grid.Cols[c].Name != "S" && !string.IsNullOrEmpty(grid.Cols[c].Name) && !grid.IsExceptPrint(grid.Cols[c].Name)
                     && (dt == null || dt.Columns.Contains(grid.Cols[c].Name)))
                     cols.Add(c);
             return cols;
