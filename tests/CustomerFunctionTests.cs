@@ -3,18 +3,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Selneza.Asp.Windows.BpControls;
-using Selneza.Asp.Windows.OneControls.Context;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Pages.Common.BPM;
 using Selneza.Asp.Pages.Business;
 using Xunit;
 using static Tests.Session;
+using static Tests.Work;
 
 namespace Tests
 {
@@ -395,17 +393,6 @@ namespace Tests
             entry.PerformClick();
         }
 
-        /// <summary>Right-click on a row; the context menu it opens, as the grid's handlers built it.</summary>
-        static ContextMenuStrip RightClick(FlexGrid grid, int row)
-        {
-            ContextMenuStrip shown = null;
-            GridContextEventHandler seen = (o, e) => shown = e.GridContext;
-            grid.ContextMenuCustomAdd += seen;
-            Click(grid, row, grid.Cols.Contains("ITEM_CD") ? "ITEM_CD" : "ISU_NB", MouseButtons.Right);
-            grid.ContextMenuCustomAdd -= seen;
-            return shown;
-        }
-
         static ToolStripMenuItem Item(ContextMenuStrip menu, string item)
         {
             Func<ToolStripItemCollection, IEnumerable<ToolStripMenuItem>> all = null;
@@ -427,15 +414,6 @@ namespace Tests
             Assert.True(grid.StartEditing(row, grid.Cols.IndexOf(col)));
             grid.Editor.Text = text;
             Assert.True(grid.FinishEditing());
-        }
-
-        /// <summary>A mouse click on a cell of a grid (the right button opens the grid's context menu).</summary>
-        static void Click(C1FlexGrid grid, int row, string col, MouseButtons button)
-        {
-            int c = grid.Cols.IndexOf(col);
-            var rect = (Rectangle)typeof(C1FlexGrid).GetMethod("CellRect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { row, c });
-            var p = new Point(rect.X + 2, rect.Y + 2);
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(button, 1, p.X, p.Y, 0) });
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Windows.Base;
@@ -176,14 +175,9 @@ namespace Tests
             using (var s = new Session())
             {
                 FlexGrid h = Search(s);
-                ToolStrip menu = null;
-                h.ContextMenuCustomAdd += (o, e) => menu = (ToolStrip)e.GridContext;
-                var rect = (System.Drawing.Rectangle)typeof(C1.Win.C1FlexGrid.C1FlexGrid).GetMethod("CellRect", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(h, new object[] { RowOf(h, "OT-X-2"), h.Cols["ISU_NB"].Index });
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(h, new object[] { new MouseEventArgs(MouseButtons.Right, 1, rect.X + 3, rect.Y + 3, 0) });
+                ContextMenuStrip menu = Work.RightClick(h, RowOf(h, "OT-X-2"));
                 menu.Items["ExcelPrint"].PerformClick();
-                ((ToolStripDropDown)menu).Close();
+                menu.Close();
                 string sheet = File.ReadAllText(Files(s, "엑셀 파일을").Single());
                 Assert.Contains("<th>출고창고</th><td>WO1 출력창고</td>", sheet);
                 Assert.Contains("<td>OT-X-1</td>", sheet);

@@ -2,10 +2,13 @@
 // typing into the grids and the line panel as a user does.
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using Selneza.Asp.Windows.BpControls;
+using Selneza.Asp.Windows.OneControls.Context;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Xunit;
 
@@ -64,6 +67,24 @@ namespace Tests
         public static void Press(Control c, Keys key)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>A mouse click on a cell of a grid (the right button opens the grid's context menu).</summary>
+        public static void Click(C1FlexGrid grid, int row, string col, MouseButtons button)
+        {
+            var rect = (Rectangle)typeof(C1FlexGrid).GetMethod("CellRect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { row, grid.Cols.IndexOf(col) });
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(button, 1, rect.X + 2, rect.Y + 2, 0) });
+        }
+
+        /// <summary>Right-click on a row; the context menu it opens, as the grid's handlers built it.</summary>
+        public static ContextMenuStrip RightClick(FlexGrid grid, int row)
+        {
+            ContextMenuStrip shown = null;
+            GridContextEventHandler seen = (o, e) => shown = e.GridContext;
+            grid.ContextMenuCustomAdd += seen;
+            Click(grid, row, grid.Cols.Contains("ITEM_CD") ? "ITEM_CD" : "ISU_NB", MouseButtons.Right);
+            grid.ContextMenuCustomAdd -= seen;
+            return shown;
         }
 
         // Types a code into a code box of the line panel and presses Enter.
