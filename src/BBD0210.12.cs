@@ -127,7 +127,7 @@ namespace Selneza.Asp.Pages.Business
                     // 일괄출고 데이터 검색
                     DataRow[] foundRows = dtISU.Select(String.Format("ISU_NB = '{0}' AND ISU_SQ = {1}" , row["ISU_NB"], row["ISU_SQ"]));
                     // Each original line must match exactly one selected shipment line. No match
-                    // or a duplicate match stops the re-issue loop.
+                    // or a duplicate match stops the whole apply, so nothing is saved.
                     if (foundRows == null || foundRows.Length != 1)
                     {
                         MsgHandler.CloseMsgProgressAuto();
@@ -135,7 +135,7 @@ namespace Selneza.Asp.Pages.Business
                             LangUtil.GetLangString(GlobalConfig.CApplication.Language, "BBD0210", 1298, "적용도중 오류가 발생했습니다.\r\n-> 선택된 출고건과 조회된 출고건이 다릅니다.")  // 적용도중 오류가 발생했습니다.\r\n-> 선택된 출고건과 조회된 출고건이 다릅니다.
                             , MessageBoxButtons.OK, Msg.IconType.FAIL
                             );
-                        break;
+                        return;
                     }
 
                     // 위치 변경
