@@ -51,12 +51,13 @@ namespace Selneza.Asp.Pages.Business
                     iNegative = -1;
                     qt *= (iNegative);
                 }
-                // The loop ends only when fac is greater than zero. qt is non-negative here, so a
-                // zero or negative factor never drives it below zero. Each pass takes one whole
+                // The loop runs only when fac is greater than zero; a zero or negative factor
+                // leaves the whole quantity as the remainder. Each pass takes one whole
                 // factor off qt, and the pass that goes below zero gives the remainder. Example:
                 // qt 25 with fac 10 gives 2 whole units and a remainder of 5; qt 20 gives 2 and 0;
                 // qt 0 gives 0 and 0.
-                while (true)
+                if (fac <= 0) arrReturn[2] = qt;
+                else while (true)
                 {   // 적용수량 올림수량/날수 구하기
                     qt -= fac;
                     if (qt < 0)

@@ -34,6 +34,9 @@ namespace Tests
                 + " ('1000', 'AP10ISU', 'AP10', ?, '0', '0', '0', '1000', '1100', '20240001', '0', '0', 'KRW', 1, 'W100')", Today);
             Session.Sql("REPLACE INTO ISU_D (CO_CD, ISU_NB, ISU_SQ, ITEM_CD, SO_QT, ISU_QT, ISU_UM, ISU_NB_ORG, ISU_SQ_ORG, EXCH_CD, EXCH_RT, LC_CD) VALUES"
                 + " ('1000', 'AP10ISU', 1, 'AP10I', 5, 5, 200, NULL, NULL, 'KRW', 1, 'L100'), ('1000', 'AP10RET', 1, 'AP10I', -2, -2, 200, 'AP10ISU', 1, 'KRW', 1, 'L100')");
+            // N3386 also splits the quantity into bundles of the line's conversion factor; without one it is all pieces.
+            foreach (string site in new[] { "", "N3386" })
+            using (Setting("CUST_CODE", site))
             using (Session s = Open(0))
             {
                 DataRow listed = null;
@@ -51,6 +54,7 @@ namespace Tests
                 Assert.Equal(new[] { "AP10I", "-3", "AP10ISU", "1" }, Cells(d, d.Rows.Fixed, "ITEM_CD", "SO_QT", "ISU_NB_ORG", "ISU_SQ_ORG"));
                 Assert.Equal("AP10", h[h.Row, "TR_CD"]);
                 Assert.Equal(new[] { "적용되었습니다. 출고일자 및 마감구분을 입력하고 저장하십시오." }, s.Messages);
+                if (site != "") Assert.Equal(new[] { "0", "-3" }, Cells(d, d.Rows.Fixed, "BUNDLE_QT", "PIECE_QT"));
             }
         }
 
