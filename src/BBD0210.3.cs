@@ -605,11 +605,9 @@ namespace Selneza.Asp.Pages.Business
                 if (m_strKeyLockCode.StartsWith("DZS30910") && row["ITEM_CD"] != null && row["ITEM_CD"] != DBNull.Value && row["ITEM_CD"].ToString().Trim().Length == 12
                     && int.TryParse(row["ITEM_CD"].ToString().Trim().Substring(3, 9), out ix))
                 {
-                    // The substrings below assume the parsed number has exactly 9 digits. Leading
-                    // zeros are lost in int.Parse, so "0123456789" style suffixes such as
-                    // "012345678" give "12345678". Substring(5, 4) then runs past the end, throws,
-                    // and is rethrown to the caller.
-                    string iNum = ix.ToString();
+                    // The substrings below read the 9-character suffix as text, so leading zeros
+                    // such as in "012345678" are kept and every substring stays in range.
+                    string iNum = row["ITEM_CD"].ToString().Trim().Substring(3, 9);
                     row.BeginEdit();
 
                     decimal unit = 0;

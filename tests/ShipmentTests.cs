@@ -67,6 +67,12 @@ namespace Tests
                 Assert.Equal(CHECK_STATE.None, d.GetCheckState(d.Rows.Count - 1));
                 Assert.Equal("출고장", s.Find<L_Text_Button_Text>("oLC_CD_Tab1").CControlText);
             }
+            // Under key lock DZS30910 the last nine digits of a line's item code give thickness, width and length.
+            Masters("WJ2", "TJ2", "PLT012000800");
+            Shipment("SJ2-3", "20200401", "WJ2", "TJ2", "PLT012000800", 1);
+            using (Session.Setting("KEYLOCK_NO", "DZS30910"))
+            using (var s = Search("WJ2", "20200401", "20200401"))
+                Assert.Equal(new object[] { 0m, 1200m, 800m }, new[] { "DM_THICK", "DM_WIDTH", "DM_LENGTH" }.Select(c => D(s)[D(s).Rows.Fixed, c]));
         }
 
         [Fact]
