@@ -196,7 +196,7 @@ namespace Selneza.Asp.Pages.Business
                     // Only a change to KRW forces the rate to 1. Other currency codes are left for
                     // the rate column to drive.
                     if (customize == CUSTOMIZE.valvalin
-                        && f[e.Row, "USER_DEF_EXCH_CD"].ToString() == "KRW")
+                        && f.DataNew.ToString() == "KRW")
                     {
                         if (f.GetCheckState(e.Row) == Selneza.Asp.Windows.OneControls.FlexGrids.CHECK_STATE.UPDATE || f.GetCheckState(e.Row) == Selneza.Asp.Windows.OneControls.FlexGrids.CHECK_STATE.INSERT)
                         {
