@@ -74,7 +74,7 @@ namespace Selneza.Asp.Pages.Business
         }
 
         /// <summary>
-        /// Recomputes DSP_UM from CUST_UM divided by UNITCHNG_NB. The result always returns false.
+        /// Recomputes DSP_UM from CUST_UM multiplied by UNITCHNG_NB. The result always returns false.
         /// </summary>
         private bool MatchDSP_UM(int row)
         {
@@ -87,9 +87,9 @@ namespace Selneza.Asp.Pages.Business
 
                 decimal so_qt = 0m;
                 so_qt = EmptyIsZero(dtRow["UNITCHNG_NB"]);
-                // An empty or zero UNITCHNG_NB counts as 1, so the division cannot throw.
+                // An empty or zero UNITCHNG_NB counts as 1.
                 so_qt = so_qt == 0 ? 1 : so_qt;
-                decimal calc_qt = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", EmptyIsZero(dtRow["CUST_UM"]) / so_qt);
+                decimal calc_qt = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", EmptyIsZero(dtRow["CUST_UM"]) * so_qt);
 
 
                 if (DecParse(dtRow["DSP_UM"]) != calc_qt)

@@ -159,6 +159,17 @@ namespace Tests
                     Assert.True(Type(d, d.Rows.Fixed, "ITEM_CD", "IP4"));
                     Assert.True(decimal.Parse(site[2]) == Convert.ToDecimal(d[d.Rows.Fixed, site[1]]), site[0] + " " + d[d.Rows.Fixed, site[1]]);
                 }
+            // 에이스: a typed stock-unit price gives the price of one management unit of UNITCHNG_NB stock units.
+            Session.Sql("UPDATE MA_ITEM SET UNITCHNG_NB = 12 WHERE ITEM_CD = 'IP4'");
+            using (Setting("CUST_CODE", "N5857"))
+            using (var s = Search("WP4", "20210201", "20210228"))
+            {
+                FlexGrid d = D(s);
+                EnterHeader(s, "20210210", "TP4");
+                Assert.True(Type(d, d.Rows.Fixed, "ITEM_CD", "IP4"));
+                Assert.True(Type(d, d.Rows.Fixed, "CUST_UM", "100"));
+                Assert.Equal(1200m, d[d.Rows.Fixed, "DSP_UM"]);
+            }
             Session.Sql("REPLACE INTO BPM_SALE_PRICE (ITEM_CD, UM_FG, START_DT, SALE_UM) VALUES ('IP4', '01', '20200101', 1000)");
             Session.Sql("REPLACE INTO TR_MARJIN (TR_CD, CUST_FG, UM_FG, MARJIN_UM) VALUES ('TP4', '0', '01', 55)");
             using (Setting("CUST_CODE", "N2907"))
