@@ -188,7 +188,7 @@ public partial class BBD0210 : Selneza.Asp.Windows.Forms.PageBase
         this.oICM_RCV_PO_UM2.AControlSize = new Size(182,18);
         this.oICM_RCV_PO_UM2.AControlZeroInput = true;
         this.oICM_RCV_PO_UM2.BackColor = Color.FromArgb(233,240,245);
-        this.oICM_RCV_PO_UM2.BindingColumnName = new String[] {"ICM_RCV_UM"};
+        this.oICM_RCV_PO_UM2.BindingColumnName = new String[] {"ICM_RCV_PO_UM"};
         this.oICM_RCV_PO_UM2.Code1 = null;
         this.oICM_RCV_PO_UM2.Code2 = null;
         this.oICM_RCV_PO_UM2.Code3 = null;

@@ -313,7 +313,7 @@ namespace Selneza.Asp.Pages.Business
             this.oICM_RCV_PO_UM.AControlZeroInput = true;
             this.oICM_RCV_PO_UM.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(240)))), ((int)(((byte)(245)))));
             this.oICM_RCV_PO_UM.BindingColumnName = new string[] {
-        "ICM_RCV_UM"};
+        "ICM_RCV_PO_UM"};
             this.oICM_RCV_PO_UM.Code1 = null;
             this.oICM_RCV_PO_UM.Code2 = null;
             this.oICM_RCV_PO_UM.Code3 = null;
