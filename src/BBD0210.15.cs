@@ -81,8 +81,8 @@ namespace Selneza.Asp.Pages.Business
                 return;
             }
 
-            // The third tab's detail grid never gets partner names.
-            if (flex.Equals(_flexTab3_D))
+            // The third tab's header grid never gets partner names.
+            if (flex.Equals(_flexTab3_H))
             {
                 return;
             }

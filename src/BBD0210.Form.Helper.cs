@@ -205,7 +205,7 @@ namespace Selneza.Asp.Pages.Business
 							SetTalvaRaValue(_flexH, _flexH.Row);
 							if (customize == CUSTOMIZE.garvovel)
 							{
-								if (!_flexH.Equals(_flexTab3_D))
+								if (!_flexH.Equals(_flexTab3_H))
 								{
 									SetTrinfoCustomizeGarnoFen(_flexH, _flexH.Row, row);
 								}
