@@ -194,9 +194,11 @@ namespace Selneza.Asp.Pages.Business {
         /// Grid 수정 이벤트
         /// </summary>
         private void grid_ValidateEdit(object sender, C1.Win.C1FlexGrid.ValidateEditEventArgs e) {
-            // Set on every validated edit, even when the value did not change; only RCV_QT is
-            // editable in this grid, so this flags quantity edits.
-            _flexH[e.Row, "EDIT_YN"] = "1";
+            // Set on every validated edit of RCV_QT, even when the value did not change, so this
+            // flags quantity edits only.
+            if (this._flexH.Cols[e.Col].Name.Equals("RCV_QT")) {
+                _flexH[e.Row, "EDIT_YN"] = "1";
+            }
         }
         #endregion
 

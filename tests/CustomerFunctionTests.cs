@@ -156,8 +156,10 @@ namespace Tests
                     {
                         FlexGrid list = Get<FlexGrid>(d, "_flexH");
                         Assert.Equal(new object[] { 2, "CF17S", 2m }, Values(list.GetDataRow(1), "ISU_SQ", "ITEM_CD", "RCV_QT"));
-                        Edit(list, 1, "RCV_QT", "1");
                         Click(list, 1, "S", MouseButtons.Left);
+                        Get<Button>(d, "btnConfirm").PerformClick();
+                        Assert.Equal("처리한 항목이 없습니다.", s.Messages.Last());
+                        Edit(list, 1, "RCV_QT", "1");
                         Get<Button>(d, "btnConfirm").PerformClick();
                     });
                     Assert.Contains("1건의 항목을 처리했습니다.", s.Messages);

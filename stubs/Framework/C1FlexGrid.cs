@@ -553,11 +553,16 @@ namespace C1.Win.C1FlexGrid
             return !e.Cancel;
         }
 
-        /// <summary>Check-box cell clicked: StartEdit (cancellable), flip, AfterEdit.</summary>
+        /// <summary>Check-box cell clicked: StartEdit and ValidateEdit (both cancellable), flip, AfterEdit.</summary>
         protected void ToggleCheck(int row, int col)
         {
             if (!RaiseStartEdit(row, col)) return;
             object old = this[row, col];
+            EditOldValue = old;
+            EditNewValue = !IsTrue(old);
+            var e = new ValidateEditEventArgs(row, col);
+            ValidateEdit?.Invoke(this, e);
+            if (e.Cancel) return;
             this[row, col] = !IsTrue(old);
             RaiseAfterEdit(row, col, old);
         }
