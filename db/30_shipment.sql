@@ -1,5 +1,5 @@
 -- Shipments (출하): header ISU_H and lines ISU_D, with the columns USP_BBD0210_DML_H / _DML_D and
--- USP_BBD0210_BULK_INSERT_UPDATE write (the page's parameter lists in src/BBD0210.10.cs, in that order).
+-- USP_BBD0210_BULK_INSERT_UPDATE write (the page's parameter lists in src/BBD0210.Save.cs, in that order).
 CREATE TABLE IF NOT EXISTS ISU_H (
     CO_CD VARCHAR(10) NOT NULL,
     ISU_NB VARCHAR(20) NOT NULL,
@@ -302,7 +302,7 @@ BEGIN
     END IF;
 END //
 
--- Grid row handler of the header (BBD0210.10.cs _flexH_DBHandler): I/U/D one header; OUT the ISU_NB and the time.
+-- Grid row handler of the header (BBD0210.Save.cs _flexH_DBHandler): I/U/D one header; OUT the ISU_NB and the time.
 CREATE OR REPLACE PROCEDURE USP_BBD0210_DML_H(
     p_lang VARCHAR(10), p_CO_CD VARCHAR(10), p_dml CHAR(1), p_ISU_NB VARCHAR(20), p_TR_CD VARCHAR(20),
     p_ISU_DT VARCHAR(8), p_WH_CD VARCHAR(20), p_LC_CD VARCHAR(20), p_SO_FG VARCHAR(20), p_EXCH_CD VARCHAR(20),
@@ -369,7 +369,7 @@ BEGIN
     SET o_dt = DATE_FORMAT(NOW(), '%Y-%m-%d %H:%i:%s');
 END //
 
--- Save of one shipment on leaving its row (BBD0210.11.cs BulkInsertUpdateDataInner): the header array (saved when
+-- Save of one shipment on leaving its row (BBD0210.BulkSave.cs BulkInsertUpdateDataInner): the header array (saved when
 -- its [2] is I or U, else p_isu_nb is the shipment) and the changed lines ([{"object": [line array]}]), in one
 -- transaction. OUT: the ISU_NB, the time, and the new ISU_SQs of the inserted lines in order (a JSON array).
 CREATE OR REPLACE PROCEDURE USP_BBD0210_BULK_INSERT_UPDATE(p_lang VARCHAR(10), p_co VARCHAR(10), p_isu_nb VARCHAR(20),
@@ -396,7 +396,7 @@ BEGIN
     SET o_dt = DATE_FORMAT(NOW(), '%Y-%m-%d %H:%i:%s');
 END //
 
--- Search (BBD0210.3.cs SelectHeader): the shipments of a tab (MAP_FG) in the conditions, with the names the header
+-- Search (BBD0210.Toolbar.cs SelectHeader): the shipments of a tab (MAP_FG) in the conditions, with the names the header
 -- grid shows. Empty conditions do not filter; department / employee come null below grant 3 / 4. PLN_FG (item's /
 -- customer's / shipment's person) is read as the shipment's PLN_CD, the one person kept. ITEM_FG picks item code /
 -- name / spec for ITEM_LIKE, ETC_FG shipment number / header remark / line remark for ETC_LIKE. The customer's
@@ -447,7 +447,7 @@ BEGIN
      ORDER BY h.ISU_DT, h.ISU_NB;
 END //
 
--- Lines of one shipment (BBD0210.3.cs SelectDetail; none for a null ISU_NB) with the item's master values, the
+-- Lines of one shipment (BBD0210.Toolbar.cs SelectDetail; none for a null ISU_NB) with the item's master values, the
 -- names the line grid and the line panel show, and the grid's customer columns that have no table (empty).
 -- DSP_UM is the unit price as the header's UMVAT_FG shows it (VAT included: VAT_UM).
 CREATE OR REPLACE PROCEDURE USP_BBD0210_SELECT_D(p_lang VARCHAR(10), p_co VARCHAR(10), p_isu_nb VARCHAR(20))

@@ -15,7 +15,7 @@ CREATE TABLE IF NOT EXISTS ALIMI_MSG (
     CONFIRM_FG CHAR(1) NOT NULL DEFAULT '0'
 )//
 
--- The Alimi's call (string[9], ExecuteCall in src/BBD0210.12.cs): language, company, page, receiving user,
+-- The Alimi's call (string[9], ExecuteCall in src/BBD0210.BulkReturnsAndCalls.cs): language, company, page, receiving user,
 -- business area, sent from, sent to, request kind ('' or NULL = any), confirmed flag. Counts per kind and area.
 CREATE OR REPLACE PROCEDURE USP_BBD0210_ALIMI_SELECT(
     P_LANG VARCHAR(10), P_CO_CD VARCHAR(10), P_PAGE_CD VARCHAR(20), P_USER_ID VARCHAR(20), P_DIV_CD VARCHAR(10),
