@@ -1,4 +1,4 @@
--- Look-ups of the page's customer branches (job 4): customer info on choosing a customer, customer/item prices and
+-- Look-ups of the page's customer branches: customer info on choosing a customer, customer/item prices and
 -- rates on entering an item, LOT stock on changing a quantity, the credit check before saving, school help. The
 -- customer branches run when SDB_CFG CUST_CODE / KEYLOCK_NO say so (src/BBD0210.cs constructor).
 

@@ -1,6 +1,5 @@
 -- The documents the apply dialogs read (orders, sales requests, shipment requests, inspections), the lists they
--- search with what is left of each line after the shipments (ISU_D) that refer to it, the bulk order apply, and the
--- rule that a shipment line may not take more than what is left of its source line.
+-- search with what is left of each line after the shipments (ISU_D) that refer to it, and the bulk order apply.
 
 -- Orders (수주): SO_QT in the sales (management) unit, SO_UM / VAT_UM the unit price without / with VAT.
 CREATE TABLE IF NOT EXISTS SO_H (

@@ -1,4 +1,4 @@
--- Customer functions of BBD0210 (jobs 15-20): 출고(소급)적용 (BBD0210_BulkISU_Returns), 단가일괄설정 (N5918),
+-- Customer functions of BBD0210: 출고(소급)적용 (BBD0210_BulkISU_Returns), 단가일괄설정 (N5918),
 -- SET품 수불조정 (BBD0210_DlgSetItemMove), 배송정보 (BBD0210_ShipInfo), and their code lists.
 
 -- Delivery methods (ShipInfo SHIP_FG, help Code2 TS) and the price types of the N5918 dialog (help Code2 SU).

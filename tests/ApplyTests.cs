@@ -13,7 +13,7 @@ using static Tests.Work;
 
 namespace Tests
 {
-    // Jobs 10-14: the apply dialogs opened from the tab's buttons (or F6/F7/F8), worked through their own buttons.
+    // The apply dialogs opened from the tab's buttons (or F6/F7/F8), worked through their own buttons.
     public class ApplyTests
     {
         static readonly string Today = DateTime.Today.ToString("yyyyMMdd");

@@ -1,4 +1,4 @@
-// Job 4 of BBD0210 (change a saved shipment) and the customer branches' look-ups, worked through the shell's toolbar,
+// Changing a saved shipment and the customer branches' look-ups, worked through the shell's toolbar,
 // the grids' editing API and the line panel as a user does.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Jobs 15-20: the customer functions (출고(소급)적용, 단가일괄설정, SET품 수불조정, 배송정보, 출고 복사) and the line
+// The customer functions (출고(소급)적용, 단가일괄설정, SET품 수불조정, 배송정보, 출고 복사) and the line
 // context menus, opened where the page opens them and driven as a user does.
 using System;
 using System.Collections.Generic;

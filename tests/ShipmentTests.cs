@@ -1,4 +1,4 @@
-// Jobs 2, 3 and 5 of BBD0210 (search, new shipment, delete) and the rules they rest on, worked through the shell's
+// Search, new shipment and delete, and the rules they rest on, worked through the shell's
 // toolbar, the grids' editing API and the line panel as a user does.
 using System;
 using System.Data;
