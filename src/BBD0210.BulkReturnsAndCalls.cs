@@ -103,12 +103,12 @@ namespace Selneza.Asp.Pages.Business
                     }
 
                     // 반품출고
-                    if (m_strKeyLockCode.StartsWith("DZS30910")) { row["TMP_QT"] = ((decimal)0m) - EmptyIsZero(row["TMP_QT"]); }
-                    row["SO_QT"] = ((decimal)0m) - EmptyIsZero(row["SO_QT"]);    // 의뢰수량
-                    row["ISU_QT"] = ((decimal)0m) - EmptyIsZero(row["ISU_QT"]);  // 출고수량
-                    row["ISUG_AM"] = ((decimal)0m) - EmptyIsZero(row["ISUG_AM"]);  // 공급가액
-                    row["ISUV_AM"] = ((decimal)0m) - EmptyIsZero(row["ISUV_AM"]);  // 부가세액
-                    row["ISUH_AM"] = ((decimal)0m) - EmptyIsZero(row["ISUH_AM"]);  // 합계액
+                    if (m_strKeyLockCode.StartsWith("DZS30910")) { row["TMP_QT"] = 0m - EmptyIsZero(row["TMP_QT"]); }
+                    row["SO_QT"] = 0m - EmptyIsZero(row["SO_QT"]);    // 의뢰수량
+                    row["ISU_QT"] = 0m - EmptyIsZero(row["ISU_QT"]);  // 출고수량
+                    row["ISUG_AM"] = 0m - EmptyIsZero(row["ISUG_AM"]);  // 공급가액
+                    row["ISUV_AM"] = 0m - EmptyIsZero(row["ISUV_AM"]);  // 부가세액
+                    row["ISUH_AM"] = 0m - EmptyIsZero(row["ISUH_AM"]);  // 합계액
 
                     // Return lines point back to the shipment line they reverse. The re-issue pass
                     // clears this link, so re-issued lines stand on their own.
@@ -143,16 +143,16 @@ namespace Selneza.Asp.Pages.Business
                     else                            { row["MGMT_CD"] = row["MGMT_CD_OLD"]; }
                     
                     // 그외
-                    if (m_strKeyLockCode.StartsWith("DZS30910")) { row["TMP_QT"] = ((decimal)0m) - EmptyIsZero(row["TMP_QT"]); }  // 반품출고
+                    if (m_strKeyLockCode.StartsWith("DZS30910")) { row["TMP_QT"] = 0m - EmptyIsZero(row["TMP_QT"]); }  // 반품출고
                     // The same rows were negated in the first pass, so negating again here
                     // restores the original sign. For example, ISU_QT 10 goes to -10 for the
                     // return and back to 10 for the re-issue. This only works if the first pass
                     // has already packed its rows before these in-place changes.
-                    row["SO_QT"] = ((decimal)0m) - EmptyIsZero(row["SO_QT"]);       // 의뢰수량
-                    row["ISU_QT"] = ((decimal)0m) - EmptyIsZero(row["ISU_QT"]);     // 출고수량
-                    row["ISUG_AM"] = ((decimal)0m) - EmptyIsZero(row["ISUG_AM"]);   // 공급가액
-                    row["ISUV_AM"] = ((decimal)0m) - EmptyIsZero(row["ISUV_AM"]);   // 부가세액
-                    row["ISUH_AM"] = ((decimal)0m) - EmptyIsZero(row["ISUH_AM"]);   // 합계액
+                    row["SO_QT"] = 0m - EmptyIsZero(row["SO_QT"]);       // 의뢰수량
+                    row["ISU_QT"] = 0m - EmptyIsZero(row["ISU_QT"]);     // 출고수량
+                    row["ISUG_AM"] = 0m - EmptyIsZero(row["ISUG_AM"]);   // 공급가액
+                    row["ISUV_AM"] = 0m - EmptyIsZero(row["ISUV_AM"]);   // 부가세액
+                    row["ISUH_AM"] = 0m - EmptyIsZero(row["ISUH_AM"]);   // 합계액
                     row["ISU_NB_ORG"] = DBNull.Value; // 출고번호(원본)
                     row["ISU_SQ_ORG"] = DBNull.Value; // 순번(원본)
 

@@ -191,7 +191,7 @@ namespace Selneza.Asp.Pages.Business
                             // text. If it still equals the value the cell had on entry, an empty
                             // string is passed instead, so the dialog opens unfiltered. The last
                             // argument is true only when the edited row is the grid's last row.
-                            itemhelp = new BPM_SITEM_HELP(e.OriginValue.Equals(((object)_flexD[codeField]).ToString()) ? string.Empty : ((object)_flexD[codeField]).ToString(), null, null, null, null, null, null, (string[])null, (string[])null, true, e.Row + 1 == _flexD.Rows.Count);
+                            itemhelp = new BPM_SITEM_HELP(e.OriginValue.Equals(_flexD[codeField].ToString()) ? string.Empty : _flexD[codeField].ToString(), null, null, null, null, null, null, (string[])null, (string[])null, true, e.Row + 1 == _flexD.Rows.Count);
                             dialogResult = itemhelp.ShowDialog();
 
                         }
@@ -300,9 +300,9 @@ namespace Selneza.Asp.Pages.Business
                                 this.oDIV_CD.AControl.Text.ToString(),
                                 m_nGlobalGrant < 3 ? null : this.oDEPT_CD.AControl.Text.ToString(), 
                                 m_nGlobalGrant == 4 ? this.oEMP_CD.AControl.Text.ToString() : null,
-                                ((object)_flexH["TR_CD"]).ToString(), 
-                                ((object)f[e.Row, "ITEM_CD"]).ToString(),
-                                string.IsNullOrEmpty(((object)_flexH["SO_FG"]).ToString()) ? "0" : ((object)_flexH["SO_FG"]).ToString()
+                                _flexH["TR_CD"].ToString(), 
+                                f[e.Row, "ITEM_CD"].ToString(),
+                                string.IsNullOrEmpty(_flexH["SO_FG"].ToString()) ? "0" : _flexH["SO_FG"].ToString()
                         };
 
                         // 프로시져 실행 (해당 거래처에 대한 품목 출하 이력 최근 순 조회)
@@ -319,7 +319,7 @@ namespace Selneza.Asp.Pages.Business
                         pHelp.VisibleNumber = false;
 
                         // 도움창 값
-                        string pMapping_umfg = ((object)_flexH["UMVAT_FG"]).ToString().Equals("1") ? "VAT_UM" : "ISU_UM";
+                        string pMapping_umfg = _flexH["UMVAT_FG"].ToString().Equals("1") ? "VAT_UM" : "ISU_UM";
                         
                         pHelp.SetColMappingName("ISU_DT", pMapping_umfg, "ISU_NB", "ISU_SQ");
                         pHelp.SetColName(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "BBD0210", 1009, "출고일자"),
@@ -565,7 +565,7 @@ namespace Selneza.Asp.Pages.Business
                             SetTalvaRaValue(f, e.Row);
 
                             // 신규 등록 건은 수주 처리 건으로 자동 설정
-                            if (customize == CUSTOMIZE.welvanor && ((object)f).Equals((object)_flexTab1_H) && _flexTab1_H.GetCheckState(e.Row) == CHECK_STATE.CheckNew)
+                            if (customize == CUSTOMIZE.welvanor && f.Equals(_flexTab1_H) && _flexTab1_H.GetCheckState(e.Row) == CHECK_STATE.CheckNew)
                             {
                                 f[e.Row, "SO_FG"] = "0";
                                 f[e.Row, "PROC_FG"] = "1";

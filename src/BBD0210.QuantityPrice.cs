@@ -480,7 +480,7 @@ namespace Selneza.Asp.Pages.Business
 
 				// The previous-price lookup is used only when sale price flag 5 is set and
 				// SaleBeforePriceQt is 1. Other settings go to GetSalePrice instead.
-				if (BPM_UnitPrice.EqualToSalePriceFg((object)5) && BPM_UnitPrice.SaleBeforePriceQt == 1)
+				if (BPM_UnitPrice.EqualToSalePriceFg(5) && BPM_UnitPrice.SaleBeforePriceQt == 1)
 				{
 					#region 이전단가
 					object[] par7 = new object[8]
@@ -503,7 +503,7 @@ namespace Selneza.Asp.Pages.Business
 						 string.IsNullOrEmpty(hDataRow["SO_FG"].ToString()) ? "0" : hDataRow["SO_FG"].ToString()
 					 };
 
-					DataTable dts7 = (DataTable)(object)IGlobal.IMFrame.Invoke("USP_BBD0210_SELECT_BEFORE_DANGA", par7);
+					DataTable dts7 = (DataTable)IGlobal.IMFrame.Invoke("USP_BBD0210_SELECT_BEFORE_DANGA", par7);
 
 					// Prices are taken only when exactly one row comes back. With zero or several
 					// rows the current prices stay.
@@ -564,7 +564,7 @@ namespace Selneza.Asp.Pages.Business
 				  
 				
 				// The remaining steps run only for 에이스, and never on the third tab.
-				if (((object)_flexD).Equals((object)this._flexTab3_D) || customize != CUSTOMIZE.에이스)
+				if (_flexD.Equals(this._flexTab3_D) || customize != CUSTOMIZE.에이스)
 					return;
 
 				object[] objPackParam0855 = new object[]{
@@ -575,7 +575,7 @@ namespace Selneza.Asp.Pages.Business
 					this.m_strKRW        
 				 };
 
-				DataTable dtCust0855 = (DataTable)(object)IGlobal.IMFrame.Invoke("USP_BBD0210_BY_UM_N5857_SELECT", objPackParam0855);
+				DataTable dtCust0855 = (DataTable)IGlobal.IMFrame.Invoke("USP_BBD0210_BY_UM_N5857_SELECT", objPackParam0855);
 
 				// With no rows returned, CUST_UM keeps its current value, but the amounts below
 				// are still recalculated.
@@ -723,20 +723,20 @@ namespace Selneza.Asp.Pages.Business
                 if (customize != CUSTOMIZE.에이스)
                     return;
 
-                if (((object)this._flexD).Equals((object)this._flexTab3_D))
+                if (this._flexD.Equals(this._flexTab3_D))
                     return;
-                decimal vat_rt = this._calcTab1.GetVatRate(this._flexH[(object)"VAT_FG"]);
+                decimal vat_rt = this._calcTab1.GetVatRate(this._flexH["VAT_FG"]);
                 for (int row = this._flexD.Rows.Fixed; row < this._flexD.Rows.Count; ++row)
                 {
                     // Rows with an empty ITEM_CD or ISU_QT, or with ISU_QT of zero, are skipped,
                     // which keeps the division from throwing. Nothing changes unless the edited
                     // header column is UMVAT_FG.
-                    if (!(this._flexD[row, (object)"ITEM_CD"].ToString() == "") && !(this._flexD[row, (object)"ISU_QT"].ToString() == "") && this._flexH.Cols[col].Name.Equals("UMVAT_FG") && DecParse(this._flexD[row, (object)"ISU_QT"]) != 0)
+                    if (!(this._flexD[row, "ITEM_CD"].ToString() == "") && !(this._flexD[row, "ISU_QT"].ToString() == "") && this._flexH.Cols[col].Name.Equals("UMVAT_FG") && DecParse(this._flexD[row, "ISU_QT"]) != 0)
                     {
-                        if (this._flexH[this._flexH.Row, (object)"UMVAT_FG"].ToString() == "1")
-                            this._flexD[row, (object)"CUST_UM"] = (object)IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", DecParse(this._flexD[row, (object)"ISUH_AM"]) * vat_rt / DecParse(this._flexD[row, (object)"ISU_QT"]));
+                        if (this._flexH[this._flexH.Row, "UMVAT_FG"].ToString() == "1")
+                            this._flexD[row, "CUST_UM"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", DecParse(this._flexD[row, "ISUH_AM"]) * vat_rt / DecParse(this._flexD[row, "ISU_QT"]));
                         else
-                            this._flexD[row, (object)"CUST_UM"] = (object)IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", DecParse(this._flexD[row, (object)"ISUG_AM"]) * vat_rt / DecParse(this._flexD[row, (object)"ISU_QT"]));
+                            this._flexD[row, "CUST_UM"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", DecParse(this._flexD[row, "ISUG_AM"]) * vat_rt / DecParse(this._flexD[row, "ISU_QT"]));
                     }
                 }
             }
@@ -757,27 +757,27 @@ namespace Selneza.Asp.Pages.Business
                 if (customize != CUSTOMIZE.valvalin)
                     return;
 
-                if (((object)this._flexD).Equals((object)this._flexTab3_D))
+                if (this._flexD.Equals(this._flexTab3_D))
                     return;
-                decimal vat_rt = this._calcTab1.GetVatRate(this._flexH[(object)"VAT_FG"]);
+                decimal vat_rt = this._calcTab1.GetVatRate(this._flexH["VAT_FG"]);
                 for (int row = this._flexD.Rows.Fixed; row < this._flexD.Rows.Count; ++row)
                 {
-                    if (!(this._flexD[row, (object)"ITEM_CD"].ToString() == "") && !(this._flexD[row, (object)"SO_QT"].ToString() == ""))
+                    if (!(this._flexD[row, "ITEM_CD"].ToString() == "") && !(this._flexD[row, "SO_QT"].ToString() == ""))
                     {
                         if (this._flexH.Cols[col].Name.Equals("UMVAT_FG"))
                         {
                             // A zero SO_QT skips the division, which would otherwise throw.
-                            if (DecParse(this._flexD[row, (object)"SO_QT"]) != 0)
+                            if (DecParse(this._flexD[row, "SO_QT"]) != 0)
                             {
-                                if (this._flexH[this._flexH.Row, (object)"UMVAT_FG"].ToString() == "1")
-                                    this._flexD[row, (object)"USER_DEF_EXCH_UM"] = (object)IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "04", DecParse(this._flexD[row, (object)"USER_DEF_EXCHH_AM"]) * vat_rt / DecParse(this._flexD[row, (object)"SO_QT"]));
+                                if (this._flexH[this._flexH.Row, "UMVAT_FG"].ToString() == "1")
+                                    this._flexD[row, "USER_DEF_EXCH_UM"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "04", DecParse(this._flexD[row, "USER_DEF_EXCHH_AM"]) * vat_rt / DecParse(this._flexD[row, "SO_QT"]));
                                 else
-                                    this._flexD[row, (object)"USER_DEF_EXCH_UM"] = (object)IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "04", DecParse(this._flexD[row, (object)"USER_DEF_EXCH_AM"]) * vat_rt / DecParse(this._flexD[row, (object)"SO_QT"]));
+                                    this._flexD[row, "USER_DEF_EXCH_UM"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "04", DecParse(this._flexD[row, "USER_DEF_EXCH_AM"]) * vat_rt / DecParse(this._flexD[row, "SO_QT"]));
                             }
                         }
                         // This runs for every row with an item and a quantity, even when the
                         // edited column is not UMVAT_FG.
-                        this.CalculateCustomizing36897_KOR(row, this._flexD.Cols[(object)"USER_DEF_EXCH_UM"].Index);
+                        this.CalculateCustomizing36897_KOR(row, this._flexD.Cols["USER_DEF_EXCH_UM"].Index);
                     }
                 }
             }

@@ -91,7 +91,6 @@ namespace C1.Win.C1FlexGrid
         public Column this[int index] { get { return List[index]; } }
         /// <summary>The column named name, or null.</summary>
         public Column this[string name] { get { return List.FirstOrDefault(c => c.Name == name); } }
-        public Column this[object key] { get { return key is int i ? List[i] : this[Convert.ToString(key)]; } }
         public bool Contains(string name) { return this[name] != null; }
         public int IndexOf(Column c) { return List.IndexOf(c); }
         public int IndexOf(string name) { return List.FindIndex(c => c.Name == name); }
@@ -205,13 +204,6 @@ namespace C1.Win.C1FlexGrid
                 if (row >= 0 && row < Rows.Fixed) { Cols[col].Caption = Convert.ToString(value); Invalidate(); }
                 else SetValue(row, Cols[col].Name, value);
             }
-        }
-
-        /// <summary>A cell by column index (int) or name (string).</summary>
-        public object this[int row, object col]
-        {
-            get { return col is int i ? this[row, i] : this[row, Convert.ToString(col)]; }
-            set { if (col is int i) this[row, i] = value; else this[row, Convert.ToString(col)] = value; }
         }
 
         public object this[int row, string colName]

@@ -158,7 +158,6 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
 
         /// <summary>The named cell of the cursor row.</summary>
         public object this[string colName] { get { return this[Row, colName]; } set { this[Row, colName] = value; } }
-        public object this[object colName] { get { return this[Row, colName]; } set { this[Row, colName] = value; } }
 
         #region column definitions
 
