@@ -232,7 +232,7 @@ namespace Selneza.Asp.Pages.Business
 		/// </summary>
 		private void MakeFromDataTableToCombo(DataTable dt, L_Combo lCombo)
 		{
-            ((L_Base)lCombo).DataSource = dt.Copy();
+            lCombo.DataSource = dt.Copy();
 																
             lCombo.ValueMember = "FLAG_CD";
 			lCombo.DisplayMember = "FLAG_NM";
@@ -490,11 +490,11 @@ namespace Selneza.Asp.Pages.Business
 						 //[1]COMPANY_CODE
 						 IGlobal.InfoCompany.CompanyCode,    
 						 //[2]DIV_CD
-						 ((Selneza.Asp.Windows.BpControls.L_Text)this.oDIV_CD).AControl.Text.ToString(),    
+						 this.oDIV_CD.AControl.Text.ToString(),    
 						 //[3]DEPT_CD
-						 m_nGlobalGrant >= 3 ? ((Selneza.Asp.Windows.BpControls.L_Text)this.oDEPT_CD).AControl.Text.ToString() : null, 
+						 m_nGlobalGrant >= 3 ? this.oDEPT_CD.AControl.Text.ToString() : null, 
 						 //[4]EMP_CD
-						 m_nGlobalGrant == 4 ? ((Selneza.Asp.Windows.BpControls.L_Text)this.oEMP_CD).AControl.Text.ToString() : null,			
+						 m_nGlobalGrant == 4 ? this.oEMP_CD.AControl.Text.ToString() : null,			
 						 //[5]TR_CD
 						 hDataRow["TR_CD"].ToString(),   
 						 //[6]ITEM_CD

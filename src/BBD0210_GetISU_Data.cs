@@ -141,7 +141,7 @@ namespace Selneza.Asp.Pages.Business
 				this._flexISU_H.EnabledSort = true;
 				this._flexISU_D.EnabledSort = true;
 
-				((L_Base)this.oTR_CD).WhereClause = this.m_parentForm.TR_WhereEtc;
+				this.oTR_CD.WhereClause = this.m_parentForm.TR_WhereEtc;
 			} catch(Exception ex)
 			{
 				IGlobal.IMFrame.ShowError(ex);

@@ -65,16 +65,16 @@ namespace Selneza.Asp.Pages.Business
                 m_bIsMgmtApp = ((object[])m_bpFunction.Get_COMMON_BPM_GET_SL_CFG_VALUE_FG("SA"))[0].ToString() == "1" ? true : false; //[SA]ERP관리내역사용여부적용
                 m_bIsRemarkApp = ((object[])m_bpFunction.Get_COMMON_BPM_GET_SL_CFG_VALUE_FG("SD"))[0].ToString() == "1" ? true : false; //[SD]제조.납품요청서연동시비고정보가져오기
                 m_bIsShipApp = IsEqual("1", IGlobal.InfoConfig.GetSysCfg("L", "82"));
-                ((OneGridBase)this.oneGridCond).UniqueID = ((System.Windows.Forms.Control)oneGridCond).Name;
+                this.oneGridCond.UniqueID = oneGridCond.Name;
 				_flexTab1_H.UniqueID = _flexTab1_H.Name;
 				_flexTab1_D.UniqueID = _flexTab1_D.Name;
-				((OneGridBase)this.oneGridTab1).UniqueID = ((System.Windows.Forms.Control)oneGridTab1).Name;
+				this.oneGridTab1.UniqueID = oneGridTab1.Name;
 				_flexTab2_H.UniqueID = _flexTab2_H.Name;
 				_flexTab2_D.UniqueID = _flexTab2_D.Name;
-				((OneGridBase)this.oneGridTab2).UniqueID = ((System.Windows.Forms.Control)oneGridTab2).Name;
+				this.oneGridTab2.UniqueID = oneGridTab2.Name;
 				_flexTab3_H.UniqueID = _flexTab3_H.Name;
 				_flexTab3_D.UniqueID = _flexTab3_D.Name;
-				((OneGridBase)this.oneGridTab3).UniqueID = ((System.Windows.Forms.Control)oneGridTab3).Name;
+				this.oneGridTab3.UniqueID = oneGridTab3.Name;
 				this.m_dtVAT_RT			= CtrlCode.GetCodeData("VAT_FG_13");
 
                 InitGridH(_flexTab1_H);
@@ -312,8 +312,8 @@ namespace Selneza.Asp.Pages.Business
 					// Stock is read as of the header's issue date for the current division,
 					// warehouse and location.
 					object[] objVal			= BPM_Functions.GetInvInfo(this._flexH["ISU_DT"], row["ITEM_CD"].ToString(),
-						((System.Windows.Forms.Control)this.oDIV_CD.AControl).Text.ToString(),
-						((System.Windows.Forms.Control)this.oWH_CD.AControl).Text.ToString(), row["LC_CD"].ToString());
+						this.oDIV_CD.AControl.Text.ToString(),
+						this.oWH_CD.AControl.Text.ToString(), row["LC_CD"].ToString());
 
 					if (this.customize == BBD0210.CUSTOMIZE.solrilin)
 					{
