@@ -38,21 +38,21 @@ namespace Selneza.Asp.Pages.Business
                 // For elvetra and LORBENIX, ISU_QT is SO_QT divided by SITEM_WIDTH_QT. For other
                 // customers it is SO_QT multiplied by UNITCHNG_NB. Example: SO_QT 10 with
                 // UNITCHNG_NB 12 gives ISU_QT 120.
-                decimal isu_qt = DecParse(dr["ISU_QT"]), calc_qt = 0m, so_qt = 0m;
+                decimal calc_qt = 0m, factor = 0m;
                 if (customize == CUSTOMIZE.elvetra || customize == CUSTOMIZE.LORBENIX)
                 {
-                    so_qt = EmptyIsZero(dr["SITEM_WIDTH_QT"]);
+                    factor = EmptyIsZero(dr["SITEM_WIDTH_QT"]);
                     // An empty or zero width counts as 1, because decimal division by zero throws
                     // DivideByZeroException.
-                    so_qt = so_qt == 0 ? 1 : so_qt;
-                    calc_qt = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "02", EmptyIsZero(dr["SO_QT"]) / so_qt);
+                    factor = factor == 0 ? 1 : factor;
+                    calc_qt = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "02", EmptyIsZero(dr["SO_QT"]) / factor);
 
                 }
                 else
                 {
-                    so_qt = EmptyIsZero(dr["UNITCHNG_NB"]);
-                    so_qt = so_qt == 0 ? 1 : so_qt;
-                    calc_qt = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "02", EmptyIsZero(dr["SO_QT"]) * so_qt);
+                    factor = EmptyIsZero(dr["UNITCHNG_NB"]);
+                    factor = factor == 0 ? 1 : factor;
+                    calc_qt = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "02", EmptyIsZero(dr["SO_QT"]) * factor);
                 }
 
 
@@ -83,21 +83,17 @@ namespace Selneza.Asp.Pages.Business
                 DataRow dtRow = _flexD.GetDataRow(row);
 
 
-                decimal isu_qt = DecParse(dtRow["DSP_UM"]);
-
-                decimal so_qt = 0m;
-                so_qt = EmptyIsZero(dtRow["UNITCHNG_NB"]);
+                decimal factor = EmptyIsZero(dtRow["UNITCHNG_NB"]);
                 // An empty or zero UNITCHNG_NB counts as 1.
-                so_qt = so_qt == 0 ? 1 : so_qt;
-                decimal calc_qt = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", EmptyIsZero(dtRow["CUST_UM"]) * so_qt);
+                factor = factor == 0 ? 1 : factor;
+                decimal calc_um = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", EmptyIsZero(dtRow["CUST_UM"]) * factor);
 
 
-                if (DecParse(dtRow["DSP_UM"]) != calc_qt)
+                if (DecParse(dtRow["DSP_UM"]) != calc_um)
                 {
-                    dtRow["DSP_UM"] = calc_qt;
+                    dtRow["DSP_UM"] = calc_um;
                 }
-                bool requeue = false;
-                return requeue;
+                return false;
             }
             catch (System.Exception ex)
             {
@@ -115,19 +111,15 @@ namespace Selneza.Asp.Pages.Business
                 DataRow dtRow = _flexD.GetDataRow(row);
 
 
-                decimal isu_qt = DecParse(dtRow["CUST_UM"]);
+                decimal factor = EmptyIsZero(dtRow["UNITCHNG_NB"]);
+                factor = factor == 0 ? 1 : factor;
+                decimal calc_um = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", EmptyIsZero(dtRow["DSP_UM"]) / factor);
 
-                decimal so_qt = 0m;
-                so_qt = EmptyIsZero(dtRow["UNITCHNG_NB"]);
-                so_qt = so_qt == 0 ? 1 : so_qt;
-                decimal calc_qt = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal("L", "03", EmptyIsZero(dtRow["DSP_UM"]) / so_qt);
-
-                if (DecParse(dtRow["CUST_UM"]) != calc_qt)
+                if (DecParse(dtRow["CUST_UM"]) != calc_um)
                 {
-                    dtRow["CUST_UM"] = calc_qt;
+                    dtRow["CUST_UM"] = calc_um;
                 }
-                bool requeue = false;
-                return requeue;
+                return false;
             }
             catch (System.Exception ex)
             {
