@@ -493,7 +493,6 @@ namespace Selneza.Asp.Pages.Business
 		{
 			try
 			{
-				bool isSet = false;
 				// 사업장 값이 변경될 경우
 				if (!m_strCurrentDivCode.Equals(oDIV_CD.AControlText))
 				{
@@ -505,14 +504,11 @@ namespace Selneza.Asp.Pages.Business
 						oWH_CD.CControlText = string.Empty;
 					}
 					oWH_CD.Enabled = (m_strCurrentDivCode.Length > 0);
-
-					isSet = true; 
 				}
 				// 창고 값이 변경될 경우
 				if (!m_strOldWhCode.Equals(oWH_CD.AControlText))
 				{
 					m_strOldWhCode = oWH_CD.AControlText;
-					isSet = true;
 				}
 
 				//----------------------------------------------------------------------------------------
