@@ -488,11 +488,7 @@ namespace C1.Win.C1FlexGrid
             _committing = true;
             try
             {
-                EditOldValue = this[row, col];
-                EditNewValue = value;
-                var e = new ValidateEditEventArgs(row, col);
-                ValidateEdit?.Invoke(this, e);
-                if (e.Cancel) { if (EditorActive) _editor.Focus(); return false; }
+                if (!RaiseValidateEdit(row, col, value)) { if (EditorActive) _editor.Focus(); return false; }
                 HideEditor();
                 return CommitValue(row, col, value, Convert.ToString(value, CultureInfo.InvariantCulture));
             }
@@ -538,6 +534,16 @@ namespace C1.Win.C1FlexGrid
             return !e.Cancel;
         }
 
+        /// <summary>Raises ValidateEdit with the cell's value and value as DataOld/DataNew; true unless a handler cancelled.</summary>
+        private bool RaiseValidateEdit(int row, int col, object value)
+        {
+            EditOldValue = this[row, col];
+            EditNewValue = value;
+            var e = new ValidateEditEventArgs(row, col);
+            ValidateEdit?.Invoke(this, e);
+            return !e.Cancel;
+        }
+
         protected bool RaiseStartEdit(int row, int col)
         {
             var e = new RowColEventArgs(row, col);
@@ -550,11 +556,7 @@ namespace C1.Win.C1FlexGrid
         {
             if (!RaiseStartEdit(row, col)) return;
             object old = this[row, col];
-            EditOldValue = old;
-            EditNewValue = !IsTrue(old);
-            var e = new ValidateEditEventArgs(row, col);
-            ValidateEdit?.Invoke(this, e);
-            if (e.Cancel) return;
+            if (!RaiseValidateEdit(row, col, !IsTrue(old))) return;
             this[row, col] = !IsTrue(old);
             RaiseAfterEdit(row, col, old);
         }
