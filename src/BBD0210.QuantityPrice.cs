@@ -683,9 +683,8 @@ namespace Selneza.Asp.Pages.Business
                             }
                         }
 
-                        // The rate passed here is 0, so ISU_UM and VAT_UM become 0 for every
-                        // processed row.
-                        CalculateCustomizingN5825(row2, dtRow, 0);
+                        // Each row keeps its own rate; only the base price follows the new flag.
+                        CalculateCustomizingN5825(row2, dtRow, DecParse(row2["RATE_RT"]));
                     }
                     else
                     {

@@ -284,6 +284,7 @@ namespace Tests
         public void N5825ManagementCode_IsKeptAndGivenToTheLinesAdded()
         {
             Shipment("CF20C", "CF20M", ("CF20I", 1m, 100m));
+            Session.Sql("UPDATE ISU_H h JOIN ISU_D d ON d.ISU_NB = h.ISU_NB SET h.PROC_FG = '1', d.RATE_RT = 90 WHERE h.ISU_NB = 'CF20C'");
             Session.Sql("INSERT IGNORE INTO MA_MGMT (MGMT_CD, MGMT_NM) VALUES ('CF20G', '관리20')");
             Session.Sql("REPLACE INTO MA_ITEM (ITEM_CD, ITEM_NM, UNIT_DC, UNITMANG_DC, SALE_UM, SALEVAT_UM) VALUES ('CF20N', 'SET', 'EA', 'EA', 0, 0), ('CF20E', '구성', 'EA', 'EA', 2000, 2200), ('CF20F', '구성2', 'EA', 'EA', 500, 550)");
             Session.Sql("REPLACE INTO BPM_SITEM_SET (SET_CD, ITEM_CD, SET_QT) VALUES ('CF20N', 'CF20E', 2), ('CF20N', 'CF20F', 1)");
@@ -302,6 +303,10 @@ namespace Tests
                     Assert.Equal(new object[] { "CF20E", "CF20G", 2000m, "CF20F", "CF20G", 500m },
                         Enumerable.Range(2, 2).SelectMany(r => Values(lines.GetDataRow(r), "ITEM_CD", "MGMT_CD", "CUST_UM1")).ToArray());
                     Assert.Empty(s.Messages);
+                    // A line keeps the rate it took from the line above when the price kind turns VAT-included: 2200 × 90 %.
+                    FlexGrid head = s.Find<FlexGrid>("_flexTab1_H");
+                    Assert.True(Type(head, head.Row, "UMVAT_FG", "부가세포함"));
+                    Assert.Equal(new object[] { 2200m, 1980m, 1800m }, Values(lines.GetDataRow(2), "CUST_UM1", "VAT_UM", "ISU_UM"));
                 }
             });
         }
